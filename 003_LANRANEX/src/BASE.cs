@@ -327,7 +327,7 @@ namespace LANRANEX
         /// </summary>
         public static bool LanranexStatus()
         {
-            Base.ATA(0xD5, 1, 0xBE, (byte)'O', 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.Read, 1);
+            Base.ATA(0xD5, 1, 0xBE, (byte)'O', 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);
             bool status = false;
             if (Base.ReadBuffer != null)
             {

@@ -73,7 +73,7 @@ namespace LANRANEX
             ushort Size_Low = (ushort)PackSize;
             ushort Size_High = (ushort)(PackSize >> 16);
             if (BASE.Command(AC_ExecFile, (ushort)Function_Code.eInitDownloadCodePTM,
-                            FileID, 0, Size_Low, Size_High, 0,0,0,0, TaskFile.Base.DataTransfer.Write))
+                            FileID, 0, Size_Low, Size_High, 0,0,0,0, TaskFile.Base.DataTransfer.eDataOut))
             {
                 return true;
             }

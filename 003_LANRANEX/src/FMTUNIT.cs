@@ -35,7 +35,7 @@ namespace LANRANEX
                      0, 
                      0,
                      0, // parameter10
-                     TaskFile.Base.DataTransfer.dataout);
+                     TaskFile.Base.DataTransfer.eDataOut);
         }
         /// <summary>
         /// Loads the file into ReadBuffer and runs it only if byte 8 is 0xDF. It writes Length /
@@ -67,7 +67,7 @@ namespace LANRANEX
                      0,
                      0,
                      0, // parameter10
-                     TaskFile.Base.DataTransfer.NoData);
+                     TaskFile.Base.DataTransfer.eNoTransfer);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace LANRANEX
                       0,
                       0,
                       0, // parameter10
-                      TaskFile.Base.DataTransfer.dataout))
+                      TaskFile.Base.DataTransfer.eDataOut))
                 eStatusCode = WaitStatus();
             return eStatusCode;
         }
@@ -133,7 +133,7 @@ namespace LANRANEX
                                  0,
                                  0,
                                  0, // parameter10
-                                 TaskFile.Base.DataTransfer.NoData);
+                                 TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
         /// Wait is not used. The call returns without polling.
@@ -150,7 +150,14 @@ namespace LANRANEX
                                  0,
                                  0,
                                  0, // parameter10
-                                 TaskFile.Base.DataTransfer.NoData);
+                                 TaskFile.Base.DataTransfer.eNoTransfer);
+        }
+        /// <summary>
+        /// The name of a ROM directory entry from its PEDEF.ReadLAT value, as six hex digits.
+        /// </summary>
+        public static string ExtrFileName(uint LAT)
+        {
+            return LAT.ToString("X6");
         }
         #endregion
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using WDPARAMETER;
 
 namespace LANRANEX
 {
@@ -325,7 +324,7 @@ namespace LANRANEX
         {
             FormatSelectionAvaDCM AvaDCM = new FormatSelectionAvaDCM();
              
-            if (BASE.Command(AC_FmtSelect, 2, 0, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eOFF))
+            if (BASE.Command(AC_FmtSelect, 2, 0, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer))
             {
                 AvaDCM.version = BitConverter.ToInt16(TaskFile.Base.ReadBuffer, 0);
                 AvaDCM.numOptions = BitConverter.ToInt16(TaskFile.Base.ReadBuffer, 2);
@@ -350,22 +349,22 @@ namespace LANRANEX
 
         public static bool FmtSelect_Set_DCM(ushort DCM)
         {
-            return BASE.Command(AC_FmtSelect, 5, DCM, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eOFF);
+            return BASE.Command(AC_FmtSelect, 5, DCM, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         private bool FmtSelect_Set_Target_Capacity(ushort Targ_Capacity)
         {
-            return BASE.Command(AC_FmtSelect, 6, Targ_Capacity, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eOFF);
+            return BASE.Command(AC_FmtSelect, 6, Targ_Capacity, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         private bool FmtSelect_Set_HQ_Capacity(ushort HQ_Capacity)
         {
-            return BASE.Command(AC_FmtSelect, 7, HQ_Capacity, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eOFF);
+            return BASE.Command(AC_FmtSelect, 7, HQ_Capacity, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
         /// Sends subcommand 8 with one TPI value for each of heads 0 to 5, in that order.
         /// </summary>
         public static bool FmtSelect_Set_TPI(ushort TPI0, ushort TPI1, ushort TPI2, ushort TPI3, ushort TPI4, ushort TPI5)
         {
-            return BASE.Command(AC_FmtSelect, 8, 0, 0, TPI0, TPI1, TPI2, TPI3, TPI4, TPI5, TaskFile.Base.DataTransfer.eOFF);
+            return BASE.Command(AC_FmtSelect, 8, 0, 0, TPI0, TPI1, TPI2, TPI3, TPI4, TPI5, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
         /// Reads the current format first so heads not being changed keep their present TPI; heads
@@ -408,7 +407,7 @@ namespace LANRANEX
                         break;
                 }
                 // Only heads 0 to 5 are sent, so a value set for head 6 or 7 is not transmitted.
-                return BASE.Command(AC_FmtSelect, 8, 0, 0, Format_FList.HeadMapTbl.TPI_H0, Format_FList.HeadMapTbl.TPI_H1, Format_FList.HeadMapTbl.TPI_H2, Format_FList.HeadMapTbl.TPI_H3, Format_FList.HeadMapTbl.TPI_H4, Format_FList.HeadMapTbl.TPI_H5, TaskFile.Base.DataTransfer.eOFF);
+                return BASE.Command(AC_FmtSelect, 8, 0, 0, Format_FList.HeadMapTbl.TPI_H0, Format_FList.HeadMapTbl.TPI_H1, Format_FList.HeadMapTbl.TPI_H2, Format_FList.HeadMapTbl.TPI_H3, Format_FList.HeadMapTbl.TPI_H4, Format_FList.HeadMapTbl.TPI_H5, TaskFile.Base.DataTransfer.eNoTransfer);
             }
             else
                 return false;
@@ -420,14 +419,14 @@ namespace LANRANEX
         /// </summary>
         public static bool FmtSelect_Set_Target_Cap(ushort Capacity)
         {
-            return BASE.Command(AC_FmtSelect, 6, 0, Capacity, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eOFF);
+            return BASE.Command(AC_FmtSelect, 6, 0, Capacity, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
         /// The subcommand is 6, the same as target capacity, with the value in the sixth parameter.
         /// </summary>
         public static bool FmtSelect_Set_HQ_Cap(ushort HQ_Capacity)
         {
-            return BASE.Command(AC_FmtSelect, 6, 0, 0, 0, 0, 0, HQ_Capacity, 0, 0, TaskFile.Base.DataTransfer.eOFF);
+            return BASE.Command(AC_FmtSelect, 6, 0, 0, 0, 0, 0, HQ_Capacity, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
         /// This is the same read-modify-send pattern as FmtSelect_Set_TPI, applied to the KFCI
@@ -470,14 +469,14 @@ namespace LANRANEX
                         break;
                 }
 
-                return BASE.Command(AC_FmtSelect, 9, 0, 0, Format_FList.HeadMapTbl.KFCI_H0, Format_FList.HeadMapTbl.KFCI_H1, Format_FList.HeadMapTbl.KFCI_H2, Format_FList.HeadMapTbl.KFCI_H3, Format_FList.HeadMapTbl.KFCI_H4, Format_FList.HeadMapTbl.KFCI_H5, TaskFile.Base.DataTransfer.eOFF);
+                return BASE.Command(AC_FmtSelect, 9, 0, 0, Format_FList.HeadMapTbl.KFCI_H0, Format_FList.HeadMapTbl.KFCI_H1, Format_FList.HeadMapTbl.KFCI_H2, Format_FList.HeadMapTbl.KFCI_H3, Format_FList.HeadMapTbl.KFCI_H4, Format_FList.HeadMapTbl.KFCI_H5, TaskFile.Base.DataTransfer.eNoTransfer);
             }
             else
                 return false;
         }
         public static bool  FmtSelect_Set_Capacity(ushort Cap0, ushort Cap1, ushort Cap2, ushort Cap3, ushort Cap4, ushort Cap5)
         {
-            return BASE.Command(AC_FmtSelect, 9, 0, 0, Cap0, Cap1, Cap2, Cap3, Cap4, Cap5, TaskFile.Base.DataTransfer.eOFF);
+            return BASE.Command(AC_FmtSelect, 9, 0, 0, Cap0, Cap1, Cap2, Cap3, Cap4, Cap5, TaskFile.Base.DataTransfer.eNoTransfer);
         }
 
         public static FList2 FmtSelect_Get_Current()

@@ -1,6 +1,5 @@
 using System;
 using TaskFile;
-using WDPARAMETER;
 
 
 namespace LANRANEX

@@ -436,16 +436,18 @@ namespace LANRANEX
                     // past the abort record, so the two records do not overlap.
                     TaskFile.Base.ReadBuffer[PWRcoverOffsetAddress + 1] = 0x06;
                 }
-                // Written as TestID (1 byte), Head (1), ClusterID (2), CylID (4) and LastLBA (4),
-                // all little-endian, for 12 bytes in total. With p = 0x608 they end at 0x613.
+                // Written in the layout GetPWRCode reads: TestID at +0, Head at +3, then ClusterID,
+                // CylID and LastLBA as 32-bit little-endian values at +4, +8 and +12. With p = 0x608
+                // they end at 0x617.
                 TaskFile.Base.ReadBuffer[p] = TestID;
-                p += 1;
+                p += 3;
                 TaskFile.Base.ReadBuffer[p] = Head;
                 p += 1;
-                TaskFile.Base.ReadBuffer[p] = (byte)(ClusterID);
-                p += 1;
-                TaskFile.Base.ReadBuffer[p] = (byte)(ClusterID >> 8);
-                p += 1;
+                for (int i = 0; i < 4; i++)
+                {
+                    TaskFile.Base.ReadBuffer[p + i] = (byte)(ClusterID >> (i * 8));
+                }
+                p += 4;
                 for (int i = 0; i < 4; i++)
                 {
                     TaskFile.Base.ReadBuffer[p + i] = (byte)(CylID >> (i * 8));
@@ -714,7 +716,7 @@ namespace LANRANEX
         {
             // Function 6 with sub-function 3 transfers data to the host. EnableServoDynTrace uses
             // sub-function 1 with the buffer count.
-            return (BASE.Command(AC_SERVOCTRL, (ushort)function_code.ServoTrace,3, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDeviceToHost));
+            return (BASE.Command(AC_SERVOCTRL, (ushort)function_code.ServoTrace,3, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN));
         }
 
         public static bool EnableServoDynTrace(ushort TraceBuffers)

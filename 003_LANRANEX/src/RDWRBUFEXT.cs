@@ -23,6 +23,20 @@ namespace LANRANEX
             eWBX_PST_DATA = 0x0C,
             eWBX_SOVL = 0x0D,
             eWBX_COVL = 0x0E,
+            FC_BUFWTOSAREA = 0x10,
+            FC_COPYBUFTOSAREA = 0x12,
+            Mem_ReadCmd_RamBin = 0x21,
+            Mem_WriteCmd_RamBin = 0x22,
+            Mem_ReadCmd_AffBin = 0x23,
+            Mem_WriteCmd_AffBin = 0x24,
+            Mem_ReadCmd_FlashImage = 0x25,
+            Mem_WriteCmd_FlashImage = 0x26,
+            Mem_ReadCmd_EventLog = 0x27,
+            Mem_WriteCmd_EventLog = 0x28,
+            Mem_WriteCmd_RamImage = 0x2A,
+            Mem_WriteCmd_NandFlashImage = 0x2C,
+            Mem_ReadCmd_FELogTrace = 0x2D,
+            Mem_WriteCmd_FELogTrace = 0x2E,
         };
         #endregion
 
@@ -54,8 +68,7 @@ namespace LANRANEX
                          0,
                          0, // reserved6
                          0, // reserved7
-                         0, // parameter10
-                         TaskFile.Base.DataTransfer.dataIn);
+                         TaskFile.Base.DataTransfer.eDATAIN);
         }
 
         /// <summary>
@@ -68,7 +81,7 @@ namespace LANRANEX
             ushort[] blk = BASE.IntToUInt16(BLK);
             return BASE.Command(AC_RDWRBUFEXT, (ushort)fc, startOffset[0], startOffset[1],
                                                            blk[0], blk[1], 0, 0, 0, 0,
-                                                           TaskFile.Base.DataTransfer.dataout);
+                                                           TaskFile.Base.DataTransfer.eDataOut);
         }
         #endregion members and methods
     }

@@ -45,7 +45,7 @@ namespace LANRANEX
                          block[1],
                          0,
                          0,
-                         TaskFile.Base.DataTransfer.dataIn);
+                         TaskFile.Base.DataTransfer.eDATAIN);
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace LANRANEX
                          block[1],
                          0,
                          0,
-                         TaskFile.Base.DataTransfer.dataout);
+                         TaskFile.Base.DataTransfer.eDataOut);
         }
         #endregion
     }

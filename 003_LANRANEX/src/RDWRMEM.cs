@@ -35,7 +35,7 @@ namespace LANRANEX
                     0,
                     0,
                     0,
-                    0, TaskFile.Base.DataTransfer.Read))
+                    0, TaskFile.Base.DataTransfer.eDATAIN))
             {
                 return true;
             }
@@ -57,7 +57,7 @@ namespace LANRANEX
                 0,
                 0,
                 0,
-                0, TaskFile.Base.DataTransfer.Write))
+                0, TaskFile.Base.DataTransfer.eDataOut))
             {
                 return true;
             }

@@ -25,7 +25,7 @@ namespace LANRANEX
                      0, // reserved6
                      0, // reserved7
                      0, // parameter10
-                     TaskFile.Base.DataTransfer.NoData);
+                     TaskFile.Base.DataTransfer.eNoTransfer);
         }
 
     }

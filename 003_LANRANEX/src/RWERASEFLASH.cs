@@ -1,6 +1,5 @@
 using System;
 using TaskFile;
-using WDPARAMETER ;
 
 
 namespace LANRANEX
@@ -30,7 +29,7 @@ namespace LANRANEX
                 case function.eWrFlash:
                     return BASE.Command(RWERASEFLASH.AC_RWERASEFLASH, (ushort)fc, SO[0], SO[1], L[0], L[1], 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDataOut);
                 case function.eEraseFlash:
-                    return BASE.Command(RWERASEFLASH.AC_RWERASEFLASH, (ushort)fc, SO[0], SO[1], L[0], L[1], 0, 0, 0, 0, TaskFile.Base.DataTransfer.eOFF);
+                    return BASE.Command(RWERASEFLASH.AC_RWERASEFLASH, (ushort)fc, SO[0], SO[1], L[0], L[1], 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
                 // A value outside the enum sends no command.
                 default:
                     return false;

@@ -34,7 +34,7 @@ namespace LANRANEX
                       0, // reserved3
                       0, // reserved4
                       0, // parameter5
-                      TaskFile.Base.DataTransfer.NoData);
+                      TaskFile.Base.DataTransfer.eNoTransfer);
         }
         #endregion
     }

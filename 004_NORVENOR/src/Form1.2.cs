@@ -173,6 +173,32 @@ namespace NORVENOR
             }
         }
 
+        // 備份全部模塊
+        private void Backup_All(object sender, DoWorkEventArgs e)
+        {
+            System.Threading.Thread.Sleep(50);
+            while (Waiting.stop) { }
+            ushort[,] FileID = ((Form1.BackupParam)e.Argument).FileID;
+            int FileIDMax = FileID.Length / 2;
+            for (int i = 0; i < FileIDMax; i++)
+            {
+                if (((BackgroundWorker)sender).CancellationPending | Waiting.stop)
+                {
+                    // 強制停止備份
+                    Waiting.stop = true;
+                    break;
+                }
+                Waiting.FileID = FileID[i, 0];
+                Waiting.Number = FileIDMax - i;
+                // Same file names as Backup_Copy and Restore_all, such as "0x2A.bin".
+                if (RDWRResFile.rdfl(FileID[i, 0]))
+                {
+                    BASE.SaveToFile(((Form1.BackupParam)e.Argument).path + "\\0x" + FileID[i, 0].ToString("X") + ".bin", Base.ReadBuffer.Length);
+                }
+            }
+            Waiting.stop = true;
+        }
+
         // 直接複製模塊
         private void Backup_Copy(object sender, DoWorkEventArgs e)
         {
@@ -455,6 +481,46 @@ namespace NORVENOR
             this.Cursor = Cursors.Default;
         }
 
+        // 模塊目錄: count at 48, 18-byte entries from 50 (+0 attribute, +1 type, +2 ID, +4 sectors,
+        // +6 size, +10 offset, +14/+16 copies). With Check, every module is read and the ones
+        // that cannot be read are marked in the "File Check" cells, which Repaire restores from
+        // files.
+        private void DisplayDirector(bool Check)
+        {
+            byte[] dir = Base.ReadBuffer;
+            DataTable table = this.dataSet1.Tables[0];
+            table.Rows.Clear();
+            int Count = BitConverter.ToInt16(dir, 48);
+            for (int i = 0; i < Count; i++)
+            {
+                int bin = 50 + i * 18;
+                DataRow row = table.NewRow();
+                row[0] = i;
+                row[1] = "0x" + BitConverter.ToUInt16(dir, bin + 2).ToString("X");
+                row[2] = "0x" + dir[bin + 1].ToString("X");
+                row[3] = "0x" + BitConverter.ToUInt16(dir, bin + 4).ToString("X");
+                row[4] = "0x" + dir[bin].ToString("X");
+                row[5] = "0x" + BitConverter.ToUInt32(dir, bin + 6).ToString("X");
+                row[6] = "0x" + BitConverter.ToUInt32(dir, bin + 10).ToString("X");
+                row[7] = "0x" + BitConverter.ToUInt16(dir, bin + 14).ToString("X");
+                row[8] = "0x" + BitConverter.ToUInt16(dir, bin + 16).ToString("X");
+                row[9] = "";
+                row[10] = "";
+                table.Rows.Add(row);
+            }
+            if (Check)
+            {
+                foreach (DataRow row in table.Rows)
+                {
+                    if (!RDWRResFile.rdfl(Convert.ToUInt16(row[1].ToString().Substring(2), 16)))
+                    {
+                        row[9] = "读取失败";
+                        row[10] = "读取失败";
+                    }
+                }
+            }
+        }
+
         private void ReadWriteModule_Click(object sender, EventArgs e)
         {
             this.radSplitButton4.HideDropDown();
@@ -614,6 +680,26 @@ namespace NORVENOR
                 }
             }
             catch { }
+        }
+
+        // 許可證檢查: the licence check in BASE.Command stays; this only tells the user.
+        private bool CompareHardwareID(bool Show)
+        {
+            if (License.Status.HardwareID != License.Status.License_HardwareID)
+            {
+                if (Show)
+                {
+                    Telerik.WinControls.RadMessageBox.Show("许可证与本机硬件不符，无法操作硬盘", "错误", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                }
+                return false;
+            }
+            return true;
+        }
+
+        private void PageAddControl(RadPageViewPage page, Control ctl)
+        {
+            ctl.Dock = DockStyle.Fill;
+            page.Controls.Add(ctl);
         }
 
         // 回車執行讀模塊

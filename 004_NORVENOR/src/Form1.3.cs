@@ -24,7 +24,7 @@ namespace NORVENOR
                     if (Base.ReadBuffer[8] == 0x11)
                     {
                         // The length is passed in 512-byte sectors, derived from the file size.
-                        LANRANEX.RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.ATA_8_SRAMDST_PS, 0, Base.ReadBuffer.Length / 512);
+                        LANRANEX.RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_PERMOVL, 0, Base.ReadBuffer.Length / 512);
                     }
                 }
             }
@@ -96,7 +96,7 @@ namespace NORVENOR
                             // written first, before the background restore of the other modules
                             // starts.
                             LANRANEX.BASE.ReadFileToReadBuffer(Dir + @"\0x1.bin");
-                            RDWRMTBL.WrRDSTATICFILE(0x1, RDWRMTBL.STATICFILE.RDARDWR, 0, (ushort)(Base.ReadBuffer.Length));
+                            RDWRMTBL.WrRDSTATICFILE(0x1, RDWRMTBL.STATICFILE.WRSTATICFILE, 0, (ushort)(Base.ReadBuffer.Length));
 
                             BackupParam ReStoreParam = new BackupParam();
                             ReStoreParam.path = Dir;
@@ -150,6 +150,26 @@ namespace NORVENOR
             radGridView14.CurrentRow.Cells[6].Value = "16";
 
             FillDCM(FindDCM.by47, radGridView14);
+        }
+
+        // Adds an empty row to the grid; with Current it becomes the row the caller fills.
+        private void GridAdd(bool Current, Telerik.WinControls.UI.RadGridView grid)
+        {
+            Telerik.WinControls.UI.GridViewRowInfo row = grid.Rows.Add();
+            if (Current)
+            {
+                grid.CurrentRow = row;
+            }
+        }
+
+        // Fills the DCM cell of the current row from the DCM table of module 0x47, 0x02 or 0xC1.
+        private void FillDCM(FindDCM by, Telerik.WinControls.UI.RadGridView grid)
+        {
+            ushort[] module = { 0x47, 0x02, 0xC1 };
+            if (RDWRResFile.rdfl(module[(int)by]))
+            {
+                grid.CurrentRow.Cells[7].Value = string.Join("", arco.DisplayDCM(Base.ReadBuffer)).Trim('\0', ' ');
+            }
         }
 
         private void radExtenButtonClick(object sender, EventArgs e)
@@ -354,27 +374,6 @@ namespace NORVENOR
             RDWRCHS.WrCHS(Cyl, Head, Sec, SecCount, false);
         }
 
-        class Path_
-        {
-            public string path;
-            public ushort select;
-
-            public Path_()
-            {
-                path = "";
-                select = 0;
-            }
-        }
-
-        struct BackUPChs
-        {
-            public ushort Head;
-            public ushort[] TrackID;
-            public ushort Length;
-            public ushort Strat;
-            public string path;
-            public bool Zero;
-        }
         private void Backup_trk(object sender, DoWorkEventArgs e)
         {
             bool repeat = true;
@@ -530,7 +529,7 @@ namespace NORVENOR
                     {
                         if (BASE.ReadFileToReadBuffer(openFileDialog1.FileName))
                         {
-                            chkfileseed = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.ATA_8_SRAMDST_PS, 0, Base.ReadBuffer.Length);
+                            chkfileseed = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_PERMOVL, 0, Base.ReadBuffer.Length);
                         }
                     }
                 }

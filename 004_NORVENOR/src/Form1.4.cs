@@ -14,7 +14,7 @@ namespace NORVENOR
             // empty.
             radPageView4.Pages.Clear();
 
-            if (LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.Read, 0, 0))
+            if (LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0))
             {
                 radListView4.Items.Clear();
 
@@ -107,7 +107,7 @@ namespace NORVENOR
             {
                 radButton132.UseWaitCursor = true;
                 this.Cursor = Cursors.WaitCursor;
-                LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.Erase, 0, 0);
+                LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eEraseFlash, 0, 0);
                 radButton132.UseWaitCursor = false;
                 this.Cursor = Cursors.Default;
             }
@@ -164,7 +164,7 @@ namespace NORVENOR
 
             // The steps run in a fixed order: erase, then write, then read back and compare. A
             // write is only tried after the erase reports success.
-            if (LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.Erase, 0, 0))
+            if (LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eEraseFlash, 0, 0))
             {
                 Waiting.Info_ = "Flash擦除OK";
                 // This is a fixed 3 s pause between a finished erase and the start of programming.
@@ -172,7 +172,7 @@ namespace NORVENOR
                 Waiting.Info_ = "执行Flash编程";
 
                 //Flash Write
-                LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.Write, 0, TaskFile.Base.ReadBuffer.Length);
+                LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eWrFlash, 0, TaskFile.Base.ReadBuffer.Length);
                 if (TaskFile.Base.ErrorBit())
                 {
                     Waiting.Info_ = "Flash 编程出错";
@@ -181,7 +181,7 @@ namespace NORVENOR
                 else
                 {
                     //Flash Read back
-                    LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.Read, 0, 0);
+                    LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0);
                     // A read-back with a different length counts as a failure before any bytes are
                     // compared.
                     if (TaskFile.Base.ReadBuffer.Length != b.Length)
@@ -250,7 +250,7 @@ namespace NORVENOR
             }
 
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK
-                && LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.Read, 0, 0))
+                && LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0))
             {
                 LANRANEX.BASE.SaveToFile(folderBrowserDialog1.SelectedPath + @"\Rom.bin", TaskFile.Base.ReadBuffer);
 
@@ -438,12 +438,12 @@ namespace NORVENOR
 
         private void radButton42_Click(object sender, EventArgs e)
         {
-            LANRANEX.SERVOCTRL.ServoContror(LANRANEX.SERVOCTRL.ServoControl.ServoOff);
+            LANRANEX.SERVOCTRL.ServoContror(LANRANEX.SERVOCTRL.ServoControl.ServoSpinDn);
         }
 
         private void radButton43_Click(object sender, EventArgs e)
         {
-            LANRANEX.SERVOCTRL.ServoContror(LANRANEX.SERVOCTRL.ServoControl.ServoOn);
+            LANRANEX.SERVOCTRL.ServoContror(LANRANEX.SERVOCTRL.ServoControl.ServoSpinUp);
         }
 
         private void radButton46_Click(object sender, EventArgs e)
@@ -453,7 +453,7 @@ namespace NORVENOR
 
         private void radButton45_Click(object sender, EventArgs e)
         {
-            Flist1 form1 = new Flist1();
+            FmtSelect form1 = new FmtSelect();
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace NORVENOR
                 bool rex = false;
                 // The flash is read again on every try, so each file read starts from a fresh
                 // dump.
-                LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.Read, 0, 0);
+                LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0);
                 //读取ROM
                 if (LANRANEX.RDWRResFile.rdfl(files[j]))
                 {
@@ -718,6 +718,33 @@ namespace NORVENOR
 
                 radPageView1.SelectedPage = PST_PageView;
                 radButton11.PerformClick();
+            }
+        }
+
+        // PST page: the drive's vendor status, one field of BASE.sv per text box.
+        private void radButton11_Click(object sender, EventArgs e)
+        {
+            if (LANRANEX.BASE.LanranexStatus())
+            {
+                LANRANEX.BASE.vscptmStatus sv = LANRANEX.BASE.sv;
+                radTextBox28.Text = "0x" + sv.PTMId.ToString("X");
+                radTextBox30.Text = "0x" + sv.TestId.ToString("X");
+                radTextBox31.Text = "0x" + sv.ActionCode.ToString("X");
+                radTextBox32.Text = "0x" + sv.ExtErrCode.ToString("X");
+                radTextBox33.Text = "0x" + sv.ActionStatus.ToString("X");
+                radTextBox34.Text = "0x" + sv.PTM.ToString("X");
+                radTextBox35.Text = "0x" + sv.CurrentStatu2.ToString("X");
+                radTextBox36.Text = "0x" + sv.CurZone.ToString("X");
+                radTextBox37.Text = "0x" + sv.CurLBA.ToString("X");
+                radTextBox185.Text = "0x" + sv.CurVirCyl.ToString("X");
+                radTextBox189.Text = "0x" + sv.CurVirHead.ToString("X");
+                radTextBox190.Text = "0x" + sv.BGProgress.ToString("X");
+                radTextBox191.Text = "0x" + sv.StatusFlg1.ToString("X");
+                radTextBox192.Text = "0x" + sv.CurTest.ToString("X");
+                radTextBox193.Text = "0x" + sv.LastLanranexCmdStatus.ToString("X");
+                radTextBox194.Text = "0x" + sv.Dbs.ToString("X");
+                radTextBox195.Text = "0x" + sv.DbsPar.ToString("X");
+                radTextBox211.Text = "0x" + sv.CurSvoCyl.ToString("X");
             }
         }
 

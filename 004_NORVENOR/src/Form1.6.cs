@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -11,7 +10,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
 using TaskFile;
-using TaskFile.ATA;
 using LANRANEX;
 using VerifySectors;
 
@@ -32,10 +30,10 @@ namespace NORVENOR
                 // exist.
                 RDWRResFile.DeleteFile(33);
                 RDWRResFile.DeleteFile(34);
-                RESET.Reset(RESET.function_code.SoftReset);
+                RESET.Reset(RESET.function_code.eWARMSTART);
                 RDWRResFile.CreateFile(33, fileInfo33[0].FileAttrib, fileInfo33[0].FileSize);
                 RDWRResFile.CreateFile(34, fileInfo34[0].FileAttrib, fileInfo34[0].FileSize);
-                RESET.Reset(RESET.function_code.SoftReset);
+                RESET.Reset(RESET.function_code.eWARMSTART);
             }
             FEATCTRL.ClrLanranexLog(1);
         }
@@ -88,7 +86,7 @@ namespace NORVENOR
             UInt16 ExeTime;
             // D0h reads the 512-byte SMART data sector. Bytes 364-365 hold the drive's reported
             // time for offline data collection, read here before polling starts.
-            Base.ATA(0xD0, 0x01, 0x01, 0x4F, 0xC2, 0xA0, 0xB0, Base.DataTransfer.LbaModeReadMode, 1);
+            Base.ATA(0xD0, 0x01, 0x01, 0x4F, 0xC2, 0xA0, 0xB0, Base.DataTransfer.eDATAIN, 1);
             ExeTime = BitConverter.ToUInt16(Base.ReadBuffer, 364);//Execute time
 
             radProgressBar3.Maximum = 100;
@@ -118,7 +116,7 @@ namespace NORVENOR
                     Base.SoftReset();
                     return;
                 }
-                Base.ATA(0xD0, 0x01, 0x01, 0x4F, 0xC2, 0xA0, 0xB0, Base.DataTransfer.LbaModeReadMode, 1);
+                Base.ATA(0xD0, 0x01, 0x01, 0x4F, 0xC2, 0xA0, 0xB0, Base.DataTransfer.eDATAIN, 1);
                 Thread.Sleep(30);
                 // Byte 362 is the offline data collection status. Byte 363 carries the self-test
                 // execution status in its high nibble and the percent remaining, in tens, in its
@@ -264,11 +262,11 @@ namespace NORVENOR
                 // a file header. The header-size field, counted in 512-byte sectors, then sets the
                 // real length, and the block is read again with that length. Example: a HeadSize
                 // of 3 gives 3 * 0x200 = 0x600 bytes.
-                if ((Convert.ToInt32(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.Tag), 16)) == 0x4C594F52)
+                if ((Convert.ToInt32(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.File_Head), 16)) == 0x4C594F52)
                 {
                     // HeadSize and Tag come back as hexadecimal text, so they are parsed with base
                     // 16.
-                    adrand = Convert.ToInt16(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.HeadSize), 16) * 0x200;
+                    adrand = Convert.ToInt16(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.File_Size), 16) * 0x200;
                     RDWRMEM.Rdmem(sadr, adrand);
                 }
             }
@@ -536,7 +534,7 @@ namespace NORVENOR
                             UNCNT++;
                             radTextBox230.Text = UNCNT.ToString();
                             break;
-                        case (byte)ATA_Error.IDNF: //IDNF
+                        case (byte)ATA_Error.INDF: //IDNF
                             idnfCNT++;
                             radTextBox229.Text = idnfCNT.ToString();
                             break;
@@ -544,7 +542,7 @@ namespace NORVENOR
                             ccCNT++;
                             radTextBox227.Text = ccCNT.ToString();
                             break;
-                        case (byte)ATA_Error.AMNF:
+                        case (byte)ATA_Error.ANNF:
                             bbkCNT++;
                             radTextBox225.Text = bbkCNT.ToString();
                             break;
@@ -552,7 +550,7 @@ namespace NORVENOR
                             abrtCNT++;
                             radTextBox228.Text = abrtCNT.ToString();
                             break;
-                        case (byte)ATA_Error.ICRC://ICRC
+                        case (byte)ATA_Error.BBK://ICRC
                             icCNT++;
                             radTextBox226.Text = icCNT.ToString();
                             break;

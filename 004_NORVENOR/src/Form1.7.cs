@@ -208,7 +208,7 @@ namespace NORVENOR
 				// n0 holds 2048 bytes, so 0x100.bin must not be longer than four sectors or the
 				// copy throws.
 				Array.Copy(TaskFile.Base.ReadBuffer, n0, TaskFile.Base.ReadBuffer.Length);
-				LANRANEX.BASE.ReadFileToReadBuffer( Path + "\\" + "0x1.bin",ref b_1);
+				LANRANEX.BASE.ReadFileToReadBuffer( Path + "\\" + "0x1.bin",out b_1);
 				LANRANEX.DMPTM.Director m0 = default(LANRANEX.DMPTM.Director);
 				string id;
 				ushort i1;
@@ -393,7 +393,7 @@ namespace NORVENOR
 				{
 					// CF/CE images use the 0x101 header with the saved 0x108 version. Other types
 					// use 0x101_.
-					LANRANEX.BASE.ReadFileToReadBuffer(MainDir + "\\" + "0x101.bin", ref b_1);
+					LANRANEX.BASE.ReadFileToReadBuffer(MainDir + "\\" + "0x101.bin", out b_1);
 					for (int m = 0; m < 8; m++)
 					{
 						b_1[34 + m] = temp[m];
@@ -401,7 +401,7 @@ namespace NORVENOR
 				}
 				else
 				{
-					LANRANEX.BASE.ReadFileToReadBuffer(MainDir + "\\" + "0x101_.bin", ref b_1);
+					LANRANEX.BASE.ReadFileToReadBuffer(MainDir + "\\" + "0x101_.bin", out b_1);
 				}
 				// Byte 54 is the count of modules with data, plus one.
 				b_1[54] = (byte)(n10 + 1);

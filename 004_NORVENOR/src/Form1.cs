@@ -4,10 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FamilyID;
-using taskfile;
-using lanranex;
-using License;
-using ErrorCode;
+using TaskFile;
+using LANRANEX;
+using Telerik.WinControls;
 using VerifySectors;
 
 namespace NORVENOR
@@ -589,10 +588,93 @@ namespace NORVENOR
         private Telerik.WinControls.UI.RadGroupBox radGroupBox30;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList7;
 
+        /// <summary>
+        /// Set by the surface scan while it runs: the register poller pauses while this is true.
+        /// </summary>
+        private static volatile bool StopPollStatus;
+
+        /// <summary>
+        /// Icon of the self-test prompts.
+        /// </summary>
+        private Telerik.WinControls.RadMessageIcon InfoIcon
+        {
+            get { return Telerik.WinControls.RadMessageIcon.Info; }
+        }
+
         public Form1()
         {
+            // Every path is built from the program's folder. The family table is static and loaded
+            // once, before radMultiColumnComboBox3 binds to it during InitializeComponent.
+            MainDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+            if (FID.ID.Tables.Count == 0)
+            {
+                FID.Init();
+            }
             // Controls exist only after this call, so no styling method may run before it.
             InitializeComponent();
+            // BASE.Command writes its errors to the log box.
+            BASE.tx = textBox1;
+            RefreshATA_TaskRegister = new BackgroundWorker();
+            RefreshATA_TaskRegister.WorkerSupportsCancellation = true;
+            RefreshATA_TaskRegister.DoWork += new DoWorkEventHandler(RefreshATA_TaskRegister_DoWork);
+            this.Disposed += delegate { RefreshATA_TaskRegister.CancelAsync(); };
+            RefreshATA_TaskRegister.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Reads the task-file registers about every 500 ms while StopPollStatus is false and
+        /// shows them in the register panel. Runs until the form is disposed.
+        /// </summary>
+        private void RefreshATA_TaskRegister_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = (BackgroundWorker)sender;
+            while (!worker.CancellationPending)
+            {
+                if (!StopPollStatus && IsHandleCreated)
+                {
+                    Base.taskFileReg();
+                    byte fr = (byte)Base.Register.FR.PortValue;
+                    byte status = (byte)Base.Register.CMD.PortValue;
+                    string[] values = {
+                        "0x" + fr.ToString("X"),
+                        "0x" + Base.Register.SC.PortValue.ToString("X"),
+                        "0x" + Base.Register.SN.PortValue.ToString("X"),
+                        "0x" + Base.Register.CL.PortValue.ToString("X"),
+                        "0x" + Base.Register.CH.PortValue.ToString("X"),
+                        "0x" + Base.Register.DH.PortValue.ToString("X"),
+                        "0x" + status.ToString("X"),
+                        "0x" + Base.Register.RSTAT.PortValue.ToString("X") };
+                    try
+                    {
+                        this.BeginInvoke((MethodInvoker)delegate
+                        {
+                            FrLabel.Text = values[0];
+                            SCLabel.Text = values[1];
+                            SNLabel.Text = values[2];
+                            CLLabel.Text = values[3];
+                            CHLabel.Text = values[4];
+                            DHLabel.Text = values[5];
+                            CmdLabel.Text = values[6];
+                            RSTATLabel.Text = values[7];
+                            BSYLabel.Text = ((status >> 7) & 1).ToString();
+                            DRDYLabel.Text = ((status >> 6) & 1).ToString();
+                            DRQLabel.Text = ((status >> 3) & 1).ToString();
+                            ErrLabel.Text = (status & 1).ToString();
+                            Telerik.WinControls.UI.RadLabel[] bits = { L1, L2, L3, L4, L5, L6, L7 };
+                            for (int i = 0; i < 7; i++)
+                            {
+                                bits[i].Text = ((fr >> (i + 1)) & 1).ToString();
+                            }
+                        });
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The window went away between the check and the call.
+                        return;
+                    }
+                }
+                System.Threading.Thread.Sleep(500);
+            }
         }
 
         /// <summary>

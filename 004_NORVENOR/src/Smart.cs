@@ -98,7 +98,7 @@ namespace NORVENOR
 
             // Reads the 512-byte SMART threshold sector (feature 0xD1) first; its bytes are kept
             // in b1 because the next command replaces ReadBuffer.
-            TaskFile.Base.ATA(0xD1, 0x01, 0x0C, 0x4F, 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.In, 1);
+            TaskFile.Base.ATA(0xD1, 0x01, 0x0C, 0x4F, 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);
 
             if (TaskFile.Base.ReadBuffer == null) return null;
 
@@ -107,7 +107,7 @@ namespace NORVENOR
 
             // Feature 0xD0 reads the SMART data sector; the 0x4F/0xC2 pair is the fixed signature
             // these SMART commands carry in the cylinder registers.
-            TaskFile.Base.ATA(0xD0, 0x01, 0x0C, 0x4F, 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.In, 1);
+            TaskFile.Base.ATA(0xD0, 0x01, 0x0C, 0x4F, 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);
             if (TaskFile.Base.ReadBuffer == null) return null;
             // Attribute entries start at offset 2 and are 12 bytes each: id, two flag bytes,
             // current, worst, then raw bytes from offset 5.

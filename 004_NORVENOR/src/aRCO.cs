@@ -5,12 +5,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 
 using TaskFile;
-using WriteLog;
 using FamilyID;
-using ErrorCode;
-using NORVENOR.Registry;
-using NORVENOR.HOST;
-using NORVENOR.CDriveData;
 using LANRANEX;
 
 namespace NORVENOR
@@ -363,7 +358,7 @@ namespace NORVENOR
             {
                 // Read and send ARCO .BIN File to the controller buffer.
                 BASE.ReadFileToReadBuffer(ArcofileName);
-                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_WBBUF,
+                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_CACHE,
                 0, //No SCA Command Parameter.
                 TaskFile.Base.ReadBuffer.Length / 512); //Buffer size, in sectors.
                 if (!ret)
@@ -389,7 +384,7 @@ namespace NORVENOR
 
             if (ret)
             {
-                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_WBBUF,
+                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_CACHE,
                                           0, //No SCA Command Parameter.
                                           TaskFile.Base.ReadBuffer.Length / 512); //Buffer size, in sectors.
                 // If the write reports failure but both SC and SN read zero, the load still counts
@@ -426,7 +421,7 @@ namespace NORVENOR
                 {
                     //All other commands, sCMD write buffer at LBA256 and sCMD04 to copy buffer to LBA0.
                     //
-                    ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_WBBUF,
+                    ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_CACHE,
                                               0x100,               //SCA Command Parameter.
                                               TaskFile.Base.ReadBuffer.Length / 512); //Buffer size, in sectors.
 
@@ -447,7 +442,7 @@ namespace NORVENOR
             bool ret = RDWRResFile.rdfl(DataFile);
             if (ret)
             {
-                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_WBBUF,
+                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_CACHE,
                                           0x100, //SCA Command Parameter.
                                           TaskFile.Base.ReadBuffer.Length / 512); //Buffer size, in sectors.
 
@@ -473,7 +468,7 @@ namespace NORVENOR
             {
                 ushort fileID = 0;
                 BASE.ReadFileToReadBuffer(permovlFile);
-                ret = ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_RESTORE_OVL,
+                ret = ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_PERMOVL,
                                              0, //No SCA Command Parameter.
                                              TaskFile.Base.ReadBuffer.Length / 512);
 
@@ -504,7 +499,7 @@ namespace NORVENOR
             if (File.Exists(doVTOvl))
             {
                 BASE.ReadFileToReadBuffer(doVTOvl);
-                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_RESTORE_OPT_SECTOR,
+                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_TRANSOVL,
                                               0, //No SCA Command Parameter.
                                               TaskFile.Base.ReadBuffer.Length / 512);
             }
@@ -514,7 +509,7 @@ namespace NORVENOR
         {
             if (RDWRResFile.rdfl(FileID))
             {
-                return RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_RESTORE_OPT_SECTOR,
+                return RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_TRANSOVL,
                                             0, //No SCA Command Parameter.
                                             TaskFile.Base.ReadBuffer.Length / 512);
             }
@@ -1502,7 +1497,7 @@ namespace NORVENOR
             while (VSCstatus != 6 && loopCount < MaxDelay)
             {
                 // Read the LANRANEX status code.
-                TaskFile.Base.ATA(0xD5, 0x01, 0xBE, 0x4f, 0xc2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.In, 1);//tested
+                TaskFile.Base.ATA(0xD5, 0x01, 0xBE, 0x4f, 0xc2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);//tested
                 VSCstatus = TaskFile.Base.ReadBuffer[0x36];                                                   //tested
 
                 Thread.Sleep(500);
@@ -1520,7 +1515,7 @@ namespace NORVENOR
                 while (VSCstatus != 0 || PffCount < 3)
                 {
                     // Read the data fields for current LANRANEX execution status.
-                    TaskFile.Base.ATA(0xD5, 0x01, 0xBE, 0x4f, 0xc2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.In, 1);//tested
+                    TaskFile.Base.ATA(0xD5, 0x01, 0xBE, 0x4f, 0xc2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);//tested
                     CritFailData = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, 400);
                     DispFail = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, 404);
                     StackPrb = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, 406);
