@@ -414,19 +414,18 @@ namespace LANRANEX
         }
 
         /// <summary>
-        /// The value goes in the second parameter, unlike the private setter, which places it in
-        /// the first.
+        /// The value goes in the first parameter, as in the private setter.
         /// </summary>
         public static bool FmtSelect_Set_Target_Cap(ushort Capacity)
         {
-            return BASE.Command(AC_FmtSelect, 6, 0, Capacity, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
+            return BASE.Command(AC_FmtSelect, 6, Capacity, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
-        /// The subcommand is 6, the same as target capacity, with the value in the sixth parameter.
+        /// Subcommand 7 with the value in the first parameter, as in the private setter.
         /// </summary>
         public static bool FmtSelect_Set_HQ_Cap(ushort HQ_Capacity)
         {
-            return BASE.Command(AC_FmtSelect, 6, 0, 0, 0, 0, 0, HQ_Capacity, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
+            return BASE.Command(AC_FmtSelect, 7, HQ_Capacity, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
         /// This is the same read-modify-send pattern as FmtSelect_Set_TPI, applied to the KFCI
