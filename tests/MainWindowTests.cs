@@ -46,6 +46,11 @@ namespace NORVENOR.Tests
         {
             using (Form1 form = new Form1())
             {
+                // Xvfb runs no window manager to iconify a shown window, so this is tried before Show.
+                Reach.Field<RadButton>(form, "radButton10").PerformClick();
+                Assert.Equal(FormWindowState.Minimized, form.WindowState);
+
+                form.WindowState = FormWindowState.Normal;
                 form.Show();
                 form.Location = new Point(100, 50);
                 RadTitleBar bar = Reach.Field<RadTitleBar>(form, "radTitleBar1");
@@ -55,9 +60,6 @@ namespace NORVENOR.Tests
                 Raise(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 14, 8, 0));
                 Raise(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 40, 40, 0));
                 Assert.Equal(new Point(104, 53), form.Location);
-
-                Reach.Field<RadButton>(form, "radButton10").PerformClick();
-                Assert.Equal(FormWindowState.Minimized, form.WindowState);
             }
         }
 

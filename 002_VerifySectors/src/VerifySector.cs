@@ -151,6 +151,13 @@ namespace VerifySectors {
                         // 超时标志
                         VSR[index].TimeOut = false;
 
+                        // If no more than BlockSize sectors remain, this command is shortened to the
+                        // remainder (232 in the example below) and becomes the final block.
+                        if(scanOption.EndLBA - scanOption.StartLBA <= scanOption.BlockSize) {
+                            scanOption.BlockSize = (int) (scanOption.EndLBA - scanOption.StartLBA);
+                            last = true;
+                        }
+
                         // 将LBA地址转换为6字节地址
                         byte[] data = SlipLBA(scanOption.StartLBA);
 
@@ -195,12 +202,11 @@ namespace VerifySectors {
                                 VSR[index].TimeOut = true;
                                 break;
                             }
-
-                            // While the drive is still busy, the current slot is published and the
-                            // waiting thread is signalled on every poll.
-                            Index = index;
-                            autoResetEvent.Set();
                         }
+
+                        // Once the block has finished, its slot is published and the waiting thread
+                        // signalled once; after the last block Stop is set before that signal.
+                        Index = index;
 
                         // 根据标志终止操作
                         if(Stop || last) {
@@ -208,13 +214,7 @@ namespace VerifySectors {
                             autoResetEvent.Set();
                             return;
                         }
-
-                        // If fewer sectors than BlockSize remain, the next command is shortened to
-                        // the remainder (232 in the example above) and becomes the final block.
-                        if(VSR[index].ReMaLBA < scanOption.BlockSize) {
-                            scanOption.BlockSize = (int) VSR[index].ReMaLBA;
-                            last = true;
-                        }
+                        autoResetEvent.Set();
                     }
                 }
             }

@@ -112,8 +112,8 @@ namespace NORVENOR
                             {
                                 // Cell 1 holds the module ID and cell 3 holds its length, both as
                                 // "0x"-prefixed hex text.
-                                argument.FileID[i, 0] = Convert.ToUInt16(this.radGridView1.MasterView.Rows[i].Cells[1].Value.ToString().Substring(2), 16);
-                                argument.FileID[i, 1] = Convert.ToUInt16(this.radGridView1.MasterView.Rows[i].Cells[3].Value.ToString().Substring(2), 16);
+                                argument.FileID[i, 0] = Convert.ToUInt16(this.radGridView1.MasterView.ChildRows[i].Cells[1].Value.ToString().Substring(2), 16);
+                                argument.FileID[i, 1] = Convert.ToUInt16(this.radGridView1.MasterView.ChildRows[i].Cells[3].Value.ToString().Substring(2), 16);
                             }
                             FileDir += "\\Filter";
                             flag = true;
@@ -318,7 +318,7 @@ namespace NORVENOR
         // 固件恢复
         private void radButton26_Click(object sender, EventArgs e)
         {
-            string FilePath = "";
+            string FilePath = "\\0x1.bin";
 
             if (RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)4, 0, 0))
             {
@@ -367,8 +367,8 @@ namespace NORVENOR
                             argument.FileID = new ushort[this.radGridView1.MasterView.ChildRows.Count, 2];
                             for (int i = 0; i < this.radGridView1.MasterView.ChildRows.Count; i++)
                             {
-                                argument.FileID[i, 0] = Convert.ToUInt16(this.radGridView1.MasterView.Rows[i].Cells[1].Value.ToString().Substring(2), 16);
-                                argument.FileID[i, 1] = Convert.ToUInt16(this.radGridView1.MasterView.Rows[i].Cells[3].Value.ToString().Substring(2), 16);
+                                argument.FileID[i, 0] = Convert.ToUInt16(this.radGridView1.MasterView.ChildRows[i].Cells[1].Value.ToString().Substring(2), 16);
+                                argument.FileID[i, 1] = Convert.ToUInt16(this.radGridView1.MasterView.ChildRows[i].Cells[3].Value.ToString().Substring(2), 16);
                             }
                         }
                         BackgroundWorker backgroundWorker1 = new BackgroundWorker();
@@ -410,7 +410,7 @@ namespace NORVENOR
             ushort copy = ((Form1.BackupParam)e.Argument).Copy;
             int FileIDMax = FileID.Length / 2;
             string File_String = "";
-            while (Waiting.stop)
+            while (Waiting.stop) { }
             {
                 if (FileID != null)
                 {
@@ -528,6 +528,7 @@ namespace NORVENOR
             BackgroundWorker backgroundWorker1 = new BackgroundWorker();
             backgroundWorker1.DoWork += new DoWorkEventHandler(ReadWrite);
             backgroundWorker1.WorkerSupportsCancellation = true;
+            Waiting.stop = false;
             backgroundWorker1.RunWorkerAsync();
             new Waiting(StatusType.Define, null, "程序正在执行读写模块", "");
         }
@@ -580,6 +581,7 @@ namespace NORVENOR
                 // 背景執行工作，啟動支援取消功能
                 backgroundWorker1.WorkerSupportsCancellation = true;
                 // 背景執行啟動
+                Waiting.stop = false;
                 backgroundWorker1.RunWorkerAsync();
                 new Waiting(StatusType.Define, null, "程序正在执行固件修复", "");
             }
@@ -613,6 +615,7 @@ namespace NORVENOR
 
                 // flag1 is true when both File Check cells hold text. Such a module is loaded
                 // straight from the folder without reading the device first.
+                flag2 = false;
                 flag1 = !str1.Equals("") && !str2.Equals("") ? true : false;
                 if (!flag1)
                 {

@@ -181,6 +181,51 @@ namespace NORVENOR
             }
         }
 
+        // Runs the selected ARCO row with the files of a host folder.
+        private void radButton7_Click(object sender, EventArgs e)
+        {
+            folderBrowserDialog1.SelectedPath = MainDir;
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                arco.ArcoFilesDirector_ = folderBrowserDialog1.SelectedPath;
+                RunARCO(true);
+            }
+        }
+
+        // Runs the selected ARCO row with the drive's own modules.
+        private void radButton8_Click(object sender, EventArgs e)
+        {
+            RunARCO(false);
+        }
+
+        // Cells 1-6 of the row are the file ID, the command and parameters 2-5, in hex.
+        private void RunARCO(bool Host)
+        {
+            if (radGridView14.CurrentRow == null) return;
+            arco.LoadFormHost = Host;
+            arco.LoadPermovl_ = Host;
+            if (!arco.CheckNeedFileExists(!Host))
+            {
+                foreach (arco.coBinFile f in arco.coBin)
+                {
+                    if (!f.Exists) textBox1.AppendText("\r\n" + f.FileName + " 0x" + f.FileID.ToString("x") + ".bin 不存在");
+                }
+                return;
+            }
+            arco.ReInitXkey();
+            arco a = new arco();
+            a.ARCOExecFileID = Convert.ToUInt16(radGridView14.CurrentRow.Cells[1].Value.ToString(), 16);
+            a.ARCOCommand = Convert.ToUInt32(radGridView14.CurrentRow.Cells[2].Value.ToString(), 16);
+            a.TestParm2 = Convert.ToUInt32(radGridView14.CurrentRow.Cells[3].Value.ToString(), 16);
+            a.TestParm3 = Convert.ToUInt32(radGridView14.CurrentRow.Cells[4].Value.ToString(), 16);
+            a.TestParm4 = Convert.ToUInt32(radGridView14.CurrentRow.Cells[5].Value.ToString(), 16);
+            a.TestParm5 = Convert.ToUInt32(radGridView14.CurrentRow.Cells[6].Value.ToString(), 16);
+            if (!arco.LANRANEXExecRco(false))
+            {
+                textBox1.AppendText("\r\nARCO 0x" + a.ARCOExecFileID.ToString("X") + " 加载或执行失败");
+            }
+        }
+
         private void radGridView1_ToolTipTextNeeded(object sender, Telerik.WinControls.ToolTipTextNeededEventArgs e)
         {
             try
@@ -370,7 +415,7 @@ namespace NORVENOR
             ushort Sec = (ushort)BASE.ConventText(radTextBox5.Text);
             ushort SecCount = (ushort)BASE.ConventText(radTextBox6.Text);
 
-            (radPageView3.SelectedPage.Tag as HexEdit).CopyToArray();
+            Base.ReadBuffer = (radPageView3.SelectedPage.Tag as HexEdit).CopyToArray();
             RDWRCHS.WrCHS(Cyl, Head, Sec, SecCount, false);
         }
 
@@ -649,7 +694,7 @@ namespace NORVENOR
                     }
                     else
                     {
-                        fname = subpath + @"\0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("X") + ".trk";
+                        fname = subpath + @"\0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("x4") + ".trk";
                         if (File.Exists(fname))
                         {
                             if (LANRANEX.BASE.ReadFileToReadBuffer(fname))

@@ -299,7 +299,7 @@ namespace NORVENOR
             string path = "";
 
             bool flag = true;
-            path = openFileDialog1.FileName.Substring(0, openFileDialog1.FileName.LastIndexOf(@"\"));
+            path = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
 
             if (!LANRANEX.BASE.ReadFileToReadBuffer(openFileDialog1.FileName))
             {
@@ -804,8 +804,9 @@ namespace NORVENOR
             try
             {
                 lba = LANRANEX.BASE.ConventText(radTextBox8.Text.Trim());
-                // Negative results are treated as bad input and nothing is sent to the drive.
-                if (lba > -1) t = true;
+                // Negative results (ConventText's -1 for text that is no number) are bad input:
+                // they are logged and nothing is sent to the drive.
+                if (lba > -1) t = true; else throw new FormatException();
             }
             catch
             {

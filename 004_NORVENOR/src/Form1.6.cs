@@ -94,6 +94,7 @@ namespace NORVENOR
             SMartShortTestBW.WorkerReportsProgress = true;
             SMartShortTestBW.WorkerSupportsCancellation = true;
             SMartShortTestBW.DoWork += new DoWorkEventHandler(SMartShortTestBW_DoWork);
+            SMartShortTestBW.ProgressChanged += new ProgressChangedEventHandler(SMartShortTestBW_ProgressChanged);
             SMartShortTestBW.RunWorkerAsync();
 
             #endregion
@@ -521,13 +522,13 @@ namespace NORVENOR
             int ccCNT = 0;
             while (!VerifySec.Stop)
             {
-                // This waits for SetInformat to pass on an error result or a stop. Stop is checked
-                // again after waking, because the stop path also sets this event.
+                // This waits for SetInformat to pass on an error result or a stop. An error result
+                // is taken once, so the last block's error still counts when the stop follows it.
                 VerifySec.autoResetEvent_1.WaitOne();
-                if (VerifySec.Stop) return;
                 Index = VerifySec.Index;
                 if (VerifySec.VSR[Index].Error == true)
                 {
+                    VerifySec.VSR[Index].Error = false;
                     switch (VerifySec.VSR[Index].ErrorBit)
                     {
                         case (byte)ATA_Error.UNC: //UNC

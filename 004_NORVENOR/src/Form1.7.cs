@@ -609,22 +609,23 @@ namespace NORVENOR
 					newrow[2] = xn.ChildNodes[j].Attributes["Size"].Value.ToString();
 					newrow[3] = xn.ChildNodes[j].Attributes["Version"].Value.ToString();
 					newrow[4] = xn.ChildNodes[j].Attributes["Attrib"].Value.ToString();
+					newrow[5] = xn.Name;
 					if (xn.ChildNodes[j].Attributes["Zero"].Value.ToString() == "1")
-					{
-						newrow[5] = (bool)(true);
-					}
-					else
-					{
-						newrow[5] = (bool)(false);
-					}
-
-					if (xn.ChildNodes[j].Attributes["Length"].Value.ToString() == "1")
 					{
 						newrow[6] = (bool)(true);
 					}
 					else
 					{
 						newrow[6] = (bool)(false);
+					}
+
+					if (xn.ChildNodes[j].Attributes["Length"].Value.ToString() == "1")
+					{
+						newrow[7] = (bool)(true);
+					}
+					else
+					{
+						newrow[7] = (bool)(false);
 					}
 					rowIndex++;
 					dataSet1.Tables[8].Rows.Add(newrow);

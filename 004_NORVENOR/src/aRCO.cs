@@ -148,88 +148,88 @@ namespace NORVENOR
         public ushort ARCOExecFileID
         {
             get { return FileID_; }
-            set { FileID_ = value; }
+            set { FileID_ = value; xfileKeySec.FileID = value; }
         }
         public uint ARCOCommand
         {
             get { return Command_; }
-            set { Command_ = value; }
+            set { Command_ = value; xfileKeySec.Testparm[0] = value; }
         }
         //fifteen more test paramters
         public uint TestParm2
         {
             get { return TestParm2_; }
-            set { TestParm2_ = value; }
+            set { TestParm2_ = value; xfileKeySec.Testparm[1] = value; }
         }
         public uint TestParm3
         {
             get { return TestParm3_; }
-            set { TestParm3_ = value; }
+            set { TestParm3_ = value; xfileKeySec.Testparm[2] = value; }
         }
         public uint TestParm4
         {
             get { return TestParm4_; }
-            set { TestParm4_ = value; }
+            set { TestParm4_ = value; xfileKeySec.Testparm[3] = value; }
         }
         public uint TestParm5
         {
             get { return TestParm5_; }
-            set { TestParm5_ = value; }
+            set { TestParm5_ = value; xfileKeySec.Testparm[4] = value; }
         }
         public uint TestParm6
         {
             get { return TestParm6_; }
-            set { TestParm6_ = value; }
+            set { TestParm6_ = value; xfileKeySec.Testparm[5] = value; }
         }
         public uint TestParm7
         {
             get { return TestParm7_; }
-            set { TestParm7_ = value; }
+            set { TestParm7_ = value; xfileKeySec.Testparm[6] = value; }
         }
         public uint TestParm8
         {
             get { return TestParm8_; }
-            set { TestParm8_ = value; }
+            set { TestParm8_ = value; xfileKeySec.Testparm[7] = value; }
         }
         public uint TestParm9
         {
             get { return TestParm9_; }
-            set { TestParm9_ = value; }
+            set { TestParm9_ = value; xfileKeySec.Testparm[8] = value; }
         }
         public uint TestParm10
         {
             get { return TestParm10_; }
-            set { TestParm10_ = value; }
+            set { TestParm10_ = value; xfileKeySec.Testparm[9] = value; }
         }
         public uint TestParm11
         {
             get { return TestParm11_; }
-            set { TestParm11_ = value; }
+            set { TestParm11_ = value; xfileKeySec.Testparm[10] = value; }
         }
         public uint TestParm12
         {
             get { return TestParm12_; }
-            set { TestParm12_ = value; }
+            set { TestParm12_ = value; xfileKeySec.Testparm[11] = value; }
         }
         public uint TestParm13
         {
             get { return TestParm13_; }
-            set { TestParm13_ = value; }
+            set { TestParm13_ = value; xfileKeySec.Testparm[12] = value; }
         }
         public uint TestParm14
         {
             get { return TestParm14_; }
-            set { TestParm14_ = value; }
+            set { TestParm14_ = value; xfileKeySec.Testparm[13] = value; }
         }
         public uint TestParm15
         {
             get { return TestParm15_; }
-            set { TestParm15_ = value; }
+            set { TestParm15_ = value; xfileKeySec.Testparm[14] = value; }
         }
         public uint TestParm16
         {
             get { return TestParm16_; }
-            set { TestParm16_ = value; }
+            set { TestParm16_ = value; xfileKeySec.Testparm[15] = value; }
         }
 
         #endregion
@@ -308,9 +308,8 @@ namespace NORVENOR
             {
                 for (int i = 0; i < coBin.Length; i++)
                 {
-                    // In device mode the Exists flags are left false. The result only reports
-                    // whether every resident file could be read.
-                    if(!RDWRResFile.rdfl(coBin[i].FileID))
+                    // In device mode Exists tells whether the resident file could be read.
+                    if(!(coBin[i].Exists = RDWRResFile.rdfl(coBin[i].FileID)))
                         ret = false;
                 }
             }
@@ -479,14 +478,10 @@ namespace NORVENOR
                         // Check File ID to know if PermOvl are valid.
                         fileID = TaskFile.Base.Register.SN.PortValue;
                     // The file ID is rebuilt from two 8-bit registers with SN as the high byte: SN
-                    // 0x30 and SC 0x41 give 0x3041. If the write succeeds but the ID differs, ret
-                    // is still true, so the result is the same either way.
+                    // 0x30 and SC 0x41 give 0x3041.
                     fileID <<= 8;
                     fileID += TaskFile.Base.Register.SC.PortValue;
-                    if (fileID == 0x3041)
-                    {                   //0x3041 = 12353.
-                        return true;
-                    }
+                    ret = fileID == 0x3041; //0x3041 = 12353.
                 }
             }
             return ret;
@@ -1489,9 +1484,10 @@ namespace NORVENOR
             // Lets get the current LANRANEX status for polling.
             //
             byte VSCstatus = 99;
-            // A fresh instance is created here, so ARCOCommand compares against a zero command
-            // unless the field is set elsewhere on this instance.
             arco arco_ = new arco();
+            ushort Command = (ushort)xfileKeySec.Testparm[0];
+            ushort LastTest = 0xFFFF;
+            BASE.tx.AppendText("\r\n" + ShowHeader(Command) + " (0x" + Command.ToString("X") + ")");
             // The outer loop polls about every 500 ms until the status byte at offset 0x36 reads
             // 6, or until MaxDelay reads have been made.
             while (VSCstatus != 6 && loopCount < MaxDelay)
@@ -1508,12 +1504,13 @@ namespace NORVENOR
                 if (loopCount > MaxDelay)
                     return;
 
-                // The inner loop ends only after the status word has read zero on three reads in a
-                // row; any nonzero reading resets the count. The status is refreshed only when
-                // FailCount is zero and the reported command matches ARCOCommand, so the loop
-                // waits as long as the device keeps reporting another command.
-                while (VSCstatus != 0 || PffCount < 3)
+                // The inner loop ends after the status word has read zero on three reads in a row;
+                // any nonzero reading resets the count. The status is refreshed only when FailCount
+                // is zero and the reported command matches ARCOCommand; the polls are counted
+                // against MaxDelay with the outer ones.
+                while ((VSCstatus != 0 || PffCount < 3) && loopCount++ < MaxDelay)
                 {
+                    Thread.Sleep(500);
                     // Read the data fields for current LANRANEX execution status.
                     TaskFile.Base.ATA(0xD5, 0x01, 0xBE, 0x4f, 0xc2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);//tested
                     CritFailData = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, 400);
@@ -1521,7 +1518,7 @@ namespace NORVENOR
                     StackPrb = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, 406);
 
                     // Display current routine and test status.
-                    if (FailCount == 0 && CritFailData == arco_.ARCOCommand)
+                    if (FailCount == 0 && CritFailData == Command)
                     {
                         VSCstatus = TaskFile.Base.ReadBuffer[0x36];
                         CurTest = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, 408);
@@ -1530,9 +1527,21 @@ namespace NORVENOR
 
                         if (VSCstatus == 0) PffCount++;
                         else PffCount = 0;
-                        arco_.ShowFunction(CritFailData, CurTest);
+                        if (CurTest != LastTest)
+                        {
+                            string[] Items = arco_.ShowFunction(CritFailData, CurTest);
+                            BASE.tx.AppendText("\r\n" + ShowTest(Command, CurTest) + "  Cyl 0x" + Items[1] + " Head " + Items[2] + " Zone " + Items[3]);
+                            LastTest = CurTest;
+                        }
                     }
                 }
+                if (PffCount < 3)
+                    BASE.tx.AppendText("\r\n" + ShowHeader(Command) + " time out");
+                else if (FailCode != 0)
+                    BASE.tx.AppendText("\r\nError 0x" + FailCode.ToString("X") + " - " + DisplayErrorMessage(FailCode, Command));
+                else
+                    BASE.tx.AppendText("\r\n" + ShowHeader(Command) + " passed");
+                return;
             }
         }
         public static bool LANRANEXExecRco(bool ExecDVTCommand)
@@ -1544,10 +1553,9 @@ namespace NORVENOR
             // Otherwise a single resident file is loaded by its internal ID.
             if (LoadFormHost)
             {
-                // The code file name is built from the external file ID in uppercase hex, for
-                // example FileID 0xC4 gives "0xC4.bin". CheckNeedFileExists uses lowercase hex
-                // instead, so the file lookup relies on the file system ignoring case.
-                CodeFileName = "0x" + xfileKeySec.FileID.ToString("X") + ".bin"; //External ID
+                // The code file name is built from the external file ID in lowercase hex, as
+                // CheckNeedFileExists names it: FileID 0xC4 gives "0xc4.bin".
+                CodeFileName = "0x" + xfileKeySec.FileID.ToString("x") + ".bin"; //External ID
                 bool Command = true;
                 if (LoadPermovl_)
                 {
@@ -1625,17 +1633,19 @@ namespace NORVENOR
 
 
                 // The key section is sent only when the status register shows DRQ after the task
-                // file write; otherwise nothing is sent, but ret is still returned as true because
-                // it only reflects the file loading.
+                // file write; the result is true only when it was sent and taken.
+                ret = false;
                 if (TaskFile.Base.DRQ(gData))
                 {
-                    if (TaskFile.Base.SCT_DATA(MyArray))
+                    if (ret = TaskFile.Base.SCT_DATA(MyArray))
                     {
                         // Give some time for the Run Services to execute.
                         if (!ExecDVTCommand) 
                             maxDelay = 8000;
 
                         System.Threading.Thread.Sleep(maxDelay);
+                        if (!ExecDVTCommand)
+                            ShowLANRANEXStatus();
                     }
                 }
             }

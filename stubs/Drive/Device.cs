@@ -51,6 +51,7 @@ namespace Drive
                 case 0x1F7: case 0x3F6:
                     if ((devctl & 0x04) != 0) return 0x80;
                     if (busyPolls > 0) { busyPolls--; return 0xD0; }
+                    if (DateTime.Now < busyUntil) return 0xD0;
                     return status;
             }
             return 0xFF;
@@ -67,7 +68,7 @@ namespace Drive
                     break;
                 case 0x1F6: dh = value; break;
                 case 0x1F7:
-                    if ((devctl & 0x04) == 0 && busyPolls == 0) Command(value);
+                    if ((devctl & 0x04) == 0 && busyPolls == 0 && DateTime.Now >= busyUntil) Command(value);
                     break;
                 case 0x3F6:
                     if ((devctl & 0x04) != 0 && (value & 0x04) == 0)
@@ -182,7 +183,7 @@ namespace Drive
             return BitConverter.ToUInt32(id, 120);
         }
 
-        /// <summary>READ VERIFY EXT: busy for one status poll, then done, or UNC/IDNF with the first failing LBA.</summary>
+        /// <summary>READ VERIFY EXT: busy for one status poll (or as long as slowlba.txt says), then done, or UNC/IDNF with the first failing LBA.</summary>
         void VerifyExt()
         {
             long lba = 0;
@@ -206,6 +207,7 @@ namespace Drive
                 Abort(err);
             }
             busyPolls = 1;
+            busyUntil = DateTime.Now.AddMilliseconds(SlowMs(lba, count));
         }
 
         void Smart()

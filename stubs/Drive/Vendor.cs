@@ -29,6 +29,23 @@ namespace Drive
         {
             { 8, (d, k) => d.ResidentFile(k) },
             { 9, (d, k) => d.CheckFile(k) },
+            { 25, (d, k) => d.ExecFile(k) },
+            { 0x10, (d, k) => d.ExecDvt(k) },
+            { 19, (d, k) => d.Memory(k) },
+            { 20, (d, k) => d.Buffers(k) },
+            { 28, (d, k) => d.Restart(k) },
+            { 11, (d, k) => d.Tables(k) },
+            { 12, (d, k) => d.Chs(k) },
+            { 13, (d, k) => d.DriveTables(k) },
+            { 24, (d, k) => d.Format(k) },
+            { 0x24, (d, k) => d.Flash(k) },
+            { 23, (d, k) => d.Servo(k) },
+            { 14, (d, k) => d.Feature(k) },
+            { 0x27, (d, k) => d.Depopulate(k) },
+            { 0x30, (d, k) => d.FormatSelection(k) },
+            { 21, (d, k) => d.LbaToChs(k) },
+            { 22, (d, k) => d.ChsToLba(k) },
+            { 27, (d, k) => d.SectorControl(k) },
         };
 
         Reply pending;
@@ -110,6 +127,7 @@ namespace Drive
             byte[] s = new byte[512];
             BitConverter.GetBytes(lastAction).CopyTo(s, 404);
             BitConverter.GetBytes(lastCode).CopyTo(s, 406);
+            RunStatus(s);
             return s;
         }
 

@@ -361,7 +361,8 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    // The grid's view: Rows and ChildRows are the rows that pass the filter descriptors, in view order.
+    // The grid's view: Rows are all its rows, as filtering leaves them; ChildRows are the rows that
+    // pass the filter descriptors, in view order.
     public class GridViewInfo
     {
         private readonly GridViewTemplate template;
@@ -371,9 +372,9 @@ namespace Telerik.WinControls.UI
             this.template = template;
         }
 
-        public GridViewChildRowCollection Rows
+        public GridViewRowCollection Rows
         {
-            get { return new GridViewChildRowCollection(template.ViewRows()); }
+            get { return template.Rows; }
         }
 
         public GridViewChildRowCollection ChildRows

@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.IO;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace NORVENOR.Tests
+{
+    /// <summary>The firmware image and template tools (issue 12: I1–I5) from the main window's controls.</summary>
+    public class FirmwareImageTests
+    {
+        static readonly string MainDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+
+        static void Click(Form1 form, string name) { Reach.Field<RadButton>(form, name).PerformClick(); }
+
+        static byte[] Module(ushort id)
+        {
+            byte[] m = new byte[512];
+            for (int i = 0; i < m.Length; i++) m[i] = (byte)(i + id);
+            BitConverter.GetBytes(0x4C594F52).CopyTo(m, 0);
+            BitConverter.GetBytes(id).CopyTo(m, 8);
+            System.Text.Encoding.ASCII.GetBytes("VER" + id.ToString("X5")).CopyTo(m, 16);
+            return m;
+        }
+
+        /// <summary>A factory image: one header sector at 1024, entries (22 bytes) from 1074, a sector per module from 1536.</summary>
+        static string Image(string dir, params ushort[] ids)
+        {
+            byte[] img = new byte[1536 + ids.Length * 512];
+            img[1034] = 1;
+            img[1072] = (byte)ids.Length;
+            for (int i = 0; i < ids.Length; i++)
+            {
+                int e = 1074 + i * 22;
+                BitConverter.GetBytes(ids[i]).CopyTo(img, e + 2);
+                img[e + 4] = 1;
+                BitConverter.GetBytes(512).CopyTo(img, e + 6);
+                img[e + 10] = (byte)i;
+                Module(ids[i]).CopyTo(img, 1536 + i * 512);
+            }
+            string path = Path.Combine(dir, "image.bin");
+            File.WriteAllBytes(path, img);
+            return path;
+        }
+
+        /// <summary>A module folder: 0x1.bin lists the ids (18-byte entries from 50), one file per id.</summary>
+        static string ModuleFolder(string dir, params ushort[] ids)
+        {
+            string folder = Path.Combine(dir, "modules");
+            Directory.CreateDirectory(folder);
+            byte[] d = new byte[512];
+            d[48] = (byte)ids.Length;
+            for (int i = 0; i < ids.Length; i++)
+            {
+                BitConverter.GetBytes(ids[i]).CopyTo(d, 50 + i * 18 + 2);
+                d[50 + i * 18 + 4] = 1;
+                File.WriteAllBytes(Path.Combine(folder, "0x" + ids[i].ToString("x") + ".bin"), Module(ids[i]));
+            }
+            File.WriteAllBytes(Path.Combine(folder, "0x1.bin"), d);
+            return folder;
+        }
+
+        static string Template(string dir)
+        {
+            string path = Path.Combine(dir, "t.xml");
+            File.WriteAllText(path, "<Root><CF><Module ID=\"0x20\" Length=\"1\" Zero=\"0\" /></CF></Root>");
+            return path;
+        }
+
+        [Fact]
+        public void ListsAndExtractsTheModulesOfACfImage()
+        {
+            using (DriveFolder drive = new DriveFolder())
+            using (Form1 form = new Form1())
+            {
+                string image = Image(drive.Dir, 0x108, 0x20);
+                Dialogs.Run(() => Click(form, "radButton2"), Dialogs.File(image));
+                Assert.Equal(2, Reach.Field<RadListView>(form, "radListView11").Items.Count);
+                Assert.Equal(Module(0x20), File.ReadAllBytes(Path.Combine(drive.Dir, "cf", "0x20.bin")));
+            }
+        }
+
+        [Fact]
+        public void BuildsACfImageFromAModuleFolderAndATemplate()
+        {
+            using (DriveFolder drive = new DriveFolder())
+            using (Form1 form = new Form1())
+            {
+                File.WriteAllBytes(Path.Combine(MainDir, "0x100.bin"), new byte[512]);
+                File.WriteAllBytes(Path.Combine(MainDir, "0x101.bin"), new byte[512]);
+                try
+                {
+                    string folder = ModuleFolder(drive.Dir, 0x108, 0x20);
+                    Reach.Field<RadTextBox>(form, "radTextBox13").Text = Template(drive.Dir);
+                    Dialogs.Run(() => Click(form, "radButton67"), Dialogs.Folder(folder));
+                    HexEdit hex = Reach.Field<HexEdit>(form, "hexEdit1");
+                    Assert.Equal(2048, hex.Length);
+                    Assert.Equal(Module(0x20), hex.CopyToArray(1536, 512));
+                }
+                finally
+                {
+                    File.Delete(Path.Combine(MainDir, "0x100.bin"));
+                    File.Delete(Path.Combine(MainDir, "0x101.bin"));
+                }
+            }
+        }
+
+        [Fact]
+        public void DownloadsAFileToTheDriveAsThePtmCode()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            using (Form1 form = new Form1())
+            {
+                drive.Module(0x108);
+                string file = Path.Combine(drive.Dir, "ptm.bin");
+                File.WriteAllBytes(file, Module(0x108));
+                Dialogs.Run(() => Click(form, "radButton69"), Dialogs.File(file));
+                Assert.True(LANRANEX.RDWRResFile.rdfl(0x108));
+                Assert.Equal(Module(0x108), TaskFile.Base.ReadBuffer);
+            }
+        }
+
+        [Fact]
+        public void ChecksAFolderAgainstATemplateSavesItAndLoadsItBack()
+        {
+            using (DriveFolder drive = new DriveFolder())
+            using (Form1 form = new Form1())
+            {
+                Directory.CreateDirectory(Path.Combine(MainDir, "FactoryFirmWare"));
+                File.WriteAllText(Path.Combine(MainDir, "FactoryFirmWare", "null.xml"), "<Root><CF /></Root>");
+                string saved = Path.Combine(drive.Dir, "saved.xml");
+                try
+                {
+                    Dialogs.Run(() => Click(form, "radButton93"), Dialogs.Folder(ModuleFolder(drive.Dir, 0x20)));
+                    Dialogs.Run(() => Click(form, "radButton94"), Dialogs.File(Template(drive.Dir)));
+                    Click(form, "radButton90");
+                    DataTable t = Reach.Field<DataSet>(form, "dataSet1").Tables[8];
+                    Assert.Equal(new object[] { "0x20", "VER00020", "CF", true }, new[] { t.Rows[0][1], t.Rows[0][3], t.Rows[0][5], t.Rows[0][7] });
+                    Dialogs.Run(() => Click(form, "radButton91"), Dialogs.File(saved));
+                    File.Copy(saved, Path.Combine(MainDir, "Test.xml"), true);
+
+                    Click(form, "radButton92");
+                    Assert.Equal("CF", t.Rows[0][5]);
+                    Dialogs.Run(() => Click(form, "radButton91"), Dialogs.File(saved + "2"));
+                    Assert.Contains("<Module ID=\"0x20\" Zero=\"0\" Length=\"1\"", File.ReadAllText(saved + "2"));
+                }
+                finally
+                {
+                    File.Delete(Path.Combine(MainDir, "Test.xml"));
+                    Directory.Delete(Path.Combine(MainDir, "FactoryFirmWare"), true);
+                }
+            }
+        }
+
+        [Fact]
+        public void ListsAFirmwareImageAndExtractsItsModules()
+        {
+            using (DriveFolder drive = new DriveFolder())
+            using (Form1 form = new Form1())
+            {
+                string image = Image(drive.Dir, 0x108, 0x20);
+                Dialogs.Run(() => Click(form, "radButton95"), Dialogs.File(image));
+                Assert.Equal("0x20", Reach.Field<DataSet>(form, "dataSet1").Tables[8].Rows[1][1]);
+                string outDir = Directory.CreateDirectory(Path.Combine(drive.Dir, "out")).FullName;
+                Dialogs.Run(() => Click(form, "radButton96"), Dialogs.Folder(outDir));
+                Assert.Equal(Module(0x108), File.ReadAllBytes(Path.Combine(outDir, "0x108.bin")));
+            }
+        }
+    }
+}

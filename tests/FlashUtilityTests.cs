@@ -1,0 +1,311 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace NORVENOR.Tests
+{
+    /// <summary>Flash ROM and drive utility jobs (issue 8: F1–F2, U1–U8) from the main window's controls.</summary>
+    public class FlashUtilityTests
+    {
+        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
+        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
+
+        static byte[] Image(int length, byte first)
+        {
+            byte[] b = new byte[length];
+            for (int i = 0; i < b.Length; i++) b[i] = (byte)(i * 3 + first);
+            b[0] = first;
+            return b;
+        }
+
+        /// <summary>A module file edited at the given byte, with its checksum set again.</summary>
+        static void Edit(DriveFolder drive, ushort id, Action<byte[]> edit)
+        {
+            byte[] m = drive.Module(id, 1, -1, true);
+            edit(m);
+            LANRANEX.RDWRResFile.Chksum32(ref m);
+            drive.Module(id, m);
+        }
+
+        static void Identify(DriveFolder drive, long lbas)
+        {
+            byte[] id = new byte[512];
+            id[167] = 0x04;
+            BitConverter.GetBytes(lbas).CopyTo(id, 200);
+            drive.File("identify.bin", id);
+        }
+
+        static object Device()
+        {
+            Drive.Port.Inp(0x1F7);
+            return typeof(Drive.Port).GetField("device", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        }
+
+        [Fact]
+        public void ReadsErasesProgramsAndBacksUpTheFlash()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                drive.File("flash.bin", Image(1024, 0x5A));
+                Edit(drive, 0x0B, m => { m[0x1e] = 2; m[0x21] = 0x0A; });
+                drive.Module(0x0A);
+                using (Form1 form = new Form1())
+                {
+                    Click(form, "radButton41");
+                    RadPageView pages = C<RadPageView>(form, "radPageView4");
+                    Assert.Equal(new[] { "Flash", "FlashFile 0xA" }, new[] { pages.Pages[0].Text, pages.Pages[1].Text });
+                    Assert.Equal(2, C<RadListView>(form, "radListView4").Items.Count);
+
+                    Dialogs.Run(() => Click(form, "radButton132"), Dialogs.Button("Yes"));
+                    Assert.True(LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0));
+                    Assert.All(TaskFile.Base.ReadBuffer, b => Assert.Equal(0xFF, b));
+
+                    string rom = Path.Combine(drive.Dir, "Rom.bin");
+                    File.WriteAllBytes(rom, Image(1024, 0x5A));
+                    Dialogs.Run(() => Click(form, "radButton134"), Dialogs.File(rom));
+                    LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0);
+                    Assert.Equal(File.ReadAllBytes(rom), TaskFile.Base.ReadBuffer);
+
+                    string backup = Path.Combine(drive.Dir, "backup");
+                    Directory.CreateDirectory(backup);
+                    Dialogs.Run(() => Click(form, "radButton135"), Dialogs.Folder(backup));
+                    Assert.Equal(File.ReadAllBytes(rom), File.ReadAllBytes(Path.Combine(backup, "Rom.bin")));
+                    Assert.True(File.Exists(Path.Combine(backup, "0xA.bin")));
+                }
+            }
+        }
+
+        [Fact]
+        public void ProgrammingRefusesAnImageThatIsNoFlashFile()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                drive.File("flash.bin", Image(512, 0x5A));
+                drive.Module(0x0B);
+                string rom = Path.Combine(drive.Dir, "Rom.bin");
+                File.WriteAllBytes(rom, Image(512, 0x11));
+                using (Form1 form = new Form1())
+                {
+                    Dialogs.Run(() => Click(form, "radButton134"), Dialogs.File(rom), Dialogs.Button("OK"));
+                    LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0);
+                    Assert.Equal(Image(512, 0x5A), TaskFile.Base.ReadBuffer);
+                }
+            }
+        }
+
+        [Fact]
+        public void BuildsNewRomFromModuleFiles()
+        {
+            using (DriveFolder drive = new DriveFolder())
+            {
+                File.WriteAllBytes(Path.Combine(drive.Dir, "0x109.bin"), new byte[0x200 + 0x400]);
+                byte[] dir = new byte[0x200];
+                dir[0x1e] = 1;
+                dir[0x21] = 0x0A;
+                BitConverter.GetBytes((short)0x100).CopyTo(dir, 0x1f + 4);
+                BitConverter.GetBytes(0x80).CopyTo(dir, 0x1f + 10);
+                File.WriteAllBytes(Path.Combine(drive.Dir, "0x107.bin"), dir);
+                byte[] module = Image(0x100, 0x33);
+                File.WriteAllBytes(Path.Combine(drive.Dir, "0x102.bin"), module);
+                using (Form1 form = new Form1())
+                {
+                    Dialogs.Run(() => Click(form, "radButton148"), Dialogs.File(Path.Combine(drive.Dir, "0x109.bin")), Dialogs.Button("OK"));
+                    byte[] rom = File.ReadAllBytes(Path.Combine(drive.Dir, "NewRom.bin"));
+                    Assert.Equal(0x400, rom.Length);
+                    Assert.Equal(0x0A, BitConverter.ToUInt16(rom, 0x80 + 8));
+                    Assert.Equal(module[0x50], rom[0x80 + 0x50]);
+                }
+            }
+        }
+
+        [Fact]
+        public void ServoOffStopsMediaAccessUntilOnAndVendorCommandsCanBeEnabled()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                Identify(drive, 1000);
+                using (Form1 form = new Form1())
+                {
+                    Click(form, "radButton46");
+                    Assert.True(Reach.Field<bool>(Device(), "vendorMode"));
+                    C<RadTextBox>(form, "radTextBox11").Text = "0";
+                    C<RadDropDownList>(form, "radDropDownList15").Text = "16";
+                    TextBox log = C<TextBox>(form, "textBox1");
+                    Click(form, "radButton42");
+                    Click(form, "radButton61");
+                    Assert.Contains("Error code - 0x3020", log.Text);
+                    log.Clear();
+                    Click(form, "radButton43");
+                    Click(form, "radButton61");
+                    Assert.Equal("", log.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void FormatSelectionShowsAndSetsTheFormat()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                byte[] cur = new byte[512];
+                cur[0] = 1; cur[2] = 3; cur[6] = 2; cur[322] = 1; cur[324] = 1;
+                drive.File("fmtselect.bin", cur);
+                byte[] tpi = new byte[512];
+                tpi[0] = 1; tpi[2] = 2; tpi[4] = 1; tpi[6] = 0x10; tpi[10] = 2; tpi[12] = 0x20;
+                drive.File("fmt_tpi.bin", tpi);
+                drive.File("fmt_kfci.bin", tpi);
+                using (Form1 form = new Form1())
+                {
+                    Dialogs.Run(() => Click(form, "radButton45"), Dialogs.Window<FmtSelect>(f =>
+                    {
+                        RadTextBox info = Reach.Field<RadTextBox>(f, "radTextBox148");
+                        Assert.Contains("DCM Selection - 3", info.Text);
+                        Assert.Equal(2, Reach.Field<RadGridView>(f, "radGridView9").Rows.Count);
+                        Assert.Equal(2, Reach.Field<RadListView>(f, "radListView1").Items.Count);
+                        Reach.Field<RadTextBox>(f, "radTextBox188").Text = "0x5";
+                        Reach.Field<RadMenuButtonItem>(f, "radMenuButtonItem1").PerformClick();
+                        Reach.Field<RadTextBox>(f, "radTextBox188").Text = "0x7";
+                        Reach.Field<RadMenuButtonItem>(f, "radMenuButtonItem2").PerformClick();
+                        Reach.Field<RadTextBox>(f, "radTextBox188").Text = "0x9";
+                        Reach.Field<RadMenuButtonItem>(f, "radMenuButtonItem3").PerformClick();
+                        RadGridView grid = Reach.Field<RadGridView>(f, "radGridView9");
+                        grid.Rows[1].Cells[7].Value = "2";
+                        RadButton setTpi = Reach.Field<RadButton>(f, "radButton23");
+                        setTpi.Enabled = true;
+                        setTpi.PerformClick();
+                        Reach.Field<RadButton>(f, "radButton75").PerformClick();
+                        Assert.Contains("DCM Selection - 5", info.Text);
+                        Assert.Contains("Target Capacity Selection - 7", info.Text);
+                        Assert.Contains("HQ Capacity Selection - 9", info.Text);
+                        Assert.Equal("2", grid.Rows[1].Cells[7].Value);
+                    }));
+                }
+            }
+        }
+
+        [Fact]
+        public void StartsTheFileNameTransHelperFromTheProgramFolder()
+        {
+            using (Form1 form = new Form1())
+            {
+                Click(form, "radButton47");
+                // Under Mono the helper runs as mono-sgen: it is found by its command line.
+                Process helper = null;
+                Assert.True(Dialogs.Until(() => (helper = Helper()) != null, 10000));
+                try
+                {
+                    Assert.False(helper.HasExited);
+                }
+                finally
+                {
+                    helper.Kill();
+                }
+            }
+        }
+
+        static Process Helper()
+        {
+            string exe = Path.Combine(Form1.MainDir, "FileNameTrans.exe");
+            foreach (Process p in Process.GetProcesses())
+            {
+                string cmd = Path.Combine("/proc", p.Id.ToString(), "cmdline");
+                if (File.Exists(cmd) && File.ReadAllText(cmd).Replace('\\', '/').Contains(exe)) return p;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ReadsAndSetsThePuisState()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                drive.Text("feature_43.txt", "3");
+                using (Form1 form = new Form1())
+                {
+                    RadDropDownList puis = C<RadDropDownList>(form, "radDropDownList2");
+                    Click(form, "radButton48");
+                    Assert.Equal("PUIS Disabled", puis.Text);
+                    puis.SelectedIndex = 1;
+                    Click(form, "radButton50");
+                    puis.Text = "";
+                    Click(form, "radButton48");
+                    Assert.Equal("PUIS Enabled", puis.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void DestrokesToATypedCountAndLogsTextThatIsNoNumber()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                Identify(drive, 1000000);
+                using (Form1 form = new Form1())
+                {
+                    RadTextBox lbas = C<RadTextBox>(form, "radTextBox8");
+                    Click(form, "ViewLBAs");
+                    Assert.Equal("1000000", lbas.Text);
+                    lbas.Text = "0x7A120";
+                    Click(form, "DestrokeButton");
+                    lbas.Text = "";
+                    Click(form, "ViewLBAs");
+                    Assert.Equal("500000", lbas.Text);
+                    lbas.Text = "many";
+                    Click(form, "DestrokeButton");
+                    Assert.Contains("Destroke LBA Error", C<TextBox>(form, "textBox1").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReadsAndWritesSerialAndFirmware()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                Edit(drive, 0x02, m =>
+                {
+                    m[50] = 200; m[114] = 44; m[115] = 1;
+                    System.Text.Encoding.ASCII.GetBytes("WD-123").CopyTo(m, 202);
+                    System.Text.Encoding.ASCII.GetBytes("FW01".PadRight(64)).CopyTo(m, 302);
+                });
+                using (Form1 form = new Form1())
+                {
+                    Click(form, "ViewSNButton");
+                    Assert.Equal("WD-123", C<RadTextBox>(form, "radTextBox9").Text);
+                    Assert.Equal("FW01", C<RadTextBox>(form, "radTextBox10").Text);
+                    C<RadTextBox>(form, "radTextBox9").Text = "NEW9";
+                    C<RadTextBox>(form, "radTextBox10").Text = "FW02";
+                    Click(form, "radButton51");
+                    C<RadTextBox>(form, "radTextBox9").Text = "";
+                    Click(form, "ViewSNButton");
+                    Assert.Equal("NEW9", C<RadTextBox>(form, "radTextBox9").Text);
+                    Assert.Equal("FW02", C<RadTextBox>(form, "radTextBox10").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReadsTheHeadMaskAndDepopulatesAHead()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                Edit(drive, 0x0A, m => { m[34] = 4; m[35] = 0x0F; });
+                using (Form1 form = new Form1())
+                {
+                    Click(form, "radButton52");
+                    RadDropDownList heads = C<RadDropDownList>(form, "radDropDownList4");
+                    Assert.Equal(4, heads.Items.Count);
+                    Assert.True(C<RadCheckBox>(form, "radCheckBox12").Checked);
+                    heads.SelectedIndex = 2;
+                    Click(form, "radButton53");
+                    Assert.False(C<RadCheckBox>(form, "radCheckBox12").Checked);
+                    Assert.True(C<RadCheckBox>(form, "radCheckBox13").Checked);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,199 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using LANRANEX;
+using Telerik.WinControls.UI;
+using Xunit;
+using Base = TaskFile.Base;
+
+namespace NORVENOR.Tests
+{
+    /// <summary>Reserved area and firmware tracks (issue 7: T1–T5).</summary>
+    public class ReservedAreaTests
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        const string Serial = "E7TESTSN";
+
+        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
+        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
+
+        static void DoubleClick(RadListView list, int index)
+        {
+            typeof(RadListView).GetMethod("OnItemMouseDoubleClick", Private).Invoke(list, new object[] { new ListViewItemEventArgs(list.Items[index]) });
+        }
+
+        static byte[] Royl(ushort id, int sectors = 1)
+        {
+            byte[] m = new byte[512 * sectors];
+            BitConverter.GetBytes(0x4C594F52).CopyTo(m, 0);
+            BitConverter.GetBytes(id).CopyTo(m, 8);
+            m[10] = (byte)sectors;
+            for (int i = 48; i < m.Length; i++) m[i] = (byte)(i + id);
+            RDWRResFile.Chksum32(ref m);
+            return m;
+        }
+
+        /// <summary>Both heads: reserved zone 0 = cylinders -4..-1 of 4 sectors, zone 1 = 0..99 of 8; track -3 of head 0 holds module 0x20 at 0x200.</summary>
+        static DriveFolder Drive(out byte[] reserved)
+        {
+            DriveFolder drive = DriveFolder.Licensed();
+            for (int head = 0; head < 2; head++)
+            {
+                byte[] z = new byte[512];
+                z[2] = 2;
+                BitConverter.GetBytes(-4).CopyTo(z, 50);
+                BitConverter.GetBytes(-1).CopyTo(z, 54);
+                z[66] = 4;
+                BitConverter.GetBytes(99).CopyTo(z, 72);
+                z[84] = 8;
+                drive.File("physzones_" + head + ".bin", z);
+            }
+            reserved = new byte[2048];
+            Royl(0x20).CopyTo(reserved, 0x200);
+            drive.File("track_0_-3.bin", reserved);
+            drive.File("track_1_-3.bin", Royl(0x21, 4));
+            byte[] m2 = Royl(2);
+            m2[50] = 0x40; m2[51] = 0;
+            System.Text.Encoding.ASCII.GetBytes(Serial + "\0").CopyTo(m2, 0x42);
+            RDWRResFile.Chksum32(ref m2);
+            drive.Module(2, m2);
+            return drive;
+        }
+
+        static byte[] Track(int cyl, int head, int sector, int count)
+        {
+            Assert.True(RDWRCHS.RdCHS((uint)cyl, head, sector, count, false));
+            return Base.ReadBuffer;
+        }
+
+        [Fact]
+        public void LoadsTheOverlayIntoTheDrive()
+        {
+            byte[] track;
+            using (DriveFolder drive = Drive(out track))
+            using (Form1 form = new Form1())
+            {
+                string file = Path.Combine(drive.Dir, "0x11.bin");
+                File.WriteAllBytes(file, Royl(0x11, 2));
+                Dialogs.Run(() => Click(form, "radButton32"), Dialogs.File(file));
+                Base.ReadBuffer = null;
+                RDWRBUFEXT.Rbx_BufExt(RDWRBUFEXT.function.eRBX_PERMOVL, 0, 2);
+                Assert.Equal(File.ReadAllBytes(file), Base.ReadBuffer);
+            }
+        }
+
+        [Fact]
+        public void FormatsTheFirmwareAreaAndWritesTheModulesBack()
+        {
+            byte[] track;
+            using (DriveFolder drive = Drive(out track))
+            using (Form1 form = new Form1())
+            {
+                drive.Module(0x35);
+                drive.Module(0x20);
+                byte[] dir = Royl(1);
+                Array.Clear(dir, 48, 464);
+                dir[48] = 2; dir[52] = 1; dir[54] = 1; dir[70] = 0x20; dir[72] = 1;
+                RDWRResFile.Chksum32(ref dir);
+                drive.Module(1, dir);
+                string fw = Path.Combine(drive.Dir, "fw");
+                Directory.CreateDirectory(fw);
+                byte[] image = Royl(0x35), m20 = Royl(0x20);
+                image[100] ^= 1; m20[100] ^= 1;
+                File.WriteAllBytes(Path.Combine(fw, "0x35.bin"), image);
+                File.WriteAllBytes(Path.Combine(fw, "0x1.bin"), dir);
+                File.WriteAllBytes(Path.Combine(fw, "0x20.bin"), m20);
+                Dialogs.Run(() => Click(form, "radButton33"), Dialogs.File(Path.Combine(fw, "0x35.bin")), Dialogs.Button("Yes"));
+                Assert.Equal(new byte[2048], Track(-3, 0, 1, 4));
+                Assert.True(RDWRResFile.rdfl(0x20));
+                Assert.Equal(m20, Base.ReadBuffer);
+                Assert.True(RDWRResFile.rdfl(0x35));
+                Assert.Equal(image, Base.ReadBuffer);
+            }
+        }
+
+        [Fact]
+        public void ListsReservedTracksReadsOneAndJumpsToAModuleInIt()
+        {
+            byte[] track;
+            using (DriveFolder drive = Drive(out track))
+            using (Form1 form = new Form1())
+            {
+                RadListView tracks = C<RadListView>(form, "radListView5"), modules = C<RadListView>(form, "radListView7");
+                Click(form, "radButton35");
+                Assert.Equal(4, tracks.Items.Count);
+                Assert.Equal("0xFFFD(-3)", tracks.Items[1][1]);
+                DoubleClick(tracks, 1);
+                RadPageViewPage page = C<RadPageView>(form, "radPageView3").SelectedPage;
+                Assert.Equal("H-0 T:-3", page.Text);
+                Assert.Equal(track, ((HexEdit)page.Tag).CopyToArray());
+                Assert.Equal(1, modules.Items.Count);
+                Assert.Equal(new object[] { "200", "20" }, new[] { modules.Items[0][0], modules.Items[0][1] });
+                DoubleClick(modules, 0);
+                Assert.Equal(new[] { 0x200, 512 }, new[] { ((HexEdit)page.Tag).SelectionStart, ((HexEdit)page.Tag).SelectionLength });
+            }
+        }
+
+        [Fact]
+        public void ReadsSectorsByChsAndWritesTheEditedTabBack()
+        {
+            byte[] track;
+            using (DriveFolder drive = Drive(out track))
+            using (Form1 form = new Form1())
+            {
+                byte[] user = new byte[4096];
+                new Random(5).NextBytes(user);
+                drive.File("track_0_5.bin", user);
+                C<RadTextBox>(form, "radTextBox1").Text = "5";
+                C<RadTextBox>(form, "radTextBox7").Text = "0";
+                C<RadTextBox>(form, "radTextBox5").Text = "2";
+                C<RadTextBox>(form, "radTextBox6").Text = "2";
+                Click(form, "radButton36");
+                HexEdit hex = (HexEdit)C<RadPageView>(form, "radPageView3").SelectedPage.Tag;
+                Assert.Equal(new ArraySegment<byte>(user, 512, 1024), hex.CopyToArray());
+                byte[] edited = hex.CopyToArray();
+                edited[7] ^= 0xFF;
+                hex.LoadFromByte(edited, edited.Length);
+                Click(form, "radButton37");
+                Assert.Equal(edited, Track(5, 0, 2, 2));
+            }
+        }
+
+        [Fact]
+        public void BacksUpZeroFillsAndRestoresFirmwareTracks()
+        {
+            byte[] track;
+            using (DriveFolder drive = Drive(out track))
+            using (Form1 form = new Form1())
+            {
+                try
+                {
+                    string fw = Path.Combine(drive.Dir, "fw");
+                    C<RadRadioButton>(form, "radRadioButton10").IsChecked = true;
+                    C<RadRadioButton>(form, "radRadioButton8").IsChecked = true;
+                    Dialogs.Run(() => Click(form, "radButton39"), Dialogs.Folder(fw));
+                    Assert.Equal(4, Directory.GetFiles(Path.Combine(fw, "Rscyl", "1")).Length);
+                    Assert.Equal(track, File.ReadAllBytes(Path.Combine(fw, "Rscyl", "0", "0xfffd.trk")));
+
+                    C<RadRadioButton>(form, "radRadioButton11").IsChecked = true;
+                    Dialogs.Run(() => Click(form, "radButton40"));
+                    Assert.Equal(new byte[2048], Track(-3, 0, 1, 4));
+                    Assert.NotEqual(new byte[2048], Track(-3, 1, 1, 4));
+
+                    Click(form, "radButton35");
+                    C<RadListView>(form, "radListView5").Items[1].Checked = true;
+                    Assert.True(C<RadRadioButton>(form, "radRadioButton9").IsChecked);
+                    Dialogs.Run(() => Click(form, "radButton38"), Dialogs.Folder(Path.Combine(fw, "Rscyl", "0")));
+                    Assert.Equal(track, Track(-3, 0, 1, 4));
+                    Assert.EndsWith("写入固件磁道 - 0xFFFD", C<TextBox>(form, "textBox1").Text);
+                }
+                finally
+                {
+                    string sn = Path.Combine(Form1.MainDir, "FirmWare", Serial);
+                    if (Directory.Exists(sn)) Directory.Delete(sn, true);
+                }
+            }
+        }
+    }
+}
