@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -12,14 +13,23 @@ namespace NORVENOR.Tests
         static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
         static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
 
-        /// <summary>A defect list module (0x33/0x34/0x35): count at 0x30, 8-byte entries from 0x34.</summary>
-        static void List(DriveFolder drive, ushort id, int count)
+        /// <summary>A defect list module (0x33/0x34/0x35): count at 0x30, 8-byte entries from 0x34, entry i on head i % 3, track first + i.</summary>
+        static void List(DriveFolder drive, ushort id, int count, int first = 100)
         {
             byte[] m = drive.Module(id, 1, -1, true);
             BitConverter.GetBytes(count).CopyTo(m, 0x30);
-            for (int i = 0; i < count; i++) BitConverter.GetBytes(1 << 24 | 100 + i).CopyTo(m, 0x34 + 8 * i);
+            for (int i = 0; i < count; i++) BitConverter.GetBytes(i % 3 << 24 | first + i).CopyTo(m, 0x34 + 8 * i);
             LANRANEX.RDWRResFile.Chksum32(ref m);
             drive.Module(id, m);
+        }
+
+        /// <summary>Module 0x0A with the drive's head count at 0x22.</summary>
+        static void Heads(DriveFolder drive, byte heads)
+        {
+            byte[] config = drive.Module(0x0A, 1, -1, true);
+            config[0x22] = heads;
+            LANRANEX.RDWRResFile.Chksum32(ref config);
+            drive.Module(0x0A, config);
         }
 
         /// <summary>zones.bin: two zones on two heads, LBAs 0-999 at 10 sectors a track, 1000-1899 at 9.</summary>
@@ -53,10 +63,7 @@ namespace NORVENOR.Tests
                 List(drive, 0x34, 2);
                 List(drive, 0x33, 3);
                 List(drive, 0x35, 1);
-                byte[] config = drive.Module(0x0A, 1, -1, true);
-                config[0x22] = 2;
-                LANRANEX.RDWRResFile.Chksum32(ref config);
-                drive.Module(0x0A, config);
+                Heads(drive, 2);
                 using (Form1 form = new Form1())
                 {
                     RadGroupBox box = C<RadGroupBox>(form, "radGroupBox60");
@@ -76,6 +83,50 @@ namespace NORVENOR.Tests
         }
 
         [Fact]
+        public void MergesTheGListEntriesThePListLacksAndShowsTheEmptyGList()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                List(drive, 0x34, 3);
+                List(drive, 0x33, 2);
+                using (Form1 form = new Form1())
+                {
+                    RadGroupBox box = C<RadGroupBox>(form, "radGroupBox60");
+                    Dialogs.Run(() => Click(form, "radButton59"), f => f is Waiting);
+                    Assert.True(Dialogs.Until(() => box.Text == "GList  Count:0"), box.Text);
+                    Click(form, "radButton55");
+                    Assert.True(Dialogs.Until(() => box.Text == "PList  Count:3"), box.Text);
+                    Assert.Equal("2", C<RadGridView>(form, "radGridView4").Rows[2].Cells[2].Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChartsTheShownListPerHeadLeavingOutHeadsBeyondTheCount()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                List(drive, 0x34, 4);
+                Heads(drive, 2);
+                using (Form1 form = new Form1())
+                {
+                    RadGroupBox box = C<RadGroupBox>(form, "radGroupBox60");
+                    Click(form, "radButton54");
+                    Assert.True(Dialogs.Until(() => box.Text.EndsWith("Count:4")), box.Text);
+                    Dialogs.Run(() => Click(form, "radButton64"), Dialogs.Window<Chart>(c =>
+                    {
+                        var chart = Reach.Field<System.Windows.Forms.DataVisualization.Charting.Chart>(c, "chart1");
+                        Assert.Equal("Glist Count:4", chart.Titles[0].Text);
+                        Assert.Equal(2, chart.Series.Count);
+                        Assert.Equal(new[] { 100.0, 103.0 }, chart.Series[0].Points.Select(p => p.XValue));
+                        Assert.Equal(new[] { 101.0 }, chart.Series[1].Points.Select(p => p.XValue));
+                        Assert.Equal(1.0, chart.Series[1].Points[0].YValues[0]);
+                    }));
+                }
+            }
+        }
+
+        [Fact]
         public void ComposesTheFormatOptionWord()
         {
             using (DriveFolder drive = DriveFolder.Licensed())
@@ -90,6 +141,9 @@ namespace NORVENOR.Tests
                 Assert.Equal("41", word.Text);
                 Click(form, "radButton57");
                 Assert.Same(C<RadPageViewPage>(form, "PST_PageView"), C<RadPageView>(form, "radPageView1").SelectedPage);
+                Click(form, "radButton11");
+                Assert.Equal("0x18", C<RadTextBox>(form, "radTextBox31").Text);
+                Assert.Equal("0x0", C<RadTextBox>(form, "radTextBox32").Text);
             }
         }
 
@@ -140,6 +194,53 @@ namespace NORVENOR.Tests
                     C<RadTextBox>(form, "radTextBox42").Text = "cyl";
                     Click(form, "radButton63");
                     Assert.Equal("", lba.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void ShowsTheDriveTableAndThePhysicalAndLogicalZoneTables()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                byte[] table = new byte[512];
+                System.Text.Encoding.ASCII.GetBytes("FW1").CopyTo(table, 2);
+                BitConverter.GetBytes((ushort)7200).CopyTo(table, 38);
+                drive.File("drivetable.bin", table);
+                for (int head = 0; head < 2; head++)
+                {
+                    byte[] z = new byte[512];
+                    z[0] = 1; z[2] = 2; z[3] = (byte)head;
+                    for (int i = 0; i < 2; i++)
+                    {
+                        BitConverter.GetBytes(100 * i + head).CopyTo(z, 50 + 18 * i);
+                        BitConverter.GetBytes((ushort)(300 - i)).CopyTo(z, 66 + 18 * i);
+                    }
+                    drive.File("physzones_" + head + ".bin", z);
+                }
+                Zones(drive);
+                using (Form1 form = new Form1())
+                {
+                    Click(form, "PhysicalParmetersButton1");
+                    RadListView rows = C<RadListView>(form, "radListView6");
+                    Assert.Equal(42, rows.Items.Count);
+                    Assert.Equal("FW1", rows.Items[0][1]);
+                    Assert.Equal("7200", rows.Items[14][1]);
+
+                    C<RadDropDownList>(form, "radDropDownList5").SelectedIndex = 1;
+                    Click(form, "radButton153");
+                    Assert.Contains("Number Zones - 0x2", C<RadTextBox>(form, "radTextBox215").Text);
+                    RadGridView phys = C<RadGridView>(form, "radGridView2");
+                    Assert.Equal(2, phys.Rows.Count);
+                    Assert.Equal("65", phys.Rows[1].Cells[1].Value);
+                    Assert.Equal("12B", phys.Rows[1].Cells[5].Value);
+
+                    Click(form, "radButton150");
+                    Assert.Contains("No. of Zones - 0x2(2)", C<RadTextBox>(form, "radTextBox50").Text);
+                    RadGridView logical = C<RadGridView>(form, "radGridView17");
+                    Assert.Equal(2, logical.Rows.Count);
+                    Assert.Equal("0x3E8(1000)", logical.Rows[1].Cells[1].Value);
+                    Assert.Equal("0x9(9)", logical.Rows[1].Cells[4].Value);
                 }
             }
         }

@@ -188,6 +188,29 @@ namespace NORVENOR.Tests
         }
 
         [Fact]
+        public void LoadsAndStartsTheMiniIbiAndShowsItsStatus()
+        {
+            using (DriveFolder drive = DriveFolder.Licensed())
+            {
+                drive.Text("run_0x0000.txt", "0", "0x21", "0x22");
+                byte[] image = Image(1024, 0x10);
+                image[8] = 0xDF;
+                string ibi = Path.Combine(drive.Dir, "0xdf.bin");
+                File.WriteAllBytes(ibi, image);
+                using (Form1 form = new Form1())
+                {
+                    Dialogs.Run(() => Click(form, "radButton44"), Dialogs.File(ibi));
+                    Assert.Same(C<RadPageViewPage>(form, "PST_PageView"), C<RadPageView>(form, "radPageView1").SelectedPage);
+                    Assert.Equal("0x19", C<RadTextBox>(form, "radTextBox31").Text);
+                    Assert.Equal("0x1", C<RadTextBox>(form, "radTextBox34").Text);
+                    Assert.Equal("0x21", C<RadTextBox>(form, "radTextBox192").Text);
+                    LANRANEX.RDWRBUFEXT.Rbx_BufExt(LANRANEX.RDWRBUFEXT.function.eRBX_PST, 0, 2);
+                    Assert.Equal(image, TaskFile.Base.ReadBuffer);
+                }
+            }
+        }
+
+        [Fact]
         public void StartsTheFileNameTransHelperFromTheProgramFolder()
         {
             using (Form1 form = new Form1())

@@ -50,7 +50,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string ChartArea = "";
         public SeriesChartType ChartType = SeriesChartType.Point;
         public ChartValueType XValueType;
-        public DataPointCollection Points = new DataPointCollection();
+        public DataPointCollection Points { get; } = new DataPointCollection();
         public Series() { }
         public Series(string name) { Name = name; }
     }
@@ -79,10 +79,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Chart : Control
     {
-        public Collection<ChartArea> ChartAreas = new Collection<ChartArea>();
-        public Collection<Series> Series = new Collection<Series>();
-        public Collection<Legend> Legends = new Collection<Legend>();
-        public TitleCollection Titles = new TitleCollection();
+        public Collection<ChartArea> ChartAreas { get; } = new Collection<ChartArea>();
+        public Collection<Series> Series { get; } = new Collection<Series>();
+        public Collection<Legend> Legends { get; } = new Collection<Legend>();
+        public TitleCollection Titles { get; } = new TitleCollection();
 
         public Chart()
         {
