@@ -128,7 +128,7 @@ namespace NORVENOR.Tests
             {
                 Directory.CreateDirectory(Path.Combine(MainDir, "FactoryFirmWare"));
                 File.WriteAllText(Path.Combine(MainDir, "FactoryFirmWare", "null.xml"), "<Root><CF /></Root>");
-                string saved = Path.Combine(drive.Dir, "saved.xml");
+                string saved = Path.Combine(MainDir, "saved.xml");
                 try
                 {
                     Dialogs.Run(() => Click(form, "radButton93"), Dialogs.Folder(ModuleFolder(drive.Dir, 0x20)));
@@ -147,6 +147,8 @@ namespace NORVENOR.Tests
                 finally
                 {
                     File.Delete(Path.Combine(MainDir, "Test.xml"));
+                    File.Delete(saved);
+                    File.Delete(saved + "2");
                     Directory.Delete(Path.Combine(MainDir, "FactoryFirmWare"), true);
                 }
             }

@@ -139,10 +139,8 @@ namespace NORVENOR.Tests
                         {
                             answer.Stop();
                             foreach (Control c in f.Controls)
-                            {
                                 if (c is Label) told = c.Text;
-                                if (c is Button && c.Text == "OK") ((Button)c).PerformClick();
-                            }
+                            f.AcceptButton.PerformClick();
                             return;
                         }
                     }
