@@ -176,6 +176,8 @@ namespace NORVENOR
             this.radSplitButton1 = new Telerik.WinControls.UI.RadSplitButton();
             this.radMenuButtonItem7 = new Telerik.WinControls.UI.RadMenuButtonItem();
             this.radGridView14 = new Telerik.WinControls.UI.RadGridView();
+            this.radButton7 = new Telerik.WinControls.UI.RadButton();
+            this.radButton8 = new Telerik.WinControls.UI.RadButton();
             this.radGroupBox16 = new Telerik.WinControls.UI.RadGroupBox();
             this.radButton41 = new Telerik.WinControls.UI.RadButton();
             this.radButton132 = new Telerik.WinControls.UI.RadButton();
@@ -914,6 +916,8 @@ namespace NORVENOR
             // radPageViewPage2
             this.radPageViewPage2.Controls.Add(this.radSplitButton1);
             this.radPageViewPage2.Controls.Add(this.radGridView14);
+            this.radPageViewPage2.Controls.Add(this.radButton7);
+            this.radPageViewPage2.Controls.Add(this.radButton8);
             this.radPageViewPage2.Name = "radPageViewPage2";
             this.radPageViewPage2.Text = "ARCO";
             // radPageViewPage4
@@ -1428,6 +1432,18 @@ namespace NORVENOR
             this.radMenuButtonItem7.Name = "radMenuButtonItem7";
             this.radMenuButtonItem7.Text = "C4 条目";
             this.radMenuButtonItem7.Click += new System.EventHandler(this.radMenuButtonItem7_Click);
+            // radButton7
+            this.radButton7.Location = new System.Drawing.Point(172, 6);
+            this.radButton7.Name = "radButton7";
+            this.radButton7.Size = new System.Drawing.Size(160, 26);
+            this.radButton7.Text = "运行 (主机文件)";
+            this.radButton7.Click += new System.EventHandler(this.radButton7_Click);
+            // radButton8
+            this.radButton8.Location = new System.Drawing.Point(338, 6);
+            this.radButton8.Name = "radButton8";
+            this.radButton8.Size = new System.Drawing.Size(160, 26);
+            this.radButton8.Text = "运行 (硬盘模块)";
+            this.radButton8.Click += new System.EventHandler(this.radButton8_Click);
             // radGridView14
             this.radGridView14.MasterTemplate.AllowAddNewRow = false;
             gridViewTextBoxColumn1.HeaderText = "序号";
