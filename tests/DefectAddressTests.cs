@@ -4,14 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
+using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
     /// <summary>Defect list, format, address and table jobs (issue 9: D1–D6) from the main window's controls.</summary>
     public class DefectAddressTests
     {
-        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
-        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
 
         /// <summary>A defect list module (0x33/0x34/0x35): count at 0x30, 8-byte entries from 0x34, entry i on head i % 3, track first + i.</summary>
         static void List(DriveFolder drive, ushort id, int count, int first = 100)
@@ -47,13 +46,6 @@ namespace NORVENOR.Tests
             drive.File("zones.bin", t);
         }
 
-        static void Identify(DriveFolder drive, long lbas)
-        {
-            byte[] id = new byte[512];
-            id[167] = 0x04;
-            BitConverter.GetBytes(lbas).CopyTo(id, 200);
-            drive.File("identify.bin", id);
-        }
 
         [Fact]
         public void ShowsAndClearsTheDefectLists()
@@ -66,7 +58,7 @@ namespace NORVENOR.Tests
                 Heads(drive, 2);
                 using (Form1 form = new Form1())
                 {
-                    RadGroupBox box = C<RadGroupBox>(form, "radGroupBox60");
+                    RadGroupBox box = Field<RadGroupBox>(form, "radGroupBox60");
                     Click(form, "radButton54");
                     Assert.True(Dialogs.Until(() => box.Text.EndsWith("Count:2")), box.Text);
                     Click(form, "radButton55");
@@ -91,12 +83,12 @@ namespace NORVENOR.Tests
                 List(drive, 0x33, 2);
                 using (Form1 form = new Form1())
                 {
-                    RadGroupBox box = C<RadGroupBox>(form, "radGroupBox60");
+                    RadGroupBox box = Field<RadGroupBox>(form, "radGroupBox60");
                     Dialogs.Run(() => Click(form, "radButton59"), f => f is Waiting);
                     Assert.True(Dialogs.Until(() => box.Text == "GList  Count:0"), box.Text);
                     Click(form, "radButton55");
                     Assert.True(Dialogs.Until(() => box.Text == "PList  Count:3"), box.Text);
-                    Assert.Equal("2", C<RadGridView>(form, "radGridView4").Rows[2].Cells[2].Value);
+                    Assert.Equal("2", Field<RadGridView>(form, "radGridView4").Rows[2].Cells[2].Value);
                 }
             }
         }
@@ -110,7 +102,7 @@ namespace NORVENOR.Tests
                 Heads(drive, 2);
                 using (Form1 form = new Form1())
                 {
-                    RadGroupBox box = C<RadGroupBox>(form, "radGroupBox60");
+                    RadGroupBox box = Field<RadGroupBox>(form, "radGroupBox60");
                     Click(form, "radButton54");
                     Assert.True(Dialogs.Until(() => box.Text.EndsWith("Count:4")), box.Text);
                     Dialogs.Run(() => Click(form, "radButton64"), Dialogs.Window<Chart>(c =>
@@ -132,18 +124,18 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             using (Form1 form = new Form1())
             {
-                RadLabel word = C<RadLabel>(form, "radLabel375");
+                RadLabel word = Field<RadLabel>(form, "radLabel375");
                 word.Text = "0";
-                C<RadCheckBox>(form, "radCheckBox27").Checked = true;
-                C<RadCheckBox>(form, "radCheckBox25").Checked = true;
-                C<RadCheckBox>(form, "radCheckBox24").Checked = true;
-                C<RadCheckBox>(form, "radCheckBox25").Checked = false;
+                Field<RadCheckBox>(form, "radCheckBox27").Checked = true;
+                Field<RadCheckBox>(form, "radCheckBox25").Checked = true;
+                Field<RadCheckBox>(form, "radCheckBox24").Checked = true;
+                Field<RadCheckBox>(form, "radCheckBox25").Checked = false;
                 Assert.Equal("41", word.Text);
                 Click(form, "radButton57");
-                Assert.Same(C<RadPageViewPage>(form, "PST_PageView"), C<RadPageView>(form, "radPageView1").SelectedPage);
+                Assert.Same(Field<RadPageViewPage>(form, "PST_PageView"), Field<RadPageView>(form, "radPageView1").SelectedPage);
                 Click(form, "radButton11");
-                Assert.Equal("0x18", C<RadTextBox>(form, "radTextBox31").Text);
-                Assert.Equal("0x0", C<RadTextBox>(form, "radTextBox32").Text);
+                Assert.Equal("0x18", Field<RadTextBox>(form, "radTextBox31").Text);
+                Assert.Equal("0x0", Field<RadTextBox>(form, "radTextBox32").Text);
             }
         }
 
@@ -152,16 +144,16 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                Identify(drive, 10000);
+                drive.Identify(10000);
                 drive.Text("badlba.txt", "0x120");
                 using (Form1 form = new Form1())
                 {
-                    TextBox log = C<TextBox>(form, "textBox1");
-                    C<RadTextBox>(form, "radTextBox11").Text = "0x100";
-                    C<RadDropDownList>(form, "radDropDownList15").Text = "32";
+                    TextBox log = Field<TextBox>(form, "textBox1");
+                    Field<RadTextBox>(form, "radTextBox11").Text = "0x100";
+                    Field<RadDropDownList>(form, "radDropDownList15").Text = "32";
                     Click(form, "radButton61");
                     Assert.Equal("", log.Text);
-                    C<RadDropDownList>(form, "radDropDownList15").Text = "33";
+                    Field<RadDropDownList>(form, "radDropDownList15").Text = "33";
                     Click(form, "radButton61");
                     Assert.Contains("Error code - 0x3021", log.Text);
                 }
@@ -176,22 +168,22 @@ namespace NORVENOR.Tests
                 Zones(drive);
                 using (Form1 form = new Form1())
                 {
-                    C<RadTextBox>(form, "radTextBox41").Text = "1020";
+                    Field<RadTextBox>(form, "radTextBox41").Text = "1020";
                     Click(form, "radButton62");
-                    RadListView rows = C<RadListView>(form, "radListView8");
+                    RadListView rows = Field<RadListView>(form, "radListView8");
                     Assert.Equal(12, rows.Items.Count);
                     Assert.Equal("0x33(51)", rows.Items[1][1]);
                     Assert.Equal("0x0", rows.Items[2][1]);
                     Assert.Equal("0x3(3)", rows.Items[3][1]);
 
-                    C<RadTextBox>(form, "radTextBox42").Text = "33";
-                    C<RadTextBox>(form, "radTextBox43").Text = "0";
-                    C<RadTextBox>(form, "radTextBox45").Text = "3";
-                    RadTextBox lba = C<RadTextBox>(form, "radTextBox46");
+                    Field<RadTextBox>(form, "radTextBox42").Text = "33";
+                    Field<RadTextBox>(form, "radTextBox43").Text = "0";
+                    Field<RadTextBox>(form, "radTextBox45").Text = "3";
+                    RadTextBox lba = Field<RadTextBox>(form, "radTextBox46");
                     Click(form, "radButton63");
                     Assert.StartsWith("LBA - 0x3FC (1020)", lba.Text);
 
-                    C<RadTextBox>(form, "radTextBox42").Text = "cyl";
+                    Field<RadTextBox>(form, "radTextBox42").Text = "cyl";
                     Click(form, "radButton63");
                     Assert.Equal("", lba.Text);
                 }
@@ -222,22 +214,22 @@ namespace NORVENOR.Tests
                 using (Form1 form = new Form1())
                 {
                     Click(form, "PhysicalParmetersButton1");
-                    RadListView rows = C<RadListView>(form, "radListView6");
+                    RadListView rows = Field<RadListView>(form, "radListView6");
                     Assert.Equal(42, rows.Items.Count);
                     Assert.Equal("FW1", rows.Items[0][1]);
                     Assert.Equal("7200", rows.Items[14][1]);
 
-                    C<RadDropDownList>(form, "radDropDownList5").SelectedIndex = 1;
+                    Field<RadDropDownList>(form, "radDropDownList5").SelectedIndex = 1;
                     Click(form, "radButton153");
-                    Assert.Contains("Number Zones - 0x2", C<RadTextBox>(form, "radTextBox215").Text);
-                    RadGridView phys = C<RadGridView>(form, "radGridView2");
+                    Assert.Contains("Number Zones - 0x2", Field<RadTextBox>(form, "radTextBox215").Text);
+                    RadGridView phys = Field<RadGridView>(form, "radGridView2");
                     Assert.Equal(2, phys.Rows.Count);
                     Assert.Equal("65", phys.Rows[1].Cells[1].Value);
                     Assert.Equal("12B", phys.Rows[1].Cells[5].Value);
 
                     Click(form, "radButton150");
-                    Assert.Contains("No. of Zones - 0x2(2)", C<RadTextBox>(form, "radTextBox50").Text);
-                    RadGridView logical = C<RadGridView>(form, "radGridView17");
+                    Assert.Contains("No. of Zones - 0x2(2)", Field<RadTextBox>(form, "radTextBox50").Text);
+                    RadGridView logical = Field<RadGridView>(form, "radGridView17");
                     Assert.Equal(2, logical.Rows.Count);
                     Assert.Equal("0x3E8(1000)", logical.Rows[1].Cells[1].Value);
                     Assert.Equal("0x9(9)", logical.Rows[1].Cells[4].Value);

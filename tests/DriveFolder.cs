@@ -61,6 +61,15 @@ namespace NORVENOR.Tests
             File("module_0x" + id.ToString("X4") + ".bin", data);
         }
 
+        /// <summary>identify.bin: an IDENTIFY sector giving the drive lbas sectors (48-bit count).</summary>
+        public void Identify(long lbas)
+        {
+            byte[] id = new byte[512];
+            id[167] = 0x04;
+            BitConverter.GetBytes(lbas).CopyTo(id, 200);
+            File("identify.bin", id);
+        }
+
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("DRIVE_DIR", null);

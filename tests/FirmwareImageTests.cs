@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using Telerik.WinControls.UI;
 using Xunit;
+using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
@@ -10,8 +11,6 @@ namespace NORVENOR.Tests
     public class FirmwareImageTests
     {
         static readonly string MainDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
-
-        static void Click(Form1 form, string name) { Reach.Field<RadButton>(form, name).PerformClick(); }
 
         static byte[] Module(ushort id)
         {

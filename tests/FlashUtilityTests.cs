@@ -5,14 +5,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
+using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
     /// <summary>Flash ROM and drive utility jobs (issue 8: F1–F2, U1–U8) from the main window's controls.</summary>
     public class FlashUtilityTests
     {
-        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
-        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
 
         static byte[] Image(int length, byte first)
         {
@@ -31,13 +30,6 @@ namespace NORVENOR.Tests
             drive.Module(id, m);
         }
 
-        static void Identify(DriveFolder drive, long lbas)
-        {
-            byte[] id = new byte[512];
-            id[167] = 0x04;
-            BitConverter.GetBytes(lbas).CopyTo(id, 200);
-            drive.File("identify.bin", id);
-        }
 
         static object Device()
         {
@@ -56,9 +48,9 @@ namespace NORVENOR.Tests
                 using (Form1 form = new Form1())
                 {
                     Click(form, "radButton41");
-                    RadPageView pages = C<RadPageView>(form, "radPageView4");
+                    RadPageView pages = Field<RadPageView>(form, "radPageView4");
                     Assert.Equal(new[] { "Flash", "FlashFile 0xA" }, new[] { pages.Pages[0].Text, pages.Pages[1].Text });
-                    Assert.Equal(2, C<RadListView>(form, "radListView4").Items.Count);
+                    Assert.Equal(2, Field<RadListView>(form, "radListView4").Items.Count);
 
                     Dialogs.Run(() => Click(form, "radButton132"), Dialogs.Button("Yes"));
                     Assert.True(LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0));
@@ -127,14 +119,14 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                Identify(drive, 1000);
+                drive.Identify(1000);
                 using (Form1 form = new Form1())
                 {
                     Click(form, "radButton46");
                     Assert.True(Reach.Field<bool>(Device(), "vendorMode"));
-                    C<RadTextBox>(form, "radTextBox11").Text = "0";
-                    C<RadDropDownList>(form, "radDropDownList15").Text = "16";
-                    TextBox log = C<TextBox>(form, "textBox1");
+                    Field<RadTextBox>(form, "radTextBox11").Text = "0";
+                    Field<RadDropDownList>(form, "radDropDownList15").Text = "16";
+                    TextBox log = Field<TextBox>(form, "textBox1");
                     Click(form, "radButton42");
                     Click(form, "radButton61");
                     Assert.Contains("Error code - 0x3020", log.Text);
@@ -200,10 +192,10 @@ namespace NORVENOR.Tests
                 using (Form1 form = new Form1())
                 {
                     Dialogs.Run(() => Click(form, "radButton44"), Dialogs.File(ibi));
-                    Assert.Same(C<RadPageViewPage>(form, "PST_PageView"), C<RadPageView>(form, "radPageView1").SelectedPage);
-                    Assert.Equal("0x19", C<RadTextBox>(form, "radTextBox31").Text);
-                    Assert.Equal("0x1", C<RadTextBox>(form, "radTextBox34").Text);
-                    Assert.Equal("0x21", C<RadTextBox>(form, "radTextBox192").Text);
+                    Assert.Same(Field<RadPageViewPage>(form, "PST_PageView"), Field<RadPageView>(form, "radPageView1").SelectedPage);
+                    Assert.Equal("0x19", Field<RadTextBox>(form, "radTextBox31").Text);
+                    Assert.Equal("0x1", Field<RadTextBox>(form, "radTextBox34").Text);
+                    Assert.Equal("0x21", Field<RadTextBox>(form, "radTextBox192").Text);
                     LANRANEX.RDWRBUFEXT.Rbx_BufExt(LANRANEX.RDWRBUFEXT.function.eRBX_PST, 0, 2);
                     Assert.Equal(image, TaskFile.Base.ReadBuffer);
                 }
@@ -249,7 +241,7 @@ namespace NORVENOR.Tests
                 drive.Text("feature_43.txt", "3");
                 using (Form1 form = new Form1())
                 {
-                    RadDropDownList puis = C<RadDropDownList>(form, "radDropDownList2");
+                    RadDropDownList puis = Field<RadDropDownList>(form, "radDropDownList2");
                     Click(form, "radButton48");
                     Assert.Equal("PUIS Disabled", puis.Text);
                     puis.SelectedIndex = 1;
@@ -266,10 +258,10 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                Identify(drive, 1000000);
+                drive.Identify(1000000);
                 using (Form1 form = new Form1())
                 {
-                    RadTextBox lbas = C<RadTextBox>(form, "radTextBox8");
+                    RadTextBox lbas = Field<RadTextBox>(form, "radTextBox8");
                     Click(form, "ViewLBAs");
                     Assert.Equal("1000000", lbas.Text);
                     lbas.Text = "0x7A120";
@@ -279,7 +271,7 @@ namespace NORVENOR.Tests
                     Assert.Equal("500000", lbas.Text);
                     lbas.Text = "many";
                     Click(form, "DestrokeButton");
-                    Assert.Contains("Destroke LBA Error", C<TextBox>(form, "textBox1").Text);
+                    Assert.Contains("Destroke LBA Error", Field<TextBox>(form, "textBox1").Text);
                 }
             }
         }
@@ -298,15 +290,15 @@ namespace NORVENOR.Tests
                 using (Form1 form = new Form1())
                 {
                     Click(form, "ViewSNButton");
-                    Assert.Equal("WD-123", C<RadTextBox>(form, "radTextBox9").Text);
-                    Assert.Equal("FW01", C<RadTextBox>(form, "radTextBox10").Text);
-                    C<RadTextBox>(form, "radTextBox9").Text = "NEW9";
-                    C<RadTextBox>(form, "radTextBox10").Text = "FW02";
+                    Assert.Equal("WD-123", Field<RadTextBox>(form, "radTextBox9").Text);
+                    Assert.Equal("FW01", Field<RadTextBox>(form, "radTextBox10").Text);
+                    Field<RadTextBox>(form, "radTextBox9").Text = "NEW9";
+                    Field<RadTextBox>(form, "radTextBox10").Text = "FW02";
                     Click(form, "radButton51");
-                    C<RadTextBox>(form, "radTextBox9").Text = "";
+                    Field<RadTextBox>(form, "radTextBox9").Text = "";
                     Click(form, "ViewSNButton");
-                    Assert.Equal("NEW9", C<RadTextBox>(form, "radTextBox9").Text);
-                    Assert.Equal("FW02", C<RadTextBox>(form, "radTextBox10").Text);
+                    Assert.Equal("NEW9", Field<RadTextBox>(form, "radTextBox9").Text);
+                    Assert.Equal("FW02", Field<RadTextBox>(form, "radTextBox10").Text);
                 }
             }
         }
@@ -320,13 +312,13 @@ namespace NORVENOR.Tests
                 using (Form1 form = new Form1())
                 {
                     Click(form, "radButton52");
-                    RadDropDownList heads = C<RadDropDownList>(form, "radDropDownList4");
+                    RadDropDownList heads = Field<RadDropDownList>(form, "radDropDownList4");
                     Assert.Equal(4, heads.Items.Count);
-                    Assert.True(C<RadCheckBox>(form, "radCheckBox12").Checked);
+                    Assert.True(Field<RadCheckBox>(form, "radCheckBox12").Checked);
                     heads.SelectedIndex = 2;
                     Click(form, "radButton53");
-                    Assert.False(C<RadCheckBox>(form, "radCheckBox12").Checked);
-                    Assert.True(C<RadCheckBox>(form, "radCheckBox13").Checked);
+                    Assert.False(Field<RadCheckBox>(form, "radCheckBox12").Checked);
+                    Assert.True(Field<RadCheckBox>(form, "radCheckBox13").Checked);
                 }
             }
         }

@@ -23,39 +23,13 @@ namespace NORVENOR.Tests
             BitConverter.GetBytes(value).CopyTo(b, at);
         }
 
-        /// <summary>
-        /// Clicks the menu item on a real Form1; once the viewer T is open, hands it to look and
-        /// closes it.
-        /// </summary>
+        /// <summary>Clicks the menu item on a real Form1 and hands the viewer T it opens to look.</summary>
         static void OpenViewer<T>(string menuItem, Action<T> look) where T : Form
         {
-            Exception failure = null;
-            bool seen = false;
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is T && f.Visible)
-                    {
-                        timer.Stop();
-                        seen = true;
-                        try { look((T)f); }
-                        catch (Exception ex) { failure = ex; }
-                        f.Close();
-                        return;
-                    }
-                }
-            };
             using (Form1 form = new Form1())
             {
-                timer.Start();
-                Reach.Field<RadMenuButtonItem>(form, menuItem).PerformClick();
-                timer.Stop();
+                Dialogs.Run(() => Reach.Field<RadMenuButtonItem>(form, menuItem).PerformClick(), Dialogs.Window(look));
             }
-            if (failure != null) throw failure;
-            Assert.True(seen, typeof(T).Name + " did not open");
         }
 
         static string Cell(RadListView list, int row, int col)

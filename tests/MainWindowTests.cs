@@ -15,16 +15,6 @@ namespace NORVENOR.Tests
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
-        static bool PumpUntil(Func<bool> done, int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
 
         [Fact]
         public void OpensWithItsPagesWithoutADrive()
@@ -84,7 +74,7 @@ namespace NORVENOR.Tests
                 form.Show();
                 RadLabel status = Reach.Field<RadLabel>(form, "CmdLabel");
                 // A fresh drive is ready: DRDY and DSC set, nothing else.
-                Assert.True(PumpUntil(() => status.Text == "0x50", 3000), status.Text);
+                Assert.True(Dialogs.Until(() => status.Text == "0x50", 3000), status.Text);
                 Assert.Equal("1", Reach.Field<RadLabel>(form, "DRDYLabel").Text);
                 Assert.Equal("0", Reach.Field<RadLabel>(form, "BSYLabel").Text);
                 Assert.Equal("0", Reach.Field<RadLabel>(form, "L2").Text);
@@ -97,7 +87,7 @@ namespace NORVENOR.Tests
                     System.Threading.Thread.Sleep(600);
                     Application.DoEvents();
                     status.Text = "";
-                    Assert.False(PumpUntil(() => status.Text != "", 1500));
+                    Assert.False(Dialogs.Until(() => status.Text != "", 1500));
                 }
                 finally
                 {

@@ -7,6 +7,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Xunit;
+using static NORVENOR.Tests.Reach;
 using Base = TaskFile.Base;
 
 namespace NORVENOR.Tests
@@ -17,8 +18,6 @@ namespace NORVENOR.Tests
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         const string Serial = "E6TESTSN";
 
-        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
-        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
 
         /// <summary>A one-sector ROYL module with a good checksum; edit fills its body.</summary>
         static byte[] Royl(ushort id, Action<byte[]> edit)
@@ -84,12 +83,12 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
-                RadGridView grid = C<RadGridView>(form, "radGridView1");
+                RadGridView grid = Field<RadGridView>(form, "radGridView1");
                 Click(form, "radButton29");
                 Assert.Equal(4, grid.Rows.Count);
                 Assert.Equal(new[] { "0x22", "0x1", "0x3", "" }, new[] { Cell(grid, 3, 1), Cell(grid, 3, 3), Cell(grid, 3, 4), Cell(grid, 3, 9) });
 
-                C<RadCheckBox>(form, "radCheckBox8").Checked = true;
+                Field<RadCheckBox>(form, "radCheckBox8").Checked = true;
                 Click(form, "radButton29");
                 Assert.Equal("读取失败", Cell(grid, 3, 9));
                 Assert.Equal("", Cell(grid, 2, 9));
@@ -108,11 +107,11 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
-                RadGridView grid = C<RadGridView>(form, "radGridView1");
+                RadGridView grid = Field<RadGridView>(form, "radGridView1");
                 Click(form, "radButton29");
                 typeof(RadGridView).GetMethod("OnToolTipTextNeeded", Private).Invoke(grid,
                     new object[] { new GridDataCellElement(grid.Rows[2], grid.Columns[1]), new ToolTipTextNeededEventArgs() });
-                Assert.Equal(new[] { "0x21", "0x3", "0x1" }, new[] { C<RadTextBox>(form, "radTextBox212").Text, C<RadTextBox>(form, "radTextBox213").Text, C<RadTextBox>(form, "radTextBox214").Text });
+                Assert.Equal(new[] { "0x21", "0x3", "0x1" }, new[] { Field<RadTextBox>(form, "radTextBox212").Text, Field<RadTextBox>(form, "radTextBox213").Text, Field<RadTextBox>(form, "radTextBox214").Text });
             }
         }
 
@@ -122,8 +121,8 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
-                RadPageView pages = C<RadPageView>(form, "radPageView9");
-                RadTextBox id = C<RadTextBox>(form, "radTextBox212");
+                RadPageView pages = Field<RadPageView>(form, "radPageView9");
+                RadTextBox id = Field<RadTextBox>(form, "radTextBox212");
                 id.Text = "0x20";
                 typeof(Control).GetMethod("OnKeyUp", Private).Invoke(id, new object[] { new KeyEventArgs(Keys.Return) });
                 Assert.Equal("Module 0x20", pages.Pages[0].Text);
@@ -152,19 +151,19 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
-                C<RadTextBox>(form, "radTextBox212").Text = "0x30";
-                C<RadTextBox>(form, "radTextBox213").Text = "0x0";
-                C<RadTextBox>(form, "radTextBox214").Text = "2";
+                Field<RadTextBox>(form, "radTextBox212").Text = "0x30";
+                Field<RadTextBox>(form, "radTextBox213").Text = "0x0";
+                Field<RadTextBox>(form, "radTextBox214").Text = "2";
                 Assert.False(RDWRResFile.prdfl(0x30, 0, 1));
                 Click(form, "radButton23");
                 Assert.True(RDWRResFile.prdfl(0x30, 1, 1));
                 Click(form, "radButton24");
                 Assert.False(RDWRResFile.prdfl(0x30, 0, 1));
 
-                C<RadTextBox>(form, "radTextBox212").Text = "0x21";
+                Field<RadTextBox>(form, "radTextBox212").Text = "0x21";
                 Click(form, "radButton17");
                 Click(form, "radButton20");
-                byte[] shown = ((HexEdit)C<RadPageView>(form, "radPageView9").SelectedPage.Tag).CopyToArray();
+                byte[] shown = ((HexEdit)Field<RadPageView>(form, "radPageView9").SelectedPage.Tag).CopyToArray();
                 Assert.Equal(0x4C594F52, BitConverter.ToInt32(shown, 0));
                 Assert.All(new ArraySegment<byte>(shown, 48, shown.Length - 48), b => Assert.Equal(0, b));
             }
@@ -176,7 +175,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
-                C<RadMenuButtonItem>(form, "radMenuButtonItem10").PerformClick();
+                Field<RadMenuButtonItem>(form, "radMenuButtonItem10").PerformClick();
                 byte[] dir = Read(1);
                 for (int i = 0; i < 4; i++) Assert.Equal(1, dir[51 + 18 * i]);
             }
@@ -193,25 +192,25 @@ namespace NORVENOR.Tests
                     string fw = Path.Combine(drive.Dir, "fw");
                     byte[] copy2 = Royl(0x21, m => m[60] = 0x99);
                     drive.File("module_0x0021.copy2.bin", copy2);
-                    C<RadCheckBox>(form, "radCheckBox9").Checked = true;
-                    C<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
+                    Field<RadCheckBox>(form, "radCheckBox9").Checked = true;
+                    Field<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton25"), Dialogs.Folder(fw));
                     Assert.Equal(Read(0x20), File.ReadAllBytes(Path.Combine(fw, "0", "0x20.bin")));
                     Assert.True(File.Exists(Path.Combine(fw, "0", "0x1.bin")));
                     Assert.False(File.Exists(Path.Combine(fw, "0", "0x22.bin")));
 
-                    C<RadCheckBox>(form, "radCheckBox9").Checked = false;
-                    C<RadRadioButton>(form, "radRadioButton3").IsChecked = true;
-                    C<RadRadioButton>(form, "radRadioButton4").IsChecked = true;
+                    Field<RadCheckBox>(form, "radCheckBox9").Checked = false;
+                    Field<RadRadioButton>(form, "radRadioButton3").IsChecked = true;
+                    Field<RadRadioButton>(form, "radRadioButton4").IsChecked = true;
                     File.WriteAllText(Path.Combine(Form1.MainDir, "KeyModule.xml"), "<KeyModule><Module><ID>0x20</ID></Module><Module><ID>0x21</ID></Module></KeyModule>");
                     Dialogs.Run(() => Click(form, "radButton25"), Dialogs.Folder(fw));
                     Assert.Equal(copy2, File.ReadAllBytes(Path.Combine(fw, "2", "KeyModule", "0x21.bin")));
 
-                    RadGridView grid = C<RadGridView>(form, "radGridView1");
+                    RadGridView grid = Field<RadGridView>(form, "radGridView1");
                     Click(form, "radButton29");
                     grid.FilterDescriptors.Add(new FilterDescriptor(grid.Columns[1].Name, FilterOperator.IsEqualTo, "0x21"));
-                    C<RadRadioButton>(form, "radRadioButton2").IsChecked = true;
-                    C<RadRadioButton>(form, "radRadioButton5").IsChecked = true;
+                    Field<RadRadioButton>(form, "radRadioButton2").IsChecked = true;
+                    Field<RadRadioButton>(form, "radRadioButton5").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton25"), Dialogs.Folder(fw));
                     Assert.Equal(new[] { "0x21.bin" }, Array.ConvertAll(System.IO.Directory.GetFiles(Path.Combine(fw, "1", "Filter")), Path.GetFileName));
                     Assert.Equal(Read(0x21), File.ReadAllBytes(Path.Combine(fw, "1", "Filter", "0x21.bin")));
@@ -234,15 +233,15 @@ namespace NORVENOR.Tests
                 byte[] dir = Directory(2, 1, 0x20, 0x21, 0x22), m20 = Royl(0x20, m => m[70] = 0x20), m21 = Royl(0x21, m => m[70] = 0x21);
                 File.WriteAllBytes(Path.Combine(fw, "0x1.bin"), dir);
                 File.WriteAllBytes(Path.Combine(fw, "0x20.bin"), m20);
-                C<RadCheckBox>(form, "radCheckBox9").Checked = true;
-                C<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
+                Field<RadCheckBox>(form, "radCheckBox9").Checked = true;
+                Field<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
                 Dialogs.Run(() => Click(form, "radButton26"), Dialogs.Folder(fw));
                 Assert.Equal(dir, Read(1));
                 Assert.Equal(m20, Read(0x20));
-                Assert.Contains("模块文件 0x21,不存在", C<TextBox>(form, "textBox1").Text);
+                Assert.Contains("模块文件 0x21,不存在", Field<TextBox>(form, "textBox1").Text);
 
                 File.WriteAllBytes(Path.Combine(fw, "0x21.bin"), m21);
-                C<RadRadioButton>(form, "radRadioButton2").IsChecked = true;
+                Field<RadRadioButton>(form, "radRadioButton2").IsChecked = true;
                 Dialogs.Run(() => Click(form, "radButton26"), Dialogs.Folder(fw));
                 Assert.True(RDWRResFile.psrdfl(0x21, 1, 0, 1));
                 Assert.Equal(m21, Base.ReadBuffer);
@@ -262,21 +261,21 @@ namespace NORVENOR.Tests
             {
                 drive.File("module_0x0020.copy2.bin", Royl(0x20, m => m[80] = 1));
                 drive.Module(0x21, 1, 0x99);
-                Dialogs.Run(() => C<RadMenuButtonItem>(form, "radMenuButtonItem12").PerformClick());
+                Dialogs.Run(() => Field<RadMenuButtonItem>(form, "radMenuButtonItem12").PerformClick());
                 byte[] m20 = Read(0x20);
                 Assert.True(RDWRResFile.psrdfl(0x20, 2, 0, 1));
                 Assert.Equal(m20, Base.ReadBuffer);
 
-                C<RadCheckBox>(form, "radCheckBox8").Checked = true;
+                Field<RadCheckBox>(form, "radCheckBox8").Checked = true;
                 Click(form, "radButton29");
                 string fw = Path.Combine(drive.Dir, "fw");
                 System.IO.Directory.CreateDirectory(fw);
                 byte[] m21 = Royl(0x21, m => m[90] = 7);
                 File.WriteAllBytes(Path.Combine(fw, "0x1.bin"), Directory(0, 1));
                 File.WriteAllBytes(Path.Combine(fw, "0x21.bin"), m21);
-                Dialogs.Run(() => C<RadMenuButtonItem>(form, "radMenuButtonItem13").PerformClick(), Dialogs.Folder(fw));
+                Dialogs.Run(() => Field<RadMenuButtonItem>(form, "radMenuButtonItem13").PerformClick(), Dialogs.Folder(fw));
                 Assert.Equal(m21, Read(0x21));
-                Assert.EndsWith("不能修复模块 - 0x22", C<TextBox>(form, "textBox1").Text);
+                Assert.EndsWith("不能修复模块 - 0x22", Field<TextBox>(form, "textBox1").Text);
             }
         }
     }

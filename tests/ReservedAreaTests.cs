@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LANRANEX;
 using Telerik.WinControls.UI;
 using Xunit;
+using static NORVENOR.Tests.Reach;
 using Base = TaskFile.Base;
 
 namespace NORVENOR.Tests
@@ -15,8 +16,6 @@ namespace NORVENOR.Tests
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         const string Serial = "E7TESTSN";
 
-        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
-        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
 
         static void DoubleClick(RadListView list, int index)
         {
@@ -120,12 +119,12 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive(out track))
             using (Form1 form = new Form1())
             {
-                RadListView tracks = C<RadListView>(form, "radListView5"), modules = C<RadListView>(form, "radListView7");
+                RadListView tracks = Field<RadListView>(form, "radListView5"), modules = Field<RadListView>(form, "radListView7");
                 Click(form, "radButton35");
                 Assert.Equal(4, tracks.Items.Count);
                 Assert.Equal("0xFFFD(-3)", tracks.Items[1][1]);
                 DoubleClick(tracks, 1);
-                RadPageViewPage page = C<RadPageView>(form, "radPageView3").SelectedPage;
+                RadPageViewPage page = Field<RadPageView>(form, "radPageView3").SelectedPage;
                 Assert.Equal("H-0 T:-3", page.Text);
                 Assert.Equal(track, ((HexEdit)page.Tag).CopyToArray());
                 Assert.Equal(1, modules.Items.Count);
@@ -145,12 +144,12 @@ namespace NORVENOR.Tests
                 byte[] user = new byte[4096];
                 new Random(5).NextBytes(user);
                 drive.File("track_0_5.bin", user);
-                C<RadTextBox>(form, "radTextBox1").Text = "5";
-                C<RadTextBox>(form, "radTextBox7").Text = "0";
-                C<RadTextBox>(form, "radTextBox5").Text = "2";
-                C<RadTextBox>(form, "radTextBox6").Text = "2";
+                Field<RadTextBox>(form, "radTextBox1").Text = "5";
+                Field<RadTextBox>(form, "radTextBox7").Text = "0";
+                Field<RadTextBox>(form, "radTextBox5").Text = "2";
+                Field<RadTextBox>(form, "radTextBox6").Text = "2";
                 Click(form, "radButton36");
-                HexEdit hex = (HexEdit)C<RadPageView>(form, "radPageView3").SelectedPage.Tag;
+                HexEdit hex = (HexEdit)Field<RadPageView>(form, "radPageView3").SelectedPage.Tag;
                 Assert.Equal(new ArraySegment<byte>(user, 512, 1024), hex.CopyToArray());
                 byte[] edited = hex.CopyToArray();
                 edited[7] ^= 0xFF;
@@ -170,23 +169,23 @@ namespace NORVENOR.Tests
                 try
                 {
                     string fw = Path.Combine(drive.Dir, "fw");
-                    C<RadRadioButton>(form, "radRadioButton10").IsChecked = true;
-                    C<RadRadioButton>(form, "radRadioButton8").IsChecked = true;
+                    Field<RadRadioButton>(form, "radRadioButton10").IsChecked = true;
+                    Field<RadRadioButton>(form, "radRadioButton8").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton39"), Dialogs.Folder(fw));
                     Assert.Equal(4, Directory.GetFiles(Path.Combine(fw, "Rscyl", "1")).Length);
                     Assert.Equal(track, File.ReadAllBytes(Path.Combine(fw, "Rscyl", "0", "0xfffd.trk")));
 
-                    C<RadRadioButton>(form, "radRadioButton11").IsChecked = true;
+                    Field<RadRadioButton>(form, "radRadioButton11").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton40"));
                     Assert.Equal(new byte[2048], Track(-3, 0, 1, 4));
                     Assert.NotEqual(new byte[2048], Track(-3, 1, 1, 4));
 
                     Click(form, "radButton35");
-                    C<RadListView>(form, "radListView5").Items[1].Checked = true;
-                    Assert.True(C<RadRadioButton>(form, "radRadioButton9").IsChecked);
+                    Field<RadListView>(form, "radListView5").Items[1].Checked = true;
+                    Assert.True(Field<RadRadioButton>(form, "radRadioButton9").IsChecked);
                     Dialogs.Run(() => Click(form, "radButton38"), Dialogs.Folder(Path.Combine(fw, "Rscyl", "0")));
                     Assert.Equal(track, Track(-3, 0, 1, 4));
-                    Assert.EndsWith("写入固件磁道 - 0xFFFD", C<TextBox>(form, "textBox1").Text);
+                    Assert.EndsWith("写入固件磁道 - 0xFFFD", Field<TextBox>(form, "textBox1").Text);
                 }
                 finally
                 {

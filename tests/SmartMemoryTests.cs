@@ -5,14 +5,13 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using TaskFile;
 using Xunit;
+using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
     /// <summary>SMART, memory, buffer and table jobs (issue 10: S1–S5, R1–R4) from the main window's controls.</summary>
     public class SmartMemoryTests
     {
-        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
-        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
 
         /// <summary>smart.bin and thresholds.bin: one {id, value, worst, raw, threshold} per attribute; self-test time at 364.</summary>
         static void Smart(DriveFolder drive, int seconds, params int[][] attributes)
@@ -42,7 +41,7 @@ namespace NORVENOR.Tests
 
         static byte[] Shown(Form1 form)
         {
-            return C<HexEdit>(form, "hexEdit3").CopyToArray();
+            return Field<HexEdit>(form, "hexEdit3").CopyToArray();
         }
 
         static byte[] Part(byte[] b, int at, int length)
@@ -60,7 +59,7 @@ namespace NORVENOR.Tests
             {
                 Smart(drive, 0, new[] { 1, 100, 99, 7, 6 }, new[] { 5, 30, 28, 12, 36 }, new[] { 250, 90, 80, 0, 0 });
                 Click(form, "radButton74");
-                RadListView list = C<RadListView>(form, "radListView9");
+                RadListView list = Field<RadListView>(form, "radListView9");
                 Assert.Equal(3, list.Items.Count);
                 Assert.Equal(new object[] { "5", "Reallocated Sectors Count", "30", "36", "28", "12" },
                     new[] { list.Items[1][0], list.Items[1][1], list.Items[1][2], list.Items[1][3], list.Items[1][4], list.Items[1][5] });
@@ -70,7 +69,7 @@ namespace NORVENOR.Tests
 
                 typeof(RadListView).GetMethod("OnItemMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(list, new object[] { new ListViewItemEventArgs(list.Items[1]) });
-                Assert.Equal("Count of sectors that were reallocated to the spare area.", C<RadTextBox>(form, "radTextBox14").Text);
+                Assert.Equal("Count of sectors that were reallocated to the spare area.", Field<RadTextBox>(form, "radTextBox14").Text);
             }
         }
 
@@ -81,7 +80,7 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 Smart(drive, 0, new[] { 9, 100, 100, 1200, 0 });
-                RadListView list = C<RadListView>(form, "radListView9");
+                RadListView list = Field<RadListView>(form, "radListView9");
                 Click(form, "radButton79");
                 Click(form, "radButton74");
                 Assert.Equal(0, list.Items.Count);
@@ -106,15 +105,15 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 Smart(drive, 2, new[] { 1, 100, 100, 0, 6 });
-                RadLabel exec = C<RadLabel>(form, "radLabel130");
-                RadProgressBar bar = C<RadProgressBar>(form, "radProgressBar3");
+                RadLabel exec = Field<RadLabel>(form, "radLabel130");
+                RadProgressBar bar = Field<RadProgressBar>(form, "radProgressBar3");
                 Click(form, "radButton81");
                 Assert.True(Dialogs.Until(() => exec.Text.Contains("in progress"), 5000), exec.Text);
                 Assert.InRange(bar.Value1, 10, 90);
                 Assert.True(Dialogs.Until(() => exec.Text.Contains("completed without error"), 6000), exec.Text);
                 Assert.Equal(100, bar.Value1);
                 Assert.Equal("Remaining 00%", bar.Text);
-                Assert.Contains("completed without error", C<RadLabel>(form, "radLabel131").Text);
+                Assert.Contains("completed without error", Field<RadLabel>(form, "radLabel131").Text);
             }
         }
 
@@ -123,7 +122,7 @@ namespace NORVENOR.Tests
         {
             using (Form1 form = new Form1())
             {
-                RadLabel label = C<RadLabel>(form, "radLabel132");
+                RadLabel label = Field<RadLabel>(form, "radLabel132");
                 int[][] cases = { new[] { 5, 100, 100, 0, 36 }, new[] { 5, 36, 36, 9, 36 } };
                 string[] shown = { "SMART status - Good", "SMART status - Bad" };
                 for (int i = 0; i < 2; i++)
@@ -169,7 +168,7 @@ namespace NORVENOR.Tests
                     LANRANEX.RDWRResFile.rdfl((ushort)(33 + i));
                     Assert.Equal(new byte[(2 + i) * 512], Base.ReadBuffer);
                 }
-                Assert.DoesNotContain("Error", C<TextBox>(form, "textBox1").Text);
+                Assert.DoesNotContain("Error", Field<TextBox>(form, "textBox1").Text);
             }
         }
 
@@ -194,14 +193,14 @@ namespace NORVENOR.Tests
             {
                 byte[] mem = Memory(drive);
                 Click(form, "radButton82");
-                RadListView list = C<RadListView>(form, "radListView10");
+                RadListView list = Field<RadListView>(form, "radListView10");
                 Assert.Equal(30, list.Items.Count);
                 Assert.Equal(new object[] { "SEEK_PROFILE_READ", "1500" }, new[] { list.Items[16][0], list.Items[16][1] });
 
                 typeof(RadListView).GetMethod("OnItemMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(list, new object[] { new ListViewItemEventArgs(list.Items[0]) });
-                Assert.Equal("0x400", C<RadTextBox>(form, "radTextBox15").Text);
-                Assert.Equal("0x400", C<RadTextBox>(form, "radTextBox16").Text);
+                Assert.Equal("0x400", Field<RadTextBox>(form, "radTextBox15").Text);
+                Assert.Equal("0x400", Field<RadTextBox>(form, "radTextBox16").Text);
                 Assert.Equal(Part(mem, 0x400, 0x400), Shown(form));
             }
         }
@@ -213,17 +212,17 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 byte[] mem = Memory(drive);
-                C<RadTextBox>(form, "radTextBox15").Text = "0x1F00";
-                C<RadTextBox>(form, "radTextBox16").Text = "0x40";
+                Field<RadTextBox>(form, "radTextBox15").Text = "0x1F00";
+                Field<RadTextBox>(form, "radTextBox16").Text = "0x40";
                 Click(form, "radButton85");
                 Assert.Equal(Part(mem, 0x1F00, 0x40), Shown(form));
 
                 byte[] edit = Pattern(0x30, 99);
-                C<HexEdit>(form, "hexEdit3").LoadFromByte(edit, edit.Length);
+                Field<HexEdit>(form, "hexEdit3").LoadFromByte(edit, edit.Length);
                 Click(form, "radButton83");
-                Assert.Equal("0x30", C<RadTextBox>(form, "radTextBox16").Text);
+                Assert.Equal("0x30", Field<RadTextBox>(form, "radTextBox16").Text);
                 Click(form, "radButton84");
-                C<RadTextBox>(form, "radTextBox16").Text = "0x40";
+                Field<RadTextBox>(form, "radTextBox16").Text = "0x40";
                 Click(form, "radButton85");
                 byte[] expected = Part(mem, 0x1F00, 0x40);
                 edit.CopyTo(expected, 0);
@@ -237,7 +236,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             using (Form1 form = new Form1())
             {
-                RadDropDownList kind = C<RadDropDownList>(form, "radDropDownList6");
+                RadDropDownList kind = Field<RadDropDownList>(form, "radDropDownList6");
                 byte[][] sent = new byte[7][];
                 for (int i = 0; i < 7; i++)
                 {
@@ -257,7 +256,7 @@ namespace NORVENOR.Tests
                 for (int i = 0; i < 7; i++)
                 {
                     kind.SelectedIndex = i;
-                    C<HexEdit>(form, "hexEdit3").Clear();
+                    Field<HexEdit>(form, "hexEdit3").Clear();
                     Click(form, "radButton87");
                     // RamImage and NandFlashImage have no read command: the list reads RamBin for them.
                     byte[] expected = sent[i == 4 || i == 5 ? 0 : i];
@@ -280,15 +279,15 @@ namespace NORVENOR.Tests
                 byte[] table = Pattern(0x64, 5);
                 drive.File("table_103.bin", table);
 
-                RadMultiColumnComboBox combo = C<RadMultiColumnComboBox>(form, "radMultiColumnComboBox2");
+                RadMultiColumnComboBox combo = Field<RadMultiColumnComboBox>(form, "radMultiColumnComboBox2");
                 combo.SelectedIndex = 2;
                 Click(form, "radButton88");
                 Assert.Equal(table, Shown(form));
 
                 byte[] edit = Pattern(0x64, 77);
-                C<HexEdit>(form, "hexEdit3").LoadFromByte(edit, edit.Length);
+                Field<HexEdit>(form, "hexEdit3").LoadFromByte(edit, edit.Length);
                 Click(form, "radButton89");
-                C<HexEdit>(form, "hexEdit3").Clear();
+                Field<HexEdit>(form, "hexEdit3").Clear();
                 Click(form, "radButton88");
                 Assert.Equal(edit, Shown(form));
             }

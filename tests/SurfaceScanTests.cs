@@ -7,38 +7,30 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using VerifySectors;
 using Xunit;
+using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
     /// <summary>The surface scan page (issue 11: V1–V3) against a drive whose bad and slow LBAs are listed in DRIVE_DIR.</summary>
     public class SurfaceScanTests
     {
-        static T C<T>(Form1 form, string name) { return Reach.Field<T>(form, name); }
-        static void Click(Form1 form, string name) { C<RadButton>(form, name).PerformClick(); }
-        static string Text(Form1 form, string name) { return C<Control>(form, name).Text; }
+        static string Text(Form1 form, string name) { return Field<Control>(form, name).Text; }
 
-        static void Identify(DriveFolder drive, long lbas)
-        {
-            byte[] id = new byte[512];
-            id[167] = 0x04;
-            BitConverter.GetBytes(lbas).CopyTo(id, 200);
-            drive.File("identify.bin", id);
-        }
 
         static DataTable Errors(Form1 form)
         {
-            return C<DataSet>(form, "dataSet1").Tables[6];
+            return Field<DataSet>(form, "dataSet1").Tables[6];
         }
 
         /// <summary>Sets the range and block size, starts the scan and, unless told not to, waits for its end.</summary>
         static void Scan(Form1 form, string start, string end, string block, bool wait = true)
         {
-            C<RadTextBox>(form, "radTextBox217").Text = start;
-            C<RadTextBox>(form, "radTextBox218").Text = end;
-            C<RadDropDownList>(form, "radDropDownList13").Text = block;
+            Field<RadTextBox>(form, "radTextBox217").Text = start;
+            Field<RadTextBox>(form, "radTextBox218").Text = end;
+            Field<RadDropDownList>(form, "radDropDownList13").Text = block;
             Click(form, "radButton156");
-            Assert.False(C<RadButton>(form, "radButton156").Enabled);
-            if (wait) Assert.True(Dialogs.Until(() => C<RadButton>(form, "radButton156").Enabled, 20000));
+            Assert.False(Field<RadButton>(form, "radButton156").Enabled);
+            if (wait) Assert.True(Dialogs.Until(() => Field<RadButton>(form, "radButton156").Enabled, 20000));
         }
 
         [Fact]
@@ -50,7 +42,7 @@ namespace NORVENOR.Tests
                 drive.Text("badlba.txt", 1000, "0xB54");
                 drive.Text("slowlba.txt", "2000 100");
                 form.Show();
-                C<RadSpinEditor>(form, "radSpinEditor5").Value = 1000;
+                Field<RadSpinEditor>(form, "radSpinEditor5").Value = 1000;
                 Scan(form, "0", "3000", "255");
                 Assert.True(Dialogs.Until(() => Errors(form).Rows.Count == 2, 2000));
                 Assert.Equal(new object[] { 1000L, 2900L }, new[] { Errors(form).Rows[0][0], Errors(form).Rows[1][0] });
@@ -65,10 +57,10 @@ namespace NORVENOR.Tests
                 Assert.Equal("0", Text(form, "label4"));
                 Assert.NotEqual("", Text(form, "label2"));
                 Assert.NotEqual("", Text(form, "label5"));
-                object chart = C<Control>(form, "chart1");
+                object chart = Field<Control>(form, "chart1");
                 object series = ((System.Collections.IList)chart.GetType().GetProperty("Series").GetValue(chart))[0];
                 Assert.NotEmpty((System.Collections.IEnumerable)series.GetType().GetProperty("Points").GetValue(series));
-                Assert.InRange(C<RadProgressBar>(form, "radProgressBar4").Value1, 1, 3000);
+                Assert.InRange(Field<RadProgressBar>(form, "radProgressBar4").Value1, 1, 3000);
             }
         }
 
@@ -80,7 +72,7 @@ namespace NORVENOR.Tests
             {
                 form.Show();
                 Scan(form, "0", "100000", "16", false);
-                RadButton pause = C<RadButton>(form, "radButton66");
+                RadButton pause = Field<RadButton>(form, "radButton66");
                 Assert.True(Dialogs.Until(() => Text(form, "label3") != "" && Text(form, "label3") != "0", 3000));
                 Click(form, "radButton66");
                 Assert.Equal("继续", pause.Text);
@@ -94,7 +86,7 @@ namespace NORVENOR.Tests
                 Assert.True(Dialogs.Until(() => Text(form, "label3") != paused, 3000));
 
                 Click(form, "radButton157");
-                Assert.True(C<RadButton>(form, "radButton156").Enabled);
+                Assert.True(Field<RadButton>(form, "radButton156").Enabled);
                 Assert.False(pause.Enabled);
                 Dialogs.Until(() => false, 600);
                 string stopped = Text(form, "label3");
@@ -110,7 +102,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             using (Form1 form = new Form1())
             {
-                Identify(drive, 2048);
+                drive.Identify(2048);
                 form.Show();
                 Scan(form, "0", "", "256");
                 Assert.Equal("2048", Text(form, "radTextBox218"));
@@ -128,7 +120,7 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                Identify(drive, 1024);
+                drive.Identify(1024);
                 drive.Text("badlba.txt", 1000);
                 VerifySec.scanOption = new VerifySec.ScanOption { StartLBA = 0, EndLBA = 1024, BlockSize = 256, TimeOut = 3000 };
                 VerifySec.autoResetEvent = new AutoResetEvent(false);

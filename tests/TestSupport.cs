@@ -22,5 +22,11 @@ namespace NORVENOR.Tests
             }
             throw new MissingFieldException(owner.GetType().Name, name);
         }
+
+        /// <summary>Clicks the window's button of that name.</summary>
+        public static void Click(object owner, string name)
+        {
+            Field<Telerik.WinControls.UI.RadButton>(owner, name).PerformClick();
+        }
     }
 }
