@@ -39,10 +39,10 @@ namespace NORVENOR.Tests
         }
 
         /// <summary>
-        /// module_0xIIII.bin: a ROYL header holding headerId (the module's own ID unless given),
-        /// the size in sectors and a good checksum; the body is a pattern, or zeros when blank.
+        /// A module image: a ROYL header holding headerId (the module's own ID unless given), the
+        /// size in sectors and a good checksum; the body is a pattern, or zeros when blank.
         /// </summary>
-        public byte[] Module(ushort id, int sectors = 1, int headerId = -1, bool blank = false)
+        public static byte[] Royl(ushort id, int sectors = 1, int headerId = -1, bool blank = false)
         {
             byte[] m = new byte[sectors * 512];
             for (int i = 48; i < m.Length && !blank; i++) m[i] = (byte)(i * 7 + id);
@@ -51,6 +51,13 @@ namespace NORVENOR.Tests
             BitConverter.GetBytes((ushort)(headerId < 0 ? id : headerId)).CopyTo(m, 8);
             BitConverter.GetBytes((ushort)sectors).CopyTo(m, 10);
             LANRANEX.RDWRResFile.Chksum32(ref m);
+            return m;
+        }
+
+        /// <summary>module_0xIIII.bin holding Royl(id, sectors, headerId, blank); returns it.</summary>
+        public byte[] Module(ushort id, int sectors = 1, int headerId = -1, bool blank = false)
+        {
+            byte[] m = Royl(id, sectors, headerId, blank);
             Module(id, m);
             return m;
         }

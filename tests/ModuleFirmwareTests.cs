@@ -22,11 +22,7 @@ namespace NORVENOR.Tests
         /// <summary>A one-sector ROYL module with a good checksum; edit fills its body.</summary>
         static byte[] Royl(ushort id, Action<byte[]> edit)
         {
-            byte[] m = new byte[512];
-            BitConverter.GetBytes(0x4C594F52).CopyTo(m, 0);
-            m[4] = 1;
-            BitConverter.GetBytes(id).CopyTo(m, 8);
-            m[10] = 1;
+            byte[] m = DriveFolder.Royl(id, blank: true);
             edit(m);
             RDWRResFile.Chksum32(ref m);
             return m;

@@ -22,17 +22,6 @@ namespace NORVENOR.Tests
             typeof(RadListView).GetMethod("OnItemMouseDoubleClick", Private).Invoke(list, new object[] { new ListViewItemEventArgs(list.Items[index]) });
         }
 
-        static byte[] Royl(ushort id, int sectors = 1)
-        {
-            byte[] m = new byte[512 * sectors];
-            BitConverter.GetBytes(0x4C594F52).CopyTo(m, 0);
-            BitConverter.GetBytes(id).CopyTo(m, 8);
-            m[10] = (byte)sectors;
-            for (int i = 48; i < m.Length; i++) m[i] = (byte)(i + id);
-            RDWRResFile.Chksum32(ref m);
-            return m;
-        }
-
         /// <summary>Both heads: reserved zone 0 = cylinders -4..-1 of 4 sectors, zone 1 = 0..99 of 8; track -3 of head 0 holds module 0x20 at 0x200.</summary>
         static DriveFolder Drive(out byte[] reserved)
         {
@@ -49,10 +38,10 @@ namespace NORVENOR.Tests
                 drive.File("physzones_" + head + ".bin", z);
             }
             reserved = new byte[2048];
-            Royl(0x20).CopyTo(reserved, 0x200);
+            DriveFolder.Royl(0x20).CopyTo(reserved, 0x200);
             drive.File("track_0_-3.bin", reserved);
-            drive.File("track_1_-3.bin", Royl(0x21, 4));
-            byte[] m2 = Royl(2);
+            drive.File("track_1_-3.bin", DriveFolder.Royl(0x21, 4));
+            byte[] m2 = DriveFolder.Royl(2);
             m2[50] = 0x40; m2[51] = 0;
             System.Text.Encoding.ASCII.GetBytes(Serial + "\0").CopyTo(m2, 0x42);
             RDWRResFile.Chksum32(ref m2);
@@ -74,7 +63,7 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 string file = Path.Combine(drive.Dir, "0x11.bin");
-                File.WriteAllBytes(file, Royl(0x11, 2));
+                File.WriteAllBytes(file, DriveFolder.Royl(0x11, 2));
                 Dialogs.Run(() => Click(form, "radButton32"), Dialogs.File(file));
                 Base.ReadBuffer = null;
                 RDWRBUFEXT.Rbx_BufExt(RDWRBUFEXT.function.eRBX_PERMOVL, 0, 2);
@@ -91,14 +80,14 @@ namespace NORVENOR.Tests
             {
                 drive.Module(0x35);
                 drive.Module(0x20);
-                byte[] dir = Royl(1);
+                byte[] dir = DriveFolder.Royl(1);
                 Array.Clear(dir, 48, 464);
                 dir[48] = 2; dir[52] = 1; dir[54] = 1; dir[70] = 0x20; dir[72] = 1;
                 RDWRResFile.Chksum32(ref dir);
                 drive.Module(1, dir);
                 string fw = Path.Combine(drive.Dir, "fw");
                 Directory.CreateDirectory(fw);
-                byte[] image = Royl(0x35), m20 = Royl(0x20);
+                byte[] image = DriveFolder.Royl(0x35), m20 = DriveFolder.Royl(0x20);
                 image[100] ^= 1; m20[100] ^= 1;
                 File.WriteAllBytes(Path.Combine(fw, "0x35.bin"), image);
                 File.WriteAllBytes(Path.Combine(fw, "0x1.bin"), dir);
