@@ -10,8 +10,6 @@ namespace NORVENOR.Tests
     /// <summary>The firmware image and template tools (issue 12: I1–I5) from the main window's controls.</summary>
     public class FirmwareImageTests
     {
-        static readonly string MainDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
-
         static byte[] Module(ushort id)
         {
             byte[] m = new byte[512];
@@ -85,22 +83,12 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = new DriveFolder())
             using (Form1 form = new Form1())
             {
-                File.WriteAllBytes(Path.Combine(MainDir, "0x100.bin"), new byte[512]);
-                File.WriteAllBytes(Path.Combine(MainDir, "0x101.bin"), new byte[512]);
-                try
-                {
-                    string folder = ModuleFolder(drive.Dir, 0x108, 0x20);
-                    Reach.Field<RadTextBox>(form, "radTextBox13").Text = Template(drive.Dir);
-                    Dialogs.Run(() => Click(form, "radButton67"), Dialogs.Folder(folder));
-                    HexEdit hex = Reach.Field<HexEdit>(form, "hexEdit1");
-                    Assert.Equal(2048, hex.Length);
-                    Assert.Equal(Module(0x20), hex.CopyToArray(1536, 512));
-                }
-                finally
-                {
-                    File.Delete(Path.Combine(MainDir, "0x100.bin"));
-                    File.Delete(Path.Combine(MainDir, "0x101.bin"));
-                }
+                string folder = ModuleFolder(drive.Dir, 0x108, 0x20);
+                Reach.Field<RadTextBox>(form, "radTextBox13").Text = Template(drive.Dir);
+                Dialogs.Run(() => Click(form, "radButton67"), Dialogs.Folder(folder));
+                HexEdit hex = Reach.Field<HexEdit>(form, "hexEdit1");
+                Assert.Equal(2560, hex.Length);
+                Assert.Equal(Module(0x20), hex.CopyToArray(2048, 512));
             }
         }
 
@@ -125,31 +113,17 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = new DriveFolder())
             using (Form1 form = new Form1())
             {
-                Directory.CreateDirectory(Path.Combine(MainDir, "FactoryFirmWare"));
-                File.WriteAllText(Path.Combine(MainDir, "FactoryFirmWare", "null.xml"), "<Root><CF /></Root>");
-                string saved = Path.Combine(MainDir, "saved.xml");
-                try
-                {
-                    Dialogs.Run(() => Click(form, "radButton93"), Dialogs.Folder(ModuleFolder(drive.Dir, 0x20)));
-                    Dialogs.Run(() => Click(form, "radButton94"), Dialogs.File(Template(drive.Dir)));
-                    Click(form, "radButton90");
-                    DataTable t = Reach.Field<DataSet>(form, "dataSet1").Tables[8];
-                    Assert.Equal(new object[] { "0x20", "VER00020", "CF", true }, new[] { t.Rows[0][1], t.Rows[0][3], t.Rows[0][5], t.Rows[0][7] });
-                    Dialogs.Run(() => Click(form, "radButton91"), Dialogs.File(saved));
-                    File.Copy(saved, Path.Combine(MainDir, "Test.xml"), true);
+                string saved = Path.Combine(drive.Dir, "saved.xml");
+                Dialogs.Run(() => Click(form, "radButton93"), Dialogs.Folder(ModuleFolder(drive.Dir, 0x20)));
+                Dialogs.Run(() => Click(form, "radButton94"), Dialogs.File(Template(drive.Dir)));
+                Click(form, "radButton90");
+                DataTable t = Reach.Field<DataSet>(form, "dataSet1").Tables[8];
+                Assert.Equal(new object[] { "0x20", "VER00020", "CF", true }, new[] { t.Rows[0][1], t.Rows[0][3], t.Rows[0][5], t.Rows[0][7] });
+                Dialogs.Run(() => Click(form, "radButton91"), Dialogs.File(saved));
+                Assert.Contains("<Module ID=\"0x20\" Zero=\"0\" Length=\"1\"", File.ReadAllText(saved));
 
-                    Click(form, "radButton92");
-                    Assert.Equal("CF", t.Rows[0][5]);
-                    Dialogs.Run(() => Click(form, "radButton91"), Dialogs.File(saved + "2"));
-                    Assert.Contains("<Module ID=\"0x20\" Zero=\"0\" Length=\"1\"", File.ReadAllText(saved + "2"));
-                }
-                finally
-                {
-                    File.Delete(Path.Combine(MainDir, "Test.xml"));
-                    File.Delete(saved);
-                    File.Delete(saved + "2");
-                    Directory.Delete(Path.Combine(MainDir, "FactoryFirmWare"), true);
-                }
+                Click(form, "radButton92");
+                Assert.Equal(new object[] { "0x2", "CF", true }, new[] { t.Rows[0][1], t.Rows[0][5], t.Rows[0][6] });
             }
         }
 

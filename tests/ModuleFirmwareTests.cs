@@ -70,7 +70,6 @@ namespace NORVENOR.Tests
         {
             string sn = Path.Combine(Form1.MainDir, "FirmWare", Serial);
             if (System.IO.Directory.Exists(sn)) System.IO.Directory.Delete(sn, true);
-            File.Delete(Path.Combine(Form1.MainDir, "KeyModule.xml"));
         }
 
         [Fact]
@@ -186,8 +185,9 @@ namespace NORVENOR.Tests
                 try
                 {
                     string fw = Path.Combine(drive.Dir, "fw");
-                    byte[] copy2 = Royl(0x21, m => m[60] = 0x99);
-                    drive.File("module_0x0021.copy2.bin", copy2);
+                    drive.Module(0x0B);
+                    byte[] copy2 = Royl(0x0B, m => m[60] = 0x99);
+                    drive.File("module_0x000B.copy2.bin", copy2);
                     Field<RadCheckBox>(form, "radCheckBox9").Checked = true;
                     Field<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton25"), Dialogs.Folder(fw));
@@ -198,9 +198,8 @@ namespace NORVENOR.Tests
                     Field<RadCheckBox>(form, "radCheckBox9").Checked = false;
                     Field<RadRadioButton>(form, "radRadioButton3").IsChecked = true;
                     Field<RadRadioButton>(form, "radRadioButton4").IsChecked = true;
-                    File.WriteAllText(Path.Combine(Form1.MainDir, "KeyModule.xml"), "<KeyModule><Module><ID>0x20</ID></Module><Module><ID>0x21</ID></Module></KeyModule>");
                     Dialogs.Run(() => Click(form, "radButton25"), Dialogs.Folder(fw));
-                    Assert.Equal(copy2, File.ReadAllBytes(Path.Combine(fw, "2", "KeyModule", "0x21.bin")));
+                    Assert.Equal(copy2, File.ReadAllBytes(Path.Combine(fw, "2", "KeyModule", "0xB.bin")));
 
                     RadGridView grid = Field<RadGridView>(form, "radGridView1");
                     Click(form, "radButton29");
