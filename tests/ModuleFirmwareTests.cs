@@ -1,10 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LANRANEX;
 using Telerik.WinControls;
-using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Xunit;
 using static NORVENOR.Tests.Reach;
@@ -149,11 +149,16 @@ namespace NORVENOR.Tests
                 Field<RadTextBox>(form, "radTextBox212").Text = "0x30";
                 Field<RadTextBox>(form, "radTextBox213").Text = "0x0";
                 Field<RadTextBox>(form, "radTextBox214").Text = "2";
+                RadGridView grid = Field<RadGridView>(form, "radGridView1");
                 Assert.False(RDWRResFile.prdfl(0x30, 0, 1));
                 Click(form, "radButton23");
                 Assert.True(RDWRResFile.prdfl(0x30, 1, 1));
+                Click(form, "radButton29");
+                Assert.Equal(new[] { "0x30", "0x2" }, new[] { Cell(grid, 4, 1), Cell(grid, 4, 3) });
                 Click(form, "radButton24");
                 Assert.False(RDWRResFile.prdfl(0x30, 0, 1));
+                Click(form, "radButton29");
+                Assert.Equal(4, grid.Rows.Count);
 
                 Field<RadTextBox>(form, "radTextBox212").Text = "0x21";
                 Click(form, "radButton17");
@@ -203,7 +208,7 @@ namespace NORVENOR.Tests
 
                     RadGridView grid = Field<RadGridView>(form, "radGridView1");
                     Click(form, "radButton29");
-                    grid.FilterDescriptors.Add(new FilterDescriptor(grid.Columns[1].Name, FilterOperator.IsEqualTo, "0x21"));
+                    grid.Controls.OfType<TextBox>().ElementAt(1).Text = "0x21";
                     Field<RadRadioButton>(form, "radRadioButton2").IsChecked = true;
                     Field<RadRadioButton>(form, "radRadioButton5").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton25"), Dialogs.Folder(fw));
@@ -230,6 +235,7 @@ namespace NORVENOR.Tests
                 File.WriteAllBytes(Path.Combine(fw, "0x20.bin"), m20);
                 Field<RadCheckBox>(form, "radCheckBox9").Checked = true;
                 Field<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
+                Field<RadRadioButton>(form, "radRadioButton5").IsChecked = true;
                 Dialogs.Run(() => Click(form, "radButton26"), Dialogs.Folder(fw));
                 Assert.Equal(dir, Read(1));
                 Assert.Equal(m20, Read(0x20));

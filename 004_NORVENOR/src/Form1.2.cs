@@ -362,7 +362,7 @@ namespace NORVENOR
                             }
                         }
                         // Filter
-                        if (radRadioButton5.IsChecked)
+                        else if (radRadioButton5.IsChecked)
                         {
                             argument.FileID = new ushort[this.radGridView1.MasterView.ChildRows.Count, 2];
                             for (int i = 0; i < this.radGridView1.MasterView.ChildRows.Count; i++)

@@ -1011,6 +1011,7 @@ namespace NORVENOR
             this.PST_PageView.Text = "PST 状态";
             // radGridView1
             this.radGridView1.MasterTemplate.AllowAddNewRow = false;
+            this.radGridView1.EnableFiltering = true;
             this.radGridView1.DataSource = this.dataTable1;
             this.radGridView1.Location = new System.Drawing.Point(6, 6);
             this.radGridView1.Name = "radGridView1";

@@ -169,10 +169,12 @@ namespace Drive
                     if (k[7] == 0) return Reply.Fail(BadRange);
                     PutModule(id, 1, new byte[k[7] * 512]);
                     PutModule(id, 2, new byte[k[7] * 512]);
+                    ListInDirectory(id, k[4], k[7]);
                     return Reply.Ok(0);
                 case 6:
                     if (m == null) return Reply.Fail(NoFile);
                     for (int c = 0; c <= 2; c++) content.Remove(Content.ModuleName(id, c));
+                    ListInDirectory(id, 0, 0);
                     return Reply.Ok(0);
                 case 13:
                     return ReadPart(id, 1, k[3], k[7]);
@@ -192,6 +194,41 @@ namespace Drive
                     });
             }
             return Reply.Fail(BadFunction);
+        }
+
+        /// <summary>
+        /// Module 1, the directory (count at 48, 18-byte entries from 50: +0 attribute, +2 ID, +4 sectors,
+        /// +6 size): drops the module's entry, then lists it again when it has sectors; the checksum is kept good.
+        /// </summary>
+        void ListInDirectory(int id, ushort attrib, int sectors)
+        {
+            byte[] dir = Module(1, 1);
+            if (dir == null || dir.Length < 50) return;
+            int count = BitConverter.ToInt16(dir, 48), kept = 0;
+            byte[] changed = new byte[Math.Max(dir.Length, (50 + (count + 1) * 18 + 511) / 512 * 512)];
+            Array.Copy(dir, changed, 50);
+            for (int i = 0; i < count; i++)
+            {
+                if (BitConverter.ToUInt16(dir, 52 + i * 18) != id) Array.Copy(dir, 50 + i * 18, changed, 50 + kept++ * 18, 18);
+            }
+            if (sectors > 0)
+            {
+                int e = 50 + kept++ * 18;
+                changed[e] = (byte)attrib;
+                BitConverter.GetBytes((ushort)id).CopyTo(changed, e + 2);
+                BitConverter.GetBytes((ushort)sectors).CopyTo(changed, e + 4);
+                BitConverter.GetBytes(sectors * 512).CopyTo(changed, e + 6);
+            }
+            BitConverter.GetBytes((short)kept).CopyTo(changed, 48);
+            BitConverter.GetBytes((ushort)(changed.Length / 512)).CopyTo(changed, 10);
+            uint sum = 0;
+            for (int i = 0; i + 4 <= changed.Length; i += 4)
+            {
+                if (i != 12) sum += BitConverter.ToUInt32(changed, i);
+            }
+            BitConverter.GetBytes(0 - sum).CopyTo(changed, 12);
+            PutModule(1, 1, changed);
+            PutModule(1, 2, changed);
         }
 
         /// <summary>AC 9: checks both copies of module w1; SN = copy 1, SC = copy 2 (0 good, 1 bad header, 6 bad checksum).</summary>

@@ -2,6 +2,8 @@
 // its own rows (GridModel.cs holds them). Clicking a row makes it current; double-clicking a cell of an
 // editable column edits it (a text box, or a drop-down of the combo column's items) and raises CellEndEdit
 // once the value is in the cell; hovering a data cell raises ToolTipTextNeeded with that cell as sender.
+// With EnableFiltering a filter row of text boxes sits under the header: typing in one keeps the rows whose
+// cell in that column contains the text. Columns wider than the grid scroll horizontally.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +18,8 @@ namespace Telerik.WinControls.UI
     {
         private readonly GridViewTemplate template;
         private readonly VScrollBar scrollBar = new VScrollBar();
+        private readonly HScrollBar hScrollBar = new HScrollBar();
+        private readonly List<TextBox> filterBoxes = new List<TextBox>();
         private readonly ToolTip toolTip = new ToolTip();
         private GridViewRowInfo currentRow;
         private int updating;
@@ -35,12 +39,17 @@ namespace Telerik.WinControls.UI
             scrollBar.Visible = false;
             scrollBar.ValueChanged += delegate { Invalidate(); };
             Controls.Add(scrollBar);
+            hScrollBar.Dock = DockStyle.Bottom;
+            hScrollBar.Visible = false;
+            hScrollBar.ValueChanged += delegate { LayoutFilterRow(); Invalidate(); };
+            Controls.Add(hScrollBar);
         }
 
         public RootRadElement RootElement { get; } = new RootRadElement();
         public string ThemeName { get; set; }
         public bool ShowGroupPanel { get; set; }
         public bool ReadOnly { get; set; }
+        public bool EnableFiltering { get; set; }
         public IGridViewDefinition ViewDefinition { get; set; }
         public GridViewInfo MasterView { get; }
 
@@ -106,6 +115,36 @@ namespace Telerik.WinControls.UI
         {
             template.Initializing = false;
             OnInitialized(EventArgs.Empty);
+            LayoutFilterRow();
+        }
+
+        // One filter box per column, under its header.
+        private void LayoutFilterRow()
+        {
+            if (!EnableFiltering)
+                return;
+            while (filterBoxes.Count < template.Columns.Count)
+            {
+                TextBox box = new TextBox();
+                GridViewDataColumn column = template.Columns[filterBoxes.Count];
+                box.TextChanged += delegate { Filter(column, box.Text); };
+                filterBoxes.Add(box);
+                Controls.Add(box);
+            }
+            for (int i = 0; i < filterBoxes.Count; i++)
+                filterBoxes[i].Bounds = new Rectangle(ColumnX(i), HeaderHeight, template.Columns[i].Width, RowHeight);
+        }
+
+        // The column's filter is the text typed in its box; an empty box removes it.
+        private void Filter(GridViewDataColumn column, string text)
+        {
+            for (int i = FilterDescriptors.Count - 1; i >= 0; i--)
+            {
+                if (FilterDescriptors[i].PropertyName == column.Name)
+                    FilterDescriptors.RemoveAt(i);
+            }
+            if (text != "")
+                FilterDescriptors.Add(new FilterDescriptor(column.Name, FilterOperator.Contains, text));
         }
 
         protected virtual void OnInitialized(EventArgs e)
@@ -156,18 +195,30 @@ namespace Telerik.WinControls.UI
             get { return Font.Height + 6; }
         }
 
+        // Where the data rows start: under the header and the filter row.
+        private int RowsTop
+        {
+            get { return HeaderHeight + (EnableFiltering ? RowHeight : 0); }
+        }
+
         private int VisibleRowCount
         {
-            get { return Math.Max(1, (ClientSize.Height - HeaderHeight) / RowHeight); }
+            get { return Math.Max(1, (ClientSize.Height - RowsTop - (hScrollBar.Visible ? hScrollBar.Height : 0)) / RowHeight); }
+        }
+
+        // The column's left edge, less the horizontal scroll.
+        private int ColumnX(int column)
+        {
+            int x = -hScrollBar.Value;
+            for (int i = 0; i < column; i++)
+                x += template.Columns[i].Width;
+            return x;
         }
 
         private Rectangle CellBounds(int viewIndex, int column)
         {
-            int x = 0;
-            for (int i = 0; i < column; i++)
-                x += template.Columns[i].Width;
-            int y = HeaderHeight + (viewIndex - scrollBar.Value) * RowHeight;
-            return new Rectangle(x, y, template.Columns[column].Width, RowHeight);
+            int y = RowsTop + (viewIndex - scrollBar.Value) * RowHeight;
+            return new Rectangle(ColumnX(column), y, template.Columns[column].Width, RowHeight);
         }
 
         // The row and column at a point; false over the header or beside the cells.
@@ -175,12 +226,12 @@ namespace Telerik.WinControls.UI
         {
             row = null;
             column = null;
-            if (location.Y < HeaderHeight)
+            if (location.Y < RowsTop)
                 return false;
-            int index = scrollBar.Value + (location.Y - HeaderHeight) / RowHeight;
+            int index = scrollBar.Value + (location.Y - RowsTop) / RowHeight;
             if (index >= rows.Count)
                 return false;
-            int x = 0;
+            int x = -hScrollBar.Value;
             foreach (GridViewDataColumn c in template.Columns)
             {
                 if (location.X >= x && location.X < x + c.Width)
@@ -198,6 +249,16 @@ namespace Telerik.WinControls.UI
         {
             base.OnPaint(e);
             List<GridViewRowInfo> rows = template.ViewRows();
+            int width = 0;
+            foreach (GridViewDataColumn column in template.Columns)
+                width += column.Width;
+            int view = Math.Max(1, ClientSize.Width - (scrollBar.Visible ? scrollBar.Width : 0));
+            hScrollBar.Visible = width > view;
+            hScrollBar.Maximum = width;
+            hScrollBar.LargeChange = view;
+            if (hScrollBar.Value > Math.Max(0, width - view))
+                hScrollBar.Value = Math.Max(0, width - view);
+            LayoutFilterRow();
             int visible = VisibleRowCount;
             scrollBar.Visible = rows.Count > visible;
             scrollBar.Maximum = Math.Max(0, rows.Count - 1);
@@ -206,7 +267,7 @@ namespace Telerik.WinControls.UI
                 scrollBar.Value = Math.Max(0, rows.Count - visible);
 
             Graphics g = e.Graphics;
-            int x = 0;
+            int x = -hScrollBar.Value;
             foreach (GridViewDataColumn column in template.Columns)
             {
                 Rectangle header = new Rectangle(x, 0, column.Width, HeaderHeight);
