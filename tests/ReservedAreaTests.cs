@@ -87,7 +87,7 @@ namespace NORVENOR.Tests
                 drive.Module(1, dir);
                 string fw = Path.Combine(drive.Dir, "fw");
                 Directory.CreateDirectory(fw);
-                byte[] image = DriveFolder.Royl(0x35), m20 = DriveFolder.Royl(0x20);
+                byte[] image = DriveFolder.Royl(0x35, 2), m20 = DriveFolder.Royl(0x20);
                 image[100] ^= 1; m20[100] ^= 1;
                 File.WriteAllBytes(Path.Combine(fw, "0x35.bin"), image);
                 File.WriteAllBytes(Path.Combine(fw, "0x1.bin"), dir);
@@ -164,17 +164,20 @@ namespace NORVENOR.Tests
                     Assert.Equal(4, Directory.GetFiles(Path.Combine(fw, "Rscyl", "1")).Length);
                     Assert.Equal(track, File.ReadAllBytes(Path.Combine(fw, "Rscyl", "0", "0xfffd.trk")));
 
-                    Field<RadRadioButton>(form, "radRadioButton11").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton40"));
                     Assert.Equal(new byte[2048], Track(-3, 0, 1, 4));
-                    Assert.NotEqual(new byte[2048], Track(-3, 1, 1, 4));
+                    Assert.Equal(new byte[2048], Track(-3, 1, 1, 4));
 
                     Click(form, "radButton35");
+                    Field<RadListView>(form, "radListView5").Items[0].Checked = true;
                     Field<RadListView>(form, "radListView5").Items[1].Checked = true;
                     Assert.True(Field<RadRadioButton>(form, "radRadioButton9").IsChecked);
-                    Dialogs.Run(() => Click(form, "radButton38"), Dialogs.Folder(Path.Combine(fw, "Rscyl", "0")));
+                    File.Delete(Path.Combine(fw, "Rscyl", "1", "0xfffc.trk"));
+                    Dialogs.Run(() => Click(form, "radButton38"), Dialogs.Folder(Path.Combine(fw, "Rscyl")));
                     Assert.Equal(track, Track(-3, 0, 1, 4));
-                    Assert.EndsWith("写入固件磁道 - 0xFFFD", Field<TextBox>(form, "textBox1").Text);
+                    Assert.Equal(DriveFolder.Royl(0x21, 4), Track(-3, 1, 1, 4));
+                    Assert.Equal(new byte[2048], Track(-4, 1, 1, 4));
+                    Assert.Contains("找不到磁道文件 - 0xFFFC.trk", Field<TextBox>(form, "textBox1").Text);
                 }
                 finally
                 {

@@ -112,7 +112,7 @@ namespace NORVENOR
                             // could not be read earlier, data stays null and this step is skipped.
                             if (data != null)
                             {
-                                Array.Copy(data, 0, Base.ReadBuffer, 0, data.Length);
+                                Base.ReadBuffer = data;
                                 RDWRResFile.wrfl(0x35);
                             }
                             Restore.Dispose();
@@ -671,6 +671,8 @@ namespace NORVENOR
             while (repeat)
             {
                 string subpath = ((BackUPChs)e.Argument).path;
+                // For both heads, each head's files are in its own subfolder, as the backup writes them.
+                if (((BackUPChs)e.Argument).Head == 15) subpath += @"\" + Head.ToString();
                 if (((BackUPChs)e.Argument).Zero)
                 {
                     // In zero mode one zero-filled buffer of Length sectors of 512 bytes is built
@@ -688,6 +690,7 @@ namespace NORVENOR
                     // Same widening as in the backup: the 16-bit ID plus an upper word of all ones
                     // gives the reserved-area cylinder.
                     cyl = (uint)(((BackUPChs)e.Argument).TrackID[TrackIndex]) | 0xFFFF0000;
+                    bool read = ((BackUPChs)e.Argument).Zero;
                     if (((BackUPChs)e.Argument).Zero)
                     {
                         Waiting.Info_ = "写入硬盘磁道(清零)-";
@@ -700,6 +703,7 @@ namespace NORVENOR
                             if (LANRANEX.BASE.ReadFileToReadBuffer(fname))
                             {
                                 Waiting.Info_ = "写入硬盘磁道 -";
+                                read = true;
                             }
                         }
                         else
@@ -707,9 +711,9 @@ namespace NORVENOR
                             textBox1.AppendText("\r\n" + "找不到磁道文件 - 0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("X") + ".trk");
                         }
                     }
-                    // The write always takes whatever is in ReadBuffer. In file mode, a missing or
-                    // unreadable track file leaves the previous contents in place.
-                    if (RDWRCHS.WrCHS(cyl, Head, 1, Length, true))
+                    // A track is written only when ReadBuffer holds its data: the zero buffer, or its
+                    // file was read. A missing or unreadable track file leaves the track as it is.
+                    if (read && RDWRCHS.WrCHS(cyl, Head, 1, Length, true))
                     {
                         textBox1.AppendText("\r\n" + "写入固件磁道 - 0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("X"));
                     }
