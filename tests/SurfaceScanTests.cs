@@ -39,14 +39,14 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             using (Form1 form = new Form1())
             {
-                drive.Text("badlba.txt", 1000, "0xB54");
+                drive.Text("badlba.txt", 1, 300, 1000, "0xB54");
                 drive.Text("slowlba.txt", "2000 100");
                 form.Show();
                 Field<RadSpinEditor>(form, "radSpinEditor5").Value = 1000;
                 Scan(form, "0", "3000", "255");
-                Assert.True(Dialogs.Until(() => Errors(form).Rows.Count == 2, 2000));
-                Assert.Equal(new object[] { 1000L, 2900L }, new[] { Errors(form).Rows[0][0], Errors(form).Rows[1][0] });
-                Assert.Equal("2", Text(form, "radTextBox230"));
+                Dialogs.Until(() => Errors(form).Rows.Count == 4, 2000);
+                Assert.Equal(new object[] { 1L, 300L, 1000L, 2900L }, Errors(form).Rows.Cast<DataRow>().Select(r => r[0]).OrderBy(l => l));
+                Assert.Equal("4", Text(form, "radTextBox230"));
                 // The slow block counts in its bucket; a busy machine may slow others into it too.
                 Assert.InRange(int.Parse(Text(form, "radTextBox223")), 1, 12);
                 int blocks = 0;

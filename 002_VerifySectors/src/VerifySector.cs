@@ -185,9 +185,10 @@ namespace VerifySectors {
                                 if(result == 0x51)
                                 // 保存错误详情
                                 {
-                                    VSR[index].Error = true;
                                     VSR[index].ErrorBit = (byte) ATA_ErrorRegister_Bit();// 错误位
                                     VSR[index].ErrorLBA = ATA_GetLBAs();
+                                    // Marked last, so a slot marked Error holds its details.
+                                    VSR[index].Error = true;
                                 }
 
                                 // 记录操作延迟时间

@@ -520,12 +520,14 @@ namespace NORVENOR
             int idnfCNT = 0;
             int bbkCNT = 0;
             int ccCNT = 0;
-            while (!VerifySec.Stop)
+            bool stop = false;
+            while (!stop)
             {
-                // This waits for SetInformat to pass on an error result or a stop. An error result
-                // is taken once, so the last block's error still counts when the stop follows it.
+                // This waits for SetInformat to pass on an error result or a stop, then takes every
+                // slot still marked Error, each once. The pass that follows the stop takes the last ones.
                 VerifySec.autoResetEvent_1.WaitOne();
-                Index = VerifySec.Index;
+                stop = VerifySec.Stop;
+                for (Index = 0; Index < VerifySec.VSR.Length; Index++)
                 if (VerifySec.VSR[Index].Error == true)
                 {
                     VerifySec.VSR[Index].Error = false;
@@ -575,7 +577,6 @@ namespace NORVENOR
                     catch
                     { }
                 }
-                if (VerifySec.Stop) return;
             }
         }
 
