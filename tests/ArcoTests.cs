@@ -61,13 +61,15 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 string host = HostFolder(drive);
-                drive.Text("run_0x0044.txt", "0x81", 0, 1, 2);
+                // The program looks at the status 8 s after the start, so the first step lasts longer.
+                drive.Text("run_0x0044.txt", "0x81", "0 10000", "1 1000", "2 1000");
                 RadGridView grid = AddRow(form);
                 grid.CurrentRow.Cells[2].Value = "44";
                 Dialogs.Run(() => Reach.Field<RadButton>(form, "radButton7").PerformClick(), Dialogs.Folder(host));
 
                 string log = Log(form);
                 Assert.Contains("OPTIMIZING RESERVED ZONE (0x44)", log);
+                Assert.Contains("THRESH SWEEP", log);
                 Assert.Contains("LPC CAL", log);
                 Assert.Contains("CGAIN CAL", log);
                 Assert.Contains("Error 0x81 - File 46h Checksum", log);

@@ -40,7 +40,7 @@ namespace NORVENOR.Tests
             return path;
         }
 
-        /// <summary>A module folder: 0x1.bin lists the ids (18-byte entries from 50), one file per id.</summary>
+        /// <summary>A module folder: 0x1.bin lists the ids (18-byte entries from 50), one file per id, named as the program names them.</summary>
         static string ModuleFolder(string dir, params ushort[] ids)
         {
             string folder = Path.Combine(dir, "modules");
@@ -51,16 +51,17 @@ namespace NORVENOR.Tests
             {
                 BitConverter.GetBytes(ids[i]).CopyTo(d, 50 + i * 18 + 2);
                 d[50 + i * 18 + 4] = 1;
-                File.WriteAllBytes(Path.Combine(folder, "0x" + ids[i].ToString("x") + ".bin"), Module(ids[i]));
+                File.WriteAllBytes(Path.Combine(folder, "0x" + ids[i].ToString("X") + ".bin"), Module(ids[i]));
             }
             File.WriteAllBytes(Path.Combine(folder, "0x1.bin"), d);
             return folder;
         }
 
-        static string Template(string dir)
+        /// <summary>A template listing the ids under CF, each with its data.</summary>
+        static string Template(string dir, params ushort[] ids)
         {
             string path = Path.Combine(dir, "t.xml");
-            File.WriteAllText(path, "<Root><CF><Module ID=\"0x20\" Length=\"1\" Zero=\"0\" /></CF></Root>");
+            File.WriteAllText(path, "<Root><CF>" + string.Concat(Array.ConvertAll(ids, id => "<Module ID=\"0x" + id.ToString("X") + "\" Length=\"1\" Zero=\"0\" />")) + "</CF></Root>");
             return path;
         }
 
@@ -84,7 +85,7 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 string folder = ModuleFolder(drive.Dir, 0x108, 0x20);
-                Reach.Field<RadTextBox>(form, "radTextBox13").Text = Template(drive.Dir);
+                Reach.Field<RadTextBox>(form, "radTextBox13").Text = Template(drive.Dir, 0x20);
                 Dialogs.Run(() => Click(form, "radButton67"), Dialogs.Folder(folder));
                 HexEdit hex = Reach.Field<HexEdit>(form, "hexEdit1");
                 Assert.Equal(2560, hex.Length);
@@ -114,13 +115,17 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 string saved = Path.Combine(drive.Dir, "saved.xml");
-                Dialogs.Run(() => Click(form, "radButton93"), Dialogs.Folder(ModuleFolder(drive.Dir, 0x20)));
-                Dialogs.Run(() => Click(form, "radButton94"), Dialogs.File(Template(drive.Dir)));
+                string folder = ModuleFolder(drive.Dir, 0x2A, 0x21);
+                File.Delete(Path.Combine(folder, "0x21.bin"));
+                Dialogs.Run(() => Click(form, "radButton93"), Dialogs.Folder(folder));
+                Dialogs.Run(() => Click(form, "radButton94"), Dialogs.File(Template(drive.Dir, 0x2A, 0x21)));
                 Click(form, "radButton90");
                 DataTable t = Reach.Field<DataSet>(form, "dataSet1").Tables[8];
-                Assert.Equal(new object[] { "0x20", "VER00020", "CF", true }, new[] { t.Rows[0][1], t.Rows[0][3], t.Rows[0][5], t.Rows[0][7] });
+                Assert.Equal(new object[] { "0x2A", "VER0002A", "CF", true }, new[] { t.Rows[0][1], t.Rows[0][3], t.Rows[0][5], t.Rows[0][7] });
                 Dialogs.Run(() => Click(form, "radButton91"), Dialogs.File(saved));
-                Assert.Contains("<Module ID=\"0x20\" Zero=\"0\" Length=\"1\"", File.ReadAllText(saved));
+                string xml = File.ReadAllText(saved);
+                Assert.Contains("<Module ID=\"0x2A\" Zero=\"0\" Length=\"1\" Size=\"0x1\" Version=\"VER0002A\"", xml);
+                Assert.Contains("<Module ID=\"0x21\" Zero=\"0\" Length=\"1\" Size=\"0x1\" Version=\"\"", xml);
 
                 Click(form, "radButton92");
                 Assert.Equal(new object[] { "0x2", "CF", true }, new[] { t.Rows[0][1], t.Rows[0][5], t.Rows[0][6] });

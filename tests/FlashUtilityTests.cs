@@ -184,7 +184,7 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                drive.Text("run_0x0000.txt", "0", "0x21", "0x22");
+                drive.Text("run_0x0000.txt", "0", "0x21 10000", "0x22");
                 byte[] image = Image(1024, 0x10);
                 image[8] = 0xDF;
                 string ibi = Path.Combine(drive.Dir, "0xdf.bin");

@@ -483,9 +483,8 @@ namespace NORVENOR
 						DLength = BitConverter.ToUInt16(XmlTemp, bin + 4);
 						Size = BitConverter.ToInt32(XmlTemp, bin + 6);
 						Offset = BitConverter.ToInt32(XmlTemp, bin + 10);
-						// The file name uses lowercase hex. Windows paths ignore case, so it still
-						// matches uppercase names.
-						string temppath = path + "\\" + "0x" + Convert.ToString(ID, 16) + ".bin";
+						// The file name uses upper-case hex, as the program writes its module files.
+						string temppath = path + "\\" + "0x" + ID.ToString("X") + ".bin";
 						DataRow row = dataSet1.Tables[8].NewRow();
 						if (File.Exists(temppath))
 						{

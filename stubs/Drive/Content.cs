@@ -39,19 +39,24 @@ namespace Drive
             objects[name] = null;
         }
 
-        /// <summary>Numbers listed one a line (decimal, or hex with 0x) in a text object.</summary>
-        public List<long> Numbers(string name)
+        /// <summary>The numbers on each line of a text object (decimal, or hex with 0x), one array a line.</summary>
+        public List<long[]> Rows(string name)
         {
-            List<long> list = new List<long>();
+            List<long[]> rows = new List<long[]>();
             byte[] data = Get(name);
-            if (data == null) return list;
+            if (data == null) return rows;
             foreach (string line in System.Text.Encoding.ASCII.GetString(data).Split('\n'))
             {
-                string t = line.Trim();
-                if (t.Length == 0) continue;
-                list.Add(t.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToInt64(t.Substring(2), 16) : long.Parse(t));
+                string[] f = line.Split(new[] { ' ', '\t', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                if (f.Length > 0) rows.Add(Array.ConvertAll(f, t => t.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToInt64(t.Substring(2), 16) : long.Parse(t)));
             }
-            return list;
+            return rows;
+        }
+
+        /// <summary>The first number of each line.</summary>
+        public List<long> Numbers(string name)
+        {
+            return Rows(name).ConvertAll(r => r[0]);
         }
 
         public static string ModuleName(int id, int copy)
