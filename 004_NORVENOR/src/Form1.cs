@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using FamilyID;
 using TaskFile;
 using LANRANEX;
+using License;
+using ErrorCode;
 using Telerik.WinControls;
 using VerifySectors;
 

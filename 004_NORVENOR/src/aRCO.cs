@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 using TaskFile;
 using FamilyID;
+using ErrorCode;
 using LANRANEX;
 
 namespace NORVENOR
