@@ -6,7 +6,7 @@ using Xunit;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>The ARCO page (issue 13: AR1–AR2) from the main window's controls.</summary>
+    /// <summary>The ARCO page from the main window's controls: adding a command row and running it.</summary>
     public class ArcoTests
     {
         static readonly ushort[] Needed = { 0x0A, 0x1, 0x2, 0x11, 0xC3, 0x2402, 0x17, 0x1B, 0x1C, 0x1F, 0xC8, 0xA8, 0xB1, 0xB2, 0xC4, 0xC5, 0xDF };

@@ -8,27 +8,24 @@ using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>Defect list, format, address and table jobs (issue 9: D1–D6) from the main window's controls.</summary>
+    /// <summary>Defect list, format, address and table jobs from the main window's controls.</summary>
     public class DefectAddressTests
     {
 
         /// <summary>A defect list module (0x33/0x34/0x35): count at 0x30, 8-byte entries from 0x34, entry i on head i % 3, track first + i.</summary>
         static void List(DriveFolder drive, ushort id, int count, int first = 100)
         {
-            byte[] m = drive.Module(id, 1, -1, true);
-            BitConverter.GetBytes(count).CopyTo(m, 0x30);
-            for (int i = 0; i < count; i++) BitConverter.GetBytes(i % 3 << 24 | first + i).CopyTo(m, 0x34 + 8 * i);
-            LANRANEX.RDWRResFile.Chksum32(ref m);
-            drive.Module(id, m);
+            drive.Module(id, m =>
+            {
+                BitConverter.GetBytes(count).CopyTo(m, 0x30);
+                for (int i = 0; i < count; i++) BitConverter.GetBytes(i % 3 << 24 | first + i).CopyTo(m, 0x34 + 8 * i);
+            });
         }
 
         /// <summary>Module 0x0A with the drive's head count at 0x22.</summary>
         static void Heads(DriveFolder drive, byte heads)
         {
-            byte[] config = drive.Module(0x0A, 1, -1, true);
-            config[0x22] = heads;
-            LANRANEX.RDWRResFile.Chksum32(ref config);
-            drive.Module(0x0A, config);
+            drive.Module(0x0A, m => m[0x22] = heads);
         }
 
         /// <summary>zones.bin: two zones on two heads, LBAs 0-999 at 10 sectors a track, 1000-1899 at 9.</summary>

@@ -4,8 +4,8 @@ using System.IO;
 namespace NORVENOR.Tests
 {
     /// <summary>
-    /// A temporary DRIVE_DIR for the simulated drive (a fresh drive, vendor mode off), with the
-    /// licence set the way only a test may. Dispose removes the folder and puts both back.
+    /// A temporary DRIVE_DIR for the simulated drive (a fresh drive, vendor mode off); Licensed() also
+    /// sets the licence's hardware ID to this machine's. Dispose removes the folder and puts both back.
     /// </summary>
     sealed class DriveFolder : IDisposable
     {
@@ -51,6 +51,23 @@ namespace NORVENOR.Tests
             BitConverter.GetBytes((ushort)(headerId < 0 ? id : headerId)).CopyTo(m, 8);
             BitConverter.GetBytes((ushort)sectors).CopyTo(m, 10);
             LANRANEX.RDWRResFile.Chksum32(ref m);
+            return m;
+        }
+
+        /// <summary>A blank module of that many sectors that edit fills, with its checksum set again.</summary>
+        public static byte[] Royl(ushort id, Action<byte[]> edit, int sectors = 1)
+        {
+            byte[] m = Royl(id, sectors, blank: true);
+            edit(m);
+            LANRANEX.RDWRResFile.Chksum32(ref m);
+            return m;
+        }
+
+        /// <summary>module_0xIIII.bin holding Royl(id, edit, sectors); returns it.</summary>
+        public byte[] Module(ushort id, Action<byte[]> edit, int sectors = 1)
+        {
+            byte[] m = Royl(id, edit, sectors);
+            Module(id, m);
             return m;
         }
 

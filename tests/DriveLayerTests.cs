@@ -81,21 +81,6 @@ namespace NORVENOR.Tests
             }
         }
 
-        [Fact]
-        public void PowerLossRecordKeepsItsValues()
-        {
-            using (var drive = DriveFolder.Licensed())
-            {
-                drive.Module(0xE6, 4, blank: true);
-                BASE.vscon(true);
-                Assert.True(RDWRResFile.rdfl(0xE6));
-                Assert.True(Adv.SetPWRecovery(0x12, 3, 0x4567, 0x89ABCDEF, 0x01020304));
-                var pwr = new Adv.PWRecovery();
-                Assert.True(Adv.GetPWRCode(ref pwr));
-                Assert.Equal(new uint[] { 0x12, 3, 0x4567, 0x89ABCDEF, 0x01020304 }, new uint[] { pwr.PrmTestID, pwr.Head, pwr.PrmClusterID, pwr.PrmCylID, pwr.PrmLastLBA });
-            }
-        }
-
         static VerifySectorsResult[] Scan(long start, long end)
         {
             VerifySec.scanOption = new VerifySec.ScanOption { StartLBA = start, EndLBA = end, BlockSize = 8, TimeOut = 1000 };

@@ -7,7 +7,7 @@ using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>The firmware image and template tools (issue 12: I1–I5) from the main window's controls.</summary>
+    /// <summary>The firmware image and template tools from the main window's controls.</summary>
     public class FirmwareImageTests
     {
         static byte[] Module(ushort id)

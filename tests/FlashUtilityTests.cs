@@ -9,7 +9,7 @@ using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>Flash ROM and drive utility jobs (issue 8: F1–F2, U1–U8) from the main window's controls.</summary>
+    /// <summary>Flash ROM and drive utility jobs from the main window's controls.</summary>
     public class FlashUtilityTests
     {
 
@@ -21,21 +21,6 @@ namespace NORVENOR.Tests
             return b;
         }
 
-        /// <summary>A module file edited at the given byte, with its checksum set again.</summary>
-        static void Edit(DriveFolder drive, ushort id, Action<byte[]> edit)
-        {
-            byte[] m = drive.Module(id, 1, -1, true);
-            edit(m);
-            LANRANEX.RDWRResFile.Chksum32(ref m);
-            drive.Module(id, m);
-        }
-
-
-        static object Device()
-        {
-            Drive.Port.Inp(0x1F7);
-            return typeof(Drive.Port).GetField("device", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        }
 
         [Fact]
         public void ReadsErasesProgramsAndBacksUpTheFlash()
@@ -43,7 +28,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             {
                 drive.File("flash.bin", Image(1024, 0x5A));
-                Edit(drive, 0x0B, m => { m[0x1e] = 2; m[0x21] = 0x0A; });
+                drive.Module(0x0B, m => { m[0x1e] = 2; m[0x21] = 0x0A; });
                 drive.Module(0x0A);
                 using (Form1 form = new Form1())
                 {
@@ -122,14 +107,15 @@ namespace NORVENOR.Tests
                 drive.Identify(1000);
                 using (Form1 form = new Form1())
                 {
-                    Click(form, "radButton46");
-                    Assert.True(Reach.Field<bool>(Device(), "vendorMode"));
                     Field<RadTextBox>(form, "radTextBox11").Text = "0";
                     Field<RadDropDownList>(form, "radDropDownList15").Text = "16";
                     TextBox log = Field<TextBox>(form, "textBox1");
                     Click(form, "radButton42");
                     Click(form, "radButton61");
                     Assert.Contains("Error code - 0x3020", log.Text);
+                    // The drive takes the command that enables the vendor commands: its error is gone.
+                    Click(form, "radButton46");
+                    Assert.False(TaskFile.Base.ErrorBit());
                     log.Clear();
                     Click(form, "radButton43");
                     Click(form, "radButton61");
@@ -165,10 +151,11 @@ namespace NORVENOR.Tests
                         Reach.Field<RadTextBox>(f, "radTextBox188").Text = "0x9";
                         Reach.Field<RadMenuButtonItem>(f, "radMenuButtonItem3").PerformClick();
                         RadGridView grid = Reach.Field<RadGridView>(f, "radGridView9");
+                        grid.CurrentRow = grid.Rows[1];
                         grid.Rows[1].Cells[7].Value = "2";
-                        RadButton setTpi = Reach.Field<RadButton>(f, "radButton23");
-                        setTpi.Enabled = true;
-                        setTpi.PerformClick();
+                        typeof(RadGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(grid, new object[] { new GridViewCellEventArgs(grid.Rows[1], grid.Columns[7], "2") });
+                        Reach.Field<RadButton>(f, "radButton23").PerformClick();
                         Reach.Field<RadButton>(f, "radButton75").PerformClick();
                         Assert.Contains("DCM Selection - 5", info.Text);
                         Assert.Contains("Target Capacity Selection - 7", info.Text);
@@ -281,16 +268,16 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                Edit(drive, 0x02, m =>
+                drive.Module(0x02, m =>
                 {
                     m[50] = 200; m[114] = 44; m[115] = 1;
-                    System.Text.Encoding.ASCII.GetBytes("WD-123").CopyTo(m, 202);
+                    System.Text.Encoding.ASCII.GetBytes("SN-123").CopyTo(m, 202);
                     System.Text.Encoding.ASCII.GetBytes("FW01".PadRight(64)).CopyTo(m, 302);
                 });
                 using (Form1 form = new Form1())
                 {
                     Click(form, "ViewSNButton");
-                    Assert.Equal("WD-123", Field<RadTextBox>(form, "radTextBox9").Text);
+                    Assert.Equal("SN-123", Field<RadTextBox>(form, "radTextBox9").Text);
                     Assert.Equal("FW01", Field<RadTextBox>(form, "radTextBox10").Text);
                     Field<RadTextBox>(form, "radTextBox9").Text = "NEW9";
                     Field<RadTextBox>(form, "radTextBox10").Text = "FW02";
@@ -308,7 +295,7 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                Edit(drive, 0x0A, m => { m[34] = 4; m[35] = 0x0F; });
+                drive.Module(0x0A, m => { m[34] = 4; m[35] = 0x0F; });
                 using (Form1 form = new Form1())
                 {
                     Click(form, "radButton52");

@@ -11,13 +11,6 @@ namespace NORVENOR.Tests
     /// </summary>
     public class LogViewerTests
     {
-        /// <summary>The module with its checksum made good, as the drive holds it.</summary>
-        static void Store(DriveFolder drive, int id, byte[] m)
-        {
-            LANRANEX.RDWRResFile.Chksum32(ref m);
-            drive.Module(id, m);
-        }
-
         static void Put(byte[] b, int at, uint value)
         {
             BitConverter.GetBytes(value).CopyTo(b, at);
@@ -42,11 +35,12 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                byte[] m = drive.Module(201, 1, blank: true);
-                Put(m, 52, 0x1234);                    // Error_Code
-                Put(m, 60 + 3 * 4, 0xAB);              // Format_Code_head_3
-                Put(m, 92 + 3 * 4, 7);                 // Error_count_head_3
-                Store(drive, 201, m);
+                drive.Module(201, m =>
+                {
+                    Put(m, 52, 0x1234);                    // Error_Code
+                    Put(m, 60 + 3 * 4, 0xAB);              // Format_Code_head_3
+                    Put(m, 92 + 3 * 4, 7);                 // Error_count_head_3
+                });
                 OpenViewer<ARCOLOG_cs>("radMenuButtonItem11", v =>
                 {
                     Assert.Contains("出错代码 - 1234", Reach.Field<RadTextBox>(v, "radTextBox1").Text);
@@ -63,11 +57,12 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                byte[] m = drive.Module(156, 1, blank: true);
-                BitConverter.GetBytes((short)-5).CopyTo(m, 116);
-                BitConverter.GetBytes((ushort)0x0C).CopyTo(m, 118 + 5 * 4);
-                BitConverter.GetBytes((ushort)0x3F).CopyTo(m, 118 + 5 * 4 + 2);
-                Store(drive, 156, m);
+                drive.Module(156, m =>
+                {
+                    BitConverter.GetBytes((short)-5).CopyTo(m, 116);
+                    BitConverter.GetBytes((ushort)0x0C).CopyTo(m, 118 + 5 * 4);
+                    BitConverter.GetBytes((ushort)0x3F).CopyTo(m, 118 + 5 * 4 + 2);
+                });
                 OpenViewer<Writer_Reader_Gap>("radMenuButtonItem15", v =>
                 {
                     string text = Reach.Field<RadTextBox>(v, "radTextBox1").Text;
@@ -84,9 +79,7 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                byte[] m = drive.Module(198, 3, blank: true);
-                BitConverter.GetBytes((ushort)0x55).CopyTo(m, 116 + 2 * 2);   // Head_2
-                Store(drive, 198, m);
+                byte[] m = drive.Module(198, b => BitConverter.GetBytes((ushort)0x55).CopyTo(b, 116 + 2 * 2), 3);   // Head_2
                 OpenViewer<TPI_Calibration>("radMenuButtonItem16", v =>
                 {
                     RadListView heads = Reach.Field<RadListView>(v, "radListView4");
@@ -109,22 +102,21 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                byte[] heads = drive.Module(0x0A, 1, blank: true);
-                heads[34] = 2;
-                Store(drive, 0x0A, heads);
-                byte[] log = drive.Module(0xE6, 4, blank: true);
-                Put(log, 0x34, 0x100);                 // pointer to the record count
-                Put(log, 0x100, 1);
-                Put(log, 0x38, 0x104);
-                Put(log, 0x3C, 0x200);                 // the records
-                BitConverter.GetBytes((short)0x21).CopyTo(log, 0x200);
-                log[0x206] = 3;
-                log[0x207] = 2;
-                Put(log, 0x208, 90061);
-                Put(log, 0x5C, 0x300);                 // defects per head
-                Put(log, 0x300, 5);
-                Put(log, 0x304, 9);
-                Store(drive, 0xE6, log);
+                drive.Module(0x0A, m => m[34] = 2);
+                drive.Module(0xE6, log =>
+                {
+                    Put(log, 0x34, 0x100);                 // pointer to the record count
+                    Put(log, 0x100, 1);
+                    Put(log, 0x38, 0x104);
+                    Put(log, 0x3C, 0x200);                 // the records
+                    BitConverter.GetBytes((short)0x21).CopyTo(log, 0x200);
+                    log[0x206] = 3;
+                    log[0x207] = 2;
+                    Put(log, 0x208, 90061);
+                    Put(log, 0x5C, 0x300);                 // defects per head
+                    Put(log, 0x300, 5);
+                    Put(log, 0x304, 9);
+                }, 4);
                 OpenViewer<CommLogView>("radMenuButtonItem17", v =>
                 {
                     RadListView ptm = Reach.Field<RadListView>(v, "radListView13");

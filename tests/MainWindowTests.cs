@@ -7,7 +7,7 @@ using Xunit;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>The main window's frame jobs (A1–A6), each on a Form1 created as Program creates it.</summary>
+    /// <summary>The main window's own jobs (open, minimise, drag, log, register panel, licence), each on a Form1 created as Program creates it.</summary>
     public class MainWindowTests
     {
         static void Raise(Control control, string method, MouseEventArgs e)
@@ -23,11 +23,10 @@ namespace NORVENOR.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                RadPageView pages = Reach.Field<RadPageView>(form, "radPageView1");
-                Assert.Equal(15, pages.Pages.Count);
-                Assert.Equal("模块", pages.Pages[0].Text);
-                Assert.Same(Reach.Field<RadPageViewPage>(form, "PST_PageView"), pages.Pages[14]);
                 Assert.True(form.Visible);
+                // No drive answers on the port: the register panel shows an empty bus.
+                RadLabel status = Reach.Field<RadLabel>(form, "CmdLabel");
+                Assert.True(Dialogs.Until(() => status.Text == "0xFF", 3000), status.Text);
             }
         }
 

@@ -12,26 +12,17 @@ using Base = TaskFile.Base;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>Module directory, module editor, firmware backup, restore and repair (issue 6: M1–M7).</summary>
+    /// <summary>Module directory, module editor, firmware backup, restore and repair from the main window's controls.</summary>
     public class ModuleFirmwareTests
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-        const string Serial = "E6TESTSN";
+        const string Serial = "MODTESTSN";
 
-
-        /// <summary>A one-sector ROYL module with a good checksum; edit fills its body.</summary>
-        static byte[] Royl(ushort id, Action<byte[]> edit)
-        {
-            byte[] m = DriveFolder.Royl(id, blank: true);
-            edit(m);
-            RDWRResFile.Chksum32(ref m);
-            return m;
-        }
 
         /// <summary>Module 1: the directory, one-sector entries with attribute 3.</summary>
         static byte[] Directory(byte type, params ushort[] ids)
         {
-            return Royl(1, m =>
+            return DriveFolder.Royl(1, m =>
             {
                 BitConverter.GetBytes((short)ids.Length).CopyTo(m, 48);
                 for (int i = 0; i < ids.Length; i++)
@@ -49,7 +40,7 @@ namespace NORVENOR.Tests
         {
             DriveFolder drive = DriveFolder.Licensed();
             drive.Module(1, Directory(0, 1, 0x20, 0x21, 0x22));
-            drive.Module(2, Royl(2, m => { m[50] = 0x40; System.Text.Encoding.ASCII.GetBytes(Serial).CopyTo(m, 0x42); }));
+            drive.Module(2, DriveFolder.Royl(2, m => { m[50] = 0x40; System.Text.Encoding.ASCII.GetBytes(Serial).CopyTo(m, 0x42); }));
             drive.Module(0x20);
             drive.Module(0x21);
             return drive;
@@ -191,7 +182,7 @@ namespace NORVENOR.Tests
                 {
                     string fw = Path.Combine(drive.Dir, "fw");
                     drive.Module(0x0B);
-                    byte[] copy2 = Royl(0x0B, m => m[60] = 0x99);
+                    byte[] copy2 = DriveFolder.Royl(0x0B, m => m[60] = 0x99);
                     drive.File("module_0x000B.copy2.bin", copy2);
                     Field<RadCheckBox>(form, "radCheckBox9").Checked = true;
                     Field<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
@@ -230,7 +221,7 @@ namespace NORVENOR.Tests
             {
                 string fw = Path.Combine(drive.Dir, "fw");
                 System.IO.Directory.CreateDirectory(fw);
-                byte[] dir = Directory(2, 1, 0x20, 0x21, 0x22), m20 = Royl(0x20, m => m[70] = 0x20), m21 = Royl(0x21, m => m[70] = 0x21);
+                byte[] dir = Directory(2, 1, 0x20, 0x21, 0x22), m20 = DriveFolder.Royl(0x20, m => m[70] = 0x20), m21 = DriveFolder.Royl(0x21, m => m[70] = 0x21);
                 File.WriteAllBytes(Path.Combine(fw, "0x1.bin"), dir);
                 File.WriteAllBytes(Path.Combine(fw, "0x20.bin"), m20);
                 Field<RadCheckBox>(form, "radCheckBox9").Checked = true;
@@ -260,7 +251,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
-                drive.File("module_0x0020.copy2.bin", Royl(0x20, m => m[80] = 1));
+                drive.File("module_0x0020.copy2.bin", DriveFolder.Royl(0x20, m => m[80] = 1));
                 drive.Module(0x21, 1, 0x99);
                 Dialogs.Run(() => Field<RadMenuButtonItem>(form, "radMenuButtonItem12").PerformClick());
                 byte[] m20 = Read(0x20);
@@ -271,7 +262,7 @@ namespace NORVENOR.Tests
                 Click(form, "radButton29");
                 string fw = Path.Combine(drive.Dir, "fw");
                 System.IO.Directory.CreateDirectory(fw);
-                byte[] m21 = Royl(0x21, m => m[90] = 7);
+                byte[] m21 = DriveFolder.Royl(0x21, m => m[90] = 7);
                 File.WriteAllBytes(Path.Combine(fw, "0x1.bin"), Directory(0, 1));
                 File.WriteAllBytes(Path.Combine(fw, "0x21.bin"), m21);
                 Dialogs.Run(() => Field<RadMenuButtonItem>(form, "radMenuButtonItem13").PerformClick(), Dialogs.Folder(fw));

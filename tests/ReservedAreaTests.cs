@@ -10,11 +10,11 @@ using Base = TaskFile.Base;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>Reserved area and firmware tracks (issue 7: T1–T5).</summary>
+    /// <summary>Reserved area and firmware tracks from the main window's controls.</summary>
     public class ReservedAreaTests
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-        const string Serial = "E7TESTSN";
+        const string Serial = "TRKTESTSN";
 
 
         static void DoubleClick(RadListView list, int index)
@@ -41,11 +41,7 @@ namespace NORVENOR.Tests
             DriveFolder.Royl(0x20).CopyTo(reserved, 0x200);
             drive.File("track_0_-3.bin", reserved);
             drive.File("track_1_-3.bin", DriveFolder.Royl(0x21, 4));
-            byte[] m2 = DriveFolder.Royl(2);
-            m2[50] = 0x40; m2[51] = 0;
-            System.Text.Encoding.ASCII.GetBytes(Serial + "\0").CopyTo(m2, 0x42);
-            RDWRResFile.Chksum32(ref m2);
-            drive.Module(2, m2);
+            drive.Module(2, m => { m[50] = 0x40; System.Text.Encoding.ASCII.GetBytes(Serial).CopyTo(m, 0x42); });
             return drive;
         }
 
@@ -80,11 +76,7 @@ namespace NORVENOR.Tests
             {
                 drive.Module(0x35);
                 drive.Module(0x20);
-                byte[] dir = DriveFolder.Royl(1);
-                Array.Clear(dir, 48, 464);
-                dir[48] = 2; dir[52] = 1; dir[54] = 1; dir[70] = 0x20; dir[72] = 1;
-                RDWRResFile.Chksum32(ref dir);
-                drive.Module(1, dir);
+                byte[] dir = drive.Module(1, d => { d[48] = 2; d[52] = 1; d[54] = 1; d[70] = 0x20; d[72] = 1; });
                 string fw = Path.Combine(drive.Dir, "fw");
                 Directory.CreateDirectory(fw);
                 byte[] image = DriveFolder.Royl(0x35, 2), m20 = DriveFolder.Royl(0x20);

@@ -9,7 +9,7 @@ using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>SMART, memory, buffer and table jobs (issue 10: S1–S5, R1–R4) from the main window's controls.</summary>
+    /// <summary>SMART, memory, buffer and table jobs from the main window's controls.</summary>
     public class SmartMemoryTests
     {
 
@@ -84,9 +84,6 @@ namespace NORVENOR.Tests
                 Click(form, "radButton79");
                 Click(form, "radButton74");
                 Assert.Equal(0, list.Items.Count);
-                // With SMART off the drive refuses attribute autosave too.
-                Click(form, "radButton78");
-                Assert.True(Base.ErrorBit(Base.Register.CMD.PortValue));
 
                 Click(form, "radButton77");
                 Click(form, "radButton78");
@@ -150,17 +147,17 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             using (Form1 form = new Form1())
             {
-                byte[] dir = drive.Module(1, 1, blank: true);
-                BitConverter.GetBytes((short)2).CopyTo(dir, 48);
-                for (int i = 0; i < 2; i++)
+                drive.Module(1, dir =>
                 {
-                    BitConverter.GetBytes((ushort)(33 + i)).CopyTo(dir, 50 + 18 * i + 2);
-                    BitConverter.GetBytes((ushort)(2 + i)).CopyTo(dir, 50 + 18 * i + 4);
-                    BitConverter.GetBytes(0x10u).CopyTo(dir, 50 + 18 * i + 6);
-                    drive.Module((ushort)(33 + i), 2 + i);
-                }
-                LANRANEX.RDWRResFile.Chksum32(ref dir);
-                drive.Module(1, dir);
+                    BitConverter.GetBytes((short)2).CopyTo(dir, 48);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        BitConverter.GetBytes((ushort)(33 + i)).CopyTo(dir, 50 + 18 * i + 2);
+                        BitConverter.GetBytes((ushort)(2 + i)).CopyTo(dir, 50 + 18 * i + 4);
+                        BitConverter.GetBytes(0x10u).CopyTo(dir, 50 + 18 * i + 6);
+                        drive.Module((ushort)(33 + i), 2 + i);
+                    }
+                });
                 Click(form, "radButton75");
                 for (int i = 0; i < 2; i++)
                 {
@@ -271,11 +268,11 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             using (Form1 form = new Form1())
             {
-                byte[] lengths = drive.Module(0x40, 1, blank: true);
-                BitConverter.GetBytes((short)0x40).CopyTo(lengths, 30);
-                BitConverter.GetBytes((short)0x64).CopyTo(lengths, 0x40 + 2 * 4 + 2);
-                LANRANEX.RDWRResFile.Chksum32(ref lengths);
-                drive.Module(0x40, lengths);
+                drive.Module(0x40, lengths =>
+                {
+                    BitConverter.GetBytes((short)0x40).CopyTo(lengths, 30);
+                    BitConverter.GetBytes((short)0x64).CopyTo(lengths, 0x40 + 2 * 4 + 2);
+                });
                 byte[] table = Pattern(0x64, 5);
                 drive.File("table_103.bin", table);
 

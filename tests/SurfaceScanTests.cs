@@ -11,7 +11,7 @@ using static NORVENOR.Tests.Reach;
 
 namespace NORVENOR.Tests
 {
-    /// <summary>The surface scan page (issue 11: V1–V3) against a drive whose bad and slow LBAs are listed in DRIVE_DIR.</summary>
+    /// <summary>The surface scan page against a drive whose bad and slow LBAs are listed in DRIVE_DIR.</summary>
     public class SurfaceScanTests
     {
         static string Text(Form1 form, string name) { return Field<Control>(form, name).Text; }

@@ -685,7 +685,7 @@ namespace NORVENOR
             catch { }
         }
 
-        // 許可證檢查: the licence check in BASE.Command stays; this only tells the user.
+        // 許可證檢查: false when the licence's hardware ID is not this machine's; with Show, the user is told so.
         private bool CompareHardwareID(bool Show)
         {
             if (License.Status.HardwareID != License.Status.License_HardwareID)
