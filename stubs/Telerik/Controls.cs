@@ -33,66 +33,35 @@ namespace Telerik.WinControls.UI
 
     public class RadLabel : Label, ISupportInitialize
     {
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
-
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    public class RadRadioButton : RadioButton, ISupportInitialize
+    public class RadRadioButton : RadioButton
     {
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
-
         public bool IsChecked
         {
             get { return Checked; }
             set { Checked = value; }
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    // A horizontal etched line.
-    public class RadSeparator : Control, ISupportInitialize
+    // Declared by the main window's fields and never created.
+    public class RadSeparator : Control
     {
-        public string ThemeName { get; set; }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            int y = Height / 2;
-            e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
-            e.Graphics.DrawLine(SystemPens.ControlLightLight, 0, y + 1, Width, y + 1);
-        }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class RadDropDownList : ComboBox, ISupportInitialize
+    public class RadDropDownList : ComboBox
     {
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class RadSpinEditor : NumericUpDown, ISupportInitialize
+    public class RadSpinEditor : NumericUpDown
     {
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
     }
 
     // Value1 is the bar's value; Text is drawn over the bar.
-    public class RadProgressBar : ProgressBar, ISupportInitialize
+    public class RadProgressBar : ProgressBar
     {
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
-
         public int Value1
         {
             get { return Value; }
@@ -112,17 +81,11 @@ namespace Telerik.WinControls.UI
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     // The caption strip of a borderless form; the form moves itself from its mouse events.
-    public class RadTitleBar : Panel, ISupportInitialize
+    public class RadTitleBar : Panel
     {
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
-
         [Browsable(true)]
         public override string Text
         {
@@ -136,22 +99,14 @@ namespace Telerik.WinControls.UI
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class RadTreeView : TreeView, ISupportInitialize
+    public class RadTreeView : TreeView
     {
-        public string ThemeName { get; set; }
-
         public RadTreeView()
         {
             ShowNodeToolTips = true;
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class RadTreeNode : TreeNode

@@ -33,25 +33,15 @@ namespace Telerik.WinControls.Data
         }
     }
 
-    public enum FilterOperator
-    {
-        IsEqualTo,
-        IsNotEqualTo,
-        Contains,
-        StartsWith
-    }
-
-    // A row passes when the text of its PropertyName cell meets Operator against Value.
+    // A row passes when the text of its PropertyName cell contains Value (the grid's filter row makes these).
     public class FilterDescriptor
     {
         public string PropertyName { get; set; }
-        public FilterOperator Operator { get; set; }
         public object Value { get; set; }
 
-        public FilterDescriptor(string propertyName, FilterOperator filterOperator, object value)
+        public FilterDescriptor(string propertyName, object value)
         {
             PropertyName = propertyName;
-            Operator = filterOperator;
             Value = value;
         }
 
@@ -59,17 +49,7 @@ namespace Telerik.WinControls.Data
         {
             string cell = Convert.ToString(cellValue) ?? "";
             string value = Convert.ToString(Value) ?? "";
-            switch (Operator)
-            {
-                case FilterOperator.IsNotEqualTo:
-                    return !string.Equals(cell, value, StringComparison.OrdinalIgnoreCase);
-                case FilterOperator.Contains:
-                    return cell.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
-                case FilterOperator.StartsWith:
-                    return cell.StartsWith(value, StringComparison.OrdinalIgnoreCase);
-                default:
-                    return string.Equals(cell, value, StringComparison.OrdinalIgnoreCase);
-            }
+            return cell.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
         }
     }
 

@@ -1,59 +1,34 @@
 // Stand-in for Telerik UI for WinForms (not served by any registry here): the docking types and the split
-// container, as plain panels that hold what is added to them.
-using System.ComponentModel;
+// container, declared by the main window's fields and never created; plain panels.
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public class RadSplitContainer : Panel, ISupportInitialize
+    public class RadSplitContainer : Panel
     {
-        public string ThemeName { get; set; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class SplitPanel : Panel, ISupportInitialize
+    public class SplitPanel : Panel
     {
-        public string ThemeName { get; set; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }
 
 namespace Telerik.WinControls.UI.Docking
 {
-    public class RadDock : Panel, ISupportInitialize
+    public class RadDock : Panel
     {
-        public string ThemeName { get; set; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class DocumentContainer : Panel, ISupportInitialize
+    public class DocumentContainer : Panel
     {
-        public string ThemeName { get; set; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class DocumentTabStrip : Panel, ISupportInitialize
+    public class DocumentTabStrip : Panel
     {
-        public string ThemeName { get; set; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class ToolTabStrip : Panel, ISupportInitialize
+    public class ToolTabStrip : Panel
     {
-        public string ThemeName { get; set; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class DocumentWindow : Panel

@@ -27,25 +27,23 @@ namespace Telerik.WinControls
     public class RadProperty
     {
         public string Name { get; }
-        public Type OwnerType { get; }
 
-        internal RadProperty(string name, Type ownerType)
+        internal RadProperty(string name)
         {
             Name = name;
-            OwnerType = ownerType;
         }
 
         public static RadProperty Get(object propertyKey, Type ownerType)
         {
             RadProperty key = propertyKey as RadProperty;
-            return new RadProperty(key != null ? key.Name : Convert.ToString(propertyKey), ownerType);
+            return new RadProperty(key != null ? key.Name : Convert.ToString(propertyKey));
         }
     }
 
     public class RadElement
     {
-        public static readonly RadProperty GradientPercentagePropertyKey = new RadProperty("GradientPercentage", typeof(RadElement));
-        public static readonly RadProperty GradientPercentage2PropertyKey = new RadProperty("GradientPercentage2", typeof(RadElement));
+        public static readonly RadProperty GradientPercentagePropertyKey = new RadProperty("GradientPercentage");
+        public static readonly RadProperty GradientPercentage2PropertyKey = new RadProperty("GradientPercentage2");
 
         public Color ForeColor { get; set; }
 

@@ -70,11 +70,6 @@ namespace Telerik.WinControls.UI
         {
             get { return RowInfo.Index; }
         }
-
-        public object Value
-        {
-            get { return RowInfo.Cells[ColumnInfo.Index].Value; }
-        }
     }
 
     public interface IGridViewDefinition
@@ -107,14 +102,12 @@ namespace Telerik.WinControls.UI
 
     public class GridViewCellEventArgs : EventArgs
     {
-        public GridViewCellEventArgs(GridViewRowInfo row, GridViewColumn column, object value)
+        public GridViewCellEventArgs(GridViewColumn column, object value)
         {
-            Row = row;
             Column = column;
             Value = value;
         }
 
-        public GridViewRowInfo Row { get; }
         public GridViewColumn Column { get; }
         public object Value { get; }
     }

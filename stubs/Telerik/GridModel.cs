@@ -1,6 +1,6 @@
 // Stand-in for Telerik UI for WinForms (not served by any registry here): RadGridView's template, columns,
-// rows and cells. Unbound rows hold their values as given; bound rows (DataSource = DataTable, DataView,
-// DataSet or BindingSource) are the table's rows, read and written through, and follow the table.
+// rows and cells. Unbound rows hold their values as given; bound rows (DataSource = DataTable) are the
+// table's rows, read and written through, and follow the table.
 // There is no new-row placeholder: Rows holds data rows only.
 using System;
 using System.Collections;
@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Windows.Forms;
 using Telerik.WinControls.Data;
 
 namespace Telerik.WinControls.UI
@@ -130,11 +129,6 @@ namespace Telerik.WinControls.UI
             this.row = row;
         }
 
-        public int Count
-        {
-            get { return Math.Max(row.Template.Columns.Count, row.ValueCount); }
-        }
-
         public GridViewCellInfo this[int index]
         {
             get
@@ -190,11 +184,6 @@ namespace Telerik.WinControls.UI
                 isSelected = value;
                 Template.Refresh();
             }
-        }
-
-        internal int ValueCount
-        {
-            get { return BoundRow != null ? BoundRow.Table.Columns.Count : values.Count; }
         }
 
         internal object[] Values()
@@ -295,7 +284,7 @@ namespace Telerik.WinControls.UI
     }
 
     // A read-only list of rows taken when asked for.
-    public class GridViewChildRowCollection : IEnumerable<GridViewRowInfo>
+    public class GridViewChildRowCollection
     {
         private readonly List<GridViewRowInfo> rows;
 
@@ -313,20 +302,10 @@ namespace Telerik.WinControls.UI
         {
             get { return rows[index]; }
         }
-
-        public IEnumerator<GridViewRowInfo> GetEnumerator()
-        {
-            return rows.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 
     // The selected rows, in row order.
-    public class GridViewSelectedRowsCollection : IEnumerable<GridViewRowInfo>
+    public class GridViewSelectedRowsCollection
     {
         private readonly GridViewTemplate template;
 
@@ -340,24 +319,9 @@ namespace Telerik.WinControls.UI
             return template.AllRows().FindAll(r => r.IsSelected);
         }
 
-        public int Count
-        {
-            get { return Selected().Count; }
-        }
-
         public GridViewRowInfo this[int index]
         {
             get { return Selected()[index]; }
-        }
-
-        public IEnumerator<GridViewRowInfo> GetEnumerator()
-        {
-            return Selected().GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -449,20 +413,6 @@ namespace Telerik.WinControls.UI
                 Owner.RefreshView();
         }
 
-        private static DataTable TableOf(object source, string member)
-        {
-            BindingSource bindingSource = source as BindingSource;
-            if (bindingSource != null)
-                return TableOf(bindingSource.DataSource, bindingSource.DataMember);
-            DataView view = source as DataView;
-            if (view != null)
-                return view.Table;
-            DataSet set = source as DataSet;
-            if (set != null)
-                return string.IsNullOrEmpty(member) ? (set.Tables.Count > 0 ? set.Tables[0] : null) : set.Tables[member];
-            return source as DataTable;
-        }
-
         // Follows the table DataSource names; makes one column per field when there are no columns.
         private DataTable Bind()
         {
@@ -470,7 +420,7 @@ namespace Telerik.WinControls.UI
                 return null;
             lock (sync)
             {
-                DataTable now = TableOf(dataSource, null);
+                DataTable now = dataSource as DataTable;
                 if (now != table)
                 {
                     if (table != null)

@@ -15,9 +15,6 @@ namespace Telerik.WinControls.UI
     {
         public event StateChangedEventHandler ToggleStateChanged;
 
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
-
         // Raised whenever Checked changes, also when code sets it.
         protected override void OnCheckedChanged(EventArgs e)
         {

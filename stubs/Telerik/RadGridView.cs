@@ -45,10 +45,7 @@ namespace Telerik.WinControls.UI
             Controls.Add(hScrollBar);
         }
 
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
         public bool ShowGroupPanel { get; set; }
-        public bool ReadOnly { get; set; }
         public bool EnableFiltering { get; set; }
         public IGridViewDefinition ViewDefinition { get; set; }
         public GridViewInfo MasterView { get; }
@@ -144,7 +141,7 @@ namespace Telerik.WinControls.UI
                     FilterDescriptors.RemoveAt(i);
             }
             if (text != "")
-                FilterDescriptors.Add(new FilterDescriptor(column.Name, FilterOperator.Contains, text));
+                FilterDescriptors.Add(new FilterDescriptor(column.Name, text));
         }
 
         protected virtual void OnInitialized(EventArgs e)
@@ -317,7 +314,7 @@ namespace Telerik.WinControls.UI
             List<GridViewRowInfo> rows = template.ViewRows();
             GridViewRowInfo row;
             GridViewColumn column;
-            if (HitTest(e.Location, rows, out row, out column) && !ReadOnly && !column.ReadOnly)
+            if (HitTest(e.Location, rows, out row, out column) && !column.ReadOnly)
                 BeginEdit(row, column, CellBounds(rows.IndexOf(row), column.Index));
         }
 
@@ -400,7 +397,7 @@ namespace Telerik.WinControls.UI
             string value = editor.Text;
             CloseEditor();
             editRow.Cells[editColumn.Index].Value = value;
-            OnCellEndEdit(new GridViewCellEventArgs(editRow, editColumn, value));
+            OnCellEndEdit(new GridViewCellEventArgs(editColumn, value));
         }
     }
 }

@@ -15,7 +15,6 @@ namespace Telerik.WinControls.UI
     public class RadGroupBox : GroupBox, ISupportInitialize
     {
         public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
         public RadGroupBoxStyle GroupBoxStyle { get; set; }
         public Padding HeaderMargin { get; set; }
         public int HeaderImageIndex { get; set; }

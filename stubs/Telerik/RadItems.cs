@@ -1,8 +1,8 @@
 // Stand-in for Telerik UI for WinForms (not served by any registry here): menu items (RadItem,
-// RadMenuButtonItem, RadMenuSeparatorItem), RadSplitButton and RadContextMenu. Items are components; a
-// drop-down shows them as ToolStrip items whose click raises the item's Click with the item as sender.
+// RadMenuButtonItem) and RadSplitButton. Items are components; a drop-down shows them as ToolStrip items
+// whose click raises the item's Click with the item as sender. RadMenuSeparatorItem, RadContextMenu and
+// RadContextMenuManager are declared by the main window's fields and never created.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -66,11 +66,6 @@ namespace Telerik.WinControls.UI
             {
                 if (item.Visibility != ElementVisibility.Visible)
                     continue;
-                if (item is RadMenuSeparatorItem)
-                {
-                    menu.Items.Add(new ToolStripSeparator());
-                    continue;
-                }
                 RadItem source = item;
                 ToolStripMenuItem entry = new ToolStripMenuItem(item.Text);
                 entry.Name = item.Name;
@@ -87,8 +82,6 @@ namespace Telerik.WinControls.UI
     {
         private ContextMenuStrip dropDown;
 
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
         public RadItemOwnerCollection Items { get; } = new RadItemOwnerCollection();
         public RadItem DefaultItem { get; set; }
 
@@ -124,52 +117,9 @@ namespace Telerik.WinControls.UI
 
     public class RadContextMenu : Component
     {
-        private ContextMenuStrip dropDown;
-
-        public string ThemeName { get; set; }
-        public RadItemOwnerCollection Items { get; } = new RadItemOwnerCollection();
-
-        // location is in screen coordinates.
-        public void Show(Point location)
-        {
-            if (dropDown != null)
-                dropDown.Dispose();
-            dropDown = Items.CreateDropDown();
-            dropDown.Show(location);
-        }
     }
 
-    // Shows the RadContextMenu given to a control when the control is right-clicked.
-    [ProvideProperty("RadContextMenu", typeof(Control))]
-    public class RadContextMenuManager : Component, IExtenderProvider
+    public class RadContextMenuManager : Component
     {
-        private readonly Dictionary<Control, RadContextMenu> menus = new Dictionary<Control, RadContextMenu>();
-
-        public bool CanExtend(object extendee)
-        {
-            return extendee is Control;
-        }
-
-        public RadContextMenu GetRadContextMenu(Control control)
-        {
-            RadContextMenu menu;
-            menus.TryGetValue(control, out menu);
-            return menu;
-        }
-
-        public void SetRadContextMenu(Control control, RadContextMenu menu)
-        {
-            if (!menus.ContainsKey(control))
-                control.MouseUp += Control_MouseUp;
-            menus[control] = menu;
-        }
-
-        private void Control_MouseUp(object sender, MouseEventArgs e)
-        {
-            Control control = (Control)sender;
-            RadContextMenu menu = GetRadContextMenu(control);
-            if (e.Button == MouseButtons.Right && menu != null)
-                menu.Show(control.PointToScreen(e.Location));
-        }
     }
 }

@@ -35,12 +35,10 @@ namespace Telerik.WinControls.UI
     public class ListViewItemMouseEventArgs : EventArgs
     {
         public ListViewDataItem Item { get; }
-        public MouseEventArgs OriginalEventArgs { get; }
 
-        public ListViewItemMouseEventArgs(ListViewDataItem item, MouseEventArgs originalEventArgs)
+        public ListViewItemMouseEventArgs(ListViewDataItem item)
         {
             Item = item;
-            OriginalEventArgs = originalEventArgs;
         }
     }
 
@@ -75,7 +73,7 @@ namespace Telerik.WinControls.UI
         public float MaxWidth { get; set; }
     }
 
-    public class ListViewColumnCollection : IEnumerable<ListViewDetailColumn>
+    public class ListViewColumnCollection
     {
         private readonly RadListView owner;
         private readonly List<ListViewDetailColumn> columns = new List<ListViewDetailColumn>();
@@ -83,11 +81,6 @@ namespace Telerik.WinControls.UI
         internal ListViewColumnCollection(RadListView owner)
         {
             this.owner = owner;
-        }
-
-        public int Count
-        {
-            get { return columns.Count; }
         }
 
         public ListViewDetailColumn this[int index]
@@ -112,16 +105,6 @@ namespace Telerik.WinControls.UI
             foreach (ListViewDetailColumn column in columns)
                 Add(column);
         }
-
-        public IEnumerator<ListViewDetailColumn> GetEnumerator()
-        {
-            return columns.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 
     public class ListViewSubDataItemCollection
@@ -131,11 +114,6 @@ namespace Telerik.WinControls.UI
         internal ListViewSubDataItemCollection(ListViewDataItem item)
         {
             this.item = item;
-        }
-
-        public int Count
-        {
-            get { return item.Values.Length; }
         }
 
         public object this[int index]
@@ -167,13 +145,6 @@ namespace Telerik.WinControls.UI
         public object this[int index]
         {
             get { return index < Values.Length ? Values[index] : null; }
-            set
-            {
-                if (index >= Values.Length)
-                    Array.Resize(ref Values, index + 1);
-                Values[index] = value;
-                ShowValues();
-            }
         }
 
         public bool Checked
@@ -194,12 +165,6 @@ namespace Telerik.WinControls.UI
             set { Native.ForeColor = value; }
         }
 
-        public Color BackColor
-        {
-            get { return Native.BackColor; }
-            set { Native.BackColor = value; }
-        }
-
         private void ShowValues()
         {
             Native.SubItems.Clear();
@@ -209,7 +174,7 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class ListViewDataItemCollection : IEnumerable<ListViewDataItem>
+    public class ListViewDataItemCollection
     {
         private readonly RadListView owner;
 
@@ -258,17 +223,6 @@ namespace Telerik.WinControls.UI
         {
             owner.EndUpdate();
         }
-
-        public IEnumerator<ListViewDataItem> GetEnumerator()
-        {
-            foreach (ListViewItem native in owner.BaseItems)
-                yield return (ListViewDataItem)native.Tag;
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 
     public class ListViewCheckedItemCollection : IEnumerable<ListViewDataItem>
@@ -294,11 +248,6 @@ namespace Telerik.WinControls.UI
         public int Count
         {
             get { return Checked().Count; }
-        }
-
-        public ListViewDataItem this[int index]
-        {
-            get { return Checked()[index]; }
         }
 
         // Unchecks every item.
@@ -345,8 +294,6 @@ namespace Telerik.WinControls.UI
             get { return base.Columns; }
         }
 
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
         public new ListViewDataItemCollection Items { get; }
         public new ListViewColumnCollection Columns { get; }
         public new ListViewCheckedItemCollection CheckedItems { get; }
@@ -439,7 +386,7 @@ namespace Telerik.WinControls.UI
             base.OnMouseDown(e);
             ListViewDataItem item = ItemAt(e.Location);
             if (item != null)
-                OnItemMouseDown(new ListViewItemMouseEventArgs(item, e));
+                OnItemMouseDown(new ListViewItemMouseEventArgs(item));
         }
 
         protected override void OnMouseClick(MouseEventArgs e)

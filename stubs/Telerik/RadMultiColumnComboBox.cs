@@ -15,8 +15,6 @@ namespace Telerik.WinControls.UI
             DropDownStyle = ComboBoxStyle.DropDownList;
         }
 
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
         public RadGridView EditorControl { get; } = new RadGridView();
 
         public new object DataSource
@@ -36,27 +34,6 @@ namespace Telerik.WinControls.UI
             {
                 ShowRows();
                 base.SelectedIndex = value;
-            }
-        }
-
-        // The ValueMember cell of the selected row, else its first cell.
-        public new object SelectedValue
-        {
-            get
-            {
-                GridViewRowInfo row = EditorControl.CurrentRow;
-                return row == null ? null : Cell(row, ValueMember);
-            }
-            set
-            {
-                ShowRows();
-                int index = -1;
-                for (int i = 0; i < EditorControl.Rows.Count && index < 0; i++)
-                {
-                    if (Equals(Cell(EditorControl.Rows[i], ValueMember), value))
-                        index = i;
-                }
-                base.SelectedIndex = index;
             }
         }
 

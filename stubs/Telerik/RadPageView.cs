@@ -2,9 +2,6 @@
 // TabControl, its pages on TabPages. Double-clicking the tab strip beside the tabs asks for a new page
 // (NewPageRequested); the page view adds none itself.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
@@ -13,7 +10,7 @@ namespace Telerik.WinControls.UI
     {
     }
 
-    public class RadPageViewPageCollection : IEnumerable<RadPageViewPage>
+    public class RadPageViewPageCollection
     {
         private readonly RadPageView owner;
 
@@ -37,37 +34,19 @@ namespace Telerik.WinControls.UI
             owner.TabPages.Add(page);
         }
 
-        public void Remove(RadPageViewPage page)
-        {
-            owner.TabPages.Remove(page);
-        }
-
         public void Clear()
         {
             owner.TabPages.Clear();
         }
-
-        public IEnumerator<RadPageViewPage> GetEnumerator()
-        {
-            foreach (TabPage page in owner.TabPages)
-                yield return (RadPageViewPage)page;
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 
-    public class RadPageView : TabControl, ISupportInitialize
+    public class RadPageView : TabControl
     {
         public RadPageView()
         {
             Pages = new RadPageViewPageCollection(this);
         }
 
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
         public RadPageViewPageCollection Pages { get; }
 
         // Null when there is no page.
@@ -96,8 +75,5 @@ namespace Telerik.WinControls.UI
                 return;
             OnNewPageRequested(EventArgs.Empty);
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }

@@ -7,7 +7,6 @@ namespace Telerik.WinControls.UI
     public class RadTextBox : TextBox, ISupportInitialize
     {
         public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
