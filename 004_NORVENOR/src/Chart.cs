@@ -32,7 +32,6 @@ namespace NORVENOR
             this.chart1 = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.chart1.Dock = DockStyle.Fill;
             this.chart1.ChartAreas.Add(new ChartArea("ChartArea1"));
-            this.chart1.Legends.Add(new Legend("Legend1"));
             this.Controls.Add(this.chart1);
             this.ClientSize = new Size(800, 480);
             this.StartPosition = FormStartPosition.CenterParent;

@@ -55,12 +55,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Series(string name) { Name = name; }
     }
 
-    public class Legend
-    {
-        public string Name;
-        public Legend(string name) { Name = name; }
-    }
-
     public class Title
     {
         public string Text;
@@ -81,7 +75,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public Collection<ChartArea> ChartAreas { get; } = new Collection<ChartArea>();
         public Collection<Series> Series { get; } = new Collection<Series>();
-        public Collection<Legend> Legends { get; } = new Collection<Legend>();
         public TitleCollection Titles { get; } = new TitleCollection();
 
         public Chart()
