@@ -19,7 +19,7 @@ namespace Drive
         int xferPos;
         bool xferOut;
         Action<byte[]> xferDone;
-        internal bool vendorMode, smart = true, autosave;
+        internal bool vendorMode, smart = true;
         DateTime selfTestStart;
         int selfTestSeconds = -1;
         internal ushort lastAction, lastCode;
@@ -218,7 +218,7 @@ namespace Drive
             {
                 case 0xD8: smart = true; break;
                 case 0xD9: smart = false; break;
-                case 0xD2: autosave = cur[2] == 0xF1; break;
+                case 0xD2: break;
                 case 0xD0: SmartData(); break;
                 case 0xD1:
                     byte[] t = content.Get("thresholds.bin");

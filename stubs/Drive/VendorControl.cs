@@ -13,14 +13,13 @@ namespace Drive
         bool spunDown;
         long nativeLbas = -1;
 
-        /// <summary>AC 17h: FC1 spin up, FC2 spin down, FC3 actuator init (needs a spinning drive), FC5 park.</summary>
+        /// <summary>AC 17h: FC1 spin up, FC2 spin down.</summary>
         Reply Servo(ushort[] k)
         {
             switch (k[1])
             {
                 case 1: spunDown = false; return Reply.Ok(0);
-                case 2: case 5: spunDown = true; return Reply.Ok(0);
-                case 3: return spunDown ? Reply.Fail(SpunDown) : Reply.Ok(0);
+                case 2: spunDown = true; return Reply.Ok(0);
             }
             return Reply.Fail(BadFunction);
         }
@@ -50,12 +49,6 @@ namespace Drive
             byte[] id = (byte[])Sectors(content.Get("identify.bin")).Clone();
             BitConverter.GetBytes((uint)Math.Min(lbas, 0x0FFFFFFF)).CopyTo(id, 120);
             BitConverter.GetBytes((ulong)lbas).CopyTo(id, 200);
-            if (id[510] == 0xA5)
-            {
-                byte sum = 0;
-                for (int i = 0; i < 511; i++) sum += id[i];
-                id[511] = (byte)(0x100 - sum);
-            }
             content.Put("identify.bin", id);
             return Reply.Ok(0);
         }

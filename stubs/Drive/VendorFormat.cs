@@ -1,6 +1,6 @@
 // Stand-in for the drive firmware's format actions (AC 24): formatting the reserved area from an
-// image (it becomes module 0x35, the reserved tracks are blank), the format itself, and the
-// defect-list moves between the G-list (module 0x34) and the P-list (module 0x33).
+// image (it becomes module 0x35, the reserved tracks are blank), the format itself, and merging
+// the G-list (module 0x34) into the P-list (module 0x33).
 using System;
 
 namespace Drive
@@ -10,7 +10,7 @@ namespace Drive
         // Status polls a format keeps the drive busy for.
         const int FormatBusyPolls = 200;
 
-        /// <summary>AC 24: FC1 format reserved area (p2 sectors of image out), FC2 format (p1 options), FC3 merge G into P, FC4 clear G, FC5 re-merge G into P.</summary>
+        /// <summary>AC 24: FC1 format reserved area (p2 sectors of image out), FC2 format (p1 options), FC3 merge G into P.</summary>
         Reply Format(ushort[] k)
         {
             switch (k[1])
@@ -35,15 +35,7 @@ namespace Drive
                     busyPolls = FormatBusyPolls;
                     return Reply.Ok(0);
                 case 3:
-                    return MergeGList(true);
-                case 4:
-                    byte[] g = DefectList(0x34);
-                    if (g == null) return Reply.Fail(NoFile);
-                    Array.Clear(g, 0x30, g.Length - 0x30);
-                    PutDefectList(0x34, g);
-                    return Reply.Ok(0);
-                case 5:
-                    return MergeGList(false);
+                    return MergeGList();
             }
             return Reply.Fail(BadFunction);
         }
@@ -66,8 +58,8 @@ namespace Drive
             PutModule(id, 2, m);
         }
 
-        /// <summary>Adds the G-list entries the P-list lacks to it; with clear the G-list is emptied.</summary>
-        Reply MergeGList(bool clear)
+        /// <summary>Adds the G-list entries the P-list lacks to it, then empties the G-list.</summary>
+        Reply MergeGList()
         {
             byte[] p = DefectList(0x33), g = DefectList(0x34);
             if (p == null || g == null) return Reply.Fail(NoFile);
@@ -84,11 +76,8 @@ namespace Drive
             }
             BitConverter.GetBytes((uint)pn).CopyTo(p, 0x30);
             PutDefectList(0x33, p);
-            if (clear)
-            {
-                Array.Clear(g, 0x30, g.Length - 0x30);
-                PutDefectList(0x34, g);
-            }
+            Array.Clear(g, 0x30, g.Length - 0x30);
+            PutDefectList(0x34, g);
             return Reply.Ok(0);
         }
     }
