@@ -154,7 +154,7 @@ namespace NORVENOR.Tests
                         grid.CurrentRow = grid.Rows[1];
                         grid.Rows[1].Cells[7].Value = "2";
                         typeof(RadGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Invoke(grid, new object[] { new GridViewCellEventArgs(grid.Rows[1], grid.Columns[7], "2") });
+                            .Invoke(grid, new object[] { new GridViewCellEventArgs(grid.Columns[7], "2") });
                         Reach.Field<RadButton>(f, "radButton23").PerformClick();
                         Reach.Field<RadButton>(f, "radButton75").PerformClick();
                         Assert.Contains("DCM Selection - 5", info.Text);
