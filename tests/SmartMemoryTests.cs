@@ -101,7 +101,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             using (Form1 form = new Form1())
             {
-                Smart(drive, 2, new[] { 1, 100, 100, 0, 6 });
+                Smart(drive, 3, new[] { 1, 100, 100, 0, 6 });
                 RadLabel exec = Field<RadLabel>(form, "radLabel130");
                 RadProgressBar bar = Field<RadProgressBar>(form, "radProgressBar3");
                 Click(form, "radButton81");

@@ -618,9 +618,9 @@ namespace NORVENOR
             BASE.tx = textBox1;
             RefreshATA_TaskRegister = new BackgroundWorker();
             RefreshATA_TaskRegister.WorkerSupportsCancellation = true;
-            RefreshATA_TaskRegister.DoWork += new DoWorkEventHandler(RefreshATA_TaskRegister_DoWork);
             this.Disposed += delegate { RefreshATA_TaskRegister.CancelAsync(); };
-            RefreshATA_TaskRegister.RunWorkerAsync();
+            // The poller runs for the window's whole life: on a thread of its own, not one of the pool's.
+            new System.Threading.Thread(delegate () { RefreshATA_TaskRegister_DoWork(RefreshATA_TaskRegister, null); }) { IsBackground = true }.Start();
         }
 
         /// <summary>
