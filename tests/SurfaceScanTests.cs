@@ -126,7 +126,7 @@ namespace NORVENOR.Tests
                 VerifySec.autoResetEvent = new AutoResetEvent(false);
                 VerifySec.Continue = true;
                 List<VerifySectorsResult> results = new List<VerifySectorsResult>();
-                Thread scan = new Thread(VerifySec.VerifySectors);
+                Thread scan = new Thread(VerifySec.VerifySectors) { IsBackground = true };
                 scan.Start();
                 do
                 {
