@@ -16,6 +16,14 @@ namespace NORVENOR.Tests
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 
+        // Mono's file dialog opens on the Desktop folder when neither the job's folder nor the one
+        // it remembers from the last run exists, and warns in a window of its own when the Desktop
+        // is missing too, as on a new machine: the Desktop is made as a user's session has it.
+        static Dialogs()
+        {
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
+
         /// <summary>Runs the job and checks that every answer was used.</summary>
         public static void Run(Action job, params Func<Form, bool>[] answers)
         {
