@@ -40,7 +40,7 @@ namespace NORVENOR.Tests
         {
             DriveFolder drive = DriveFolder.Licensed();
             drive.Module(1, Directory(0, 1, 0x20, 0x21, 0x22));
-            drive.Module(2, DriveFolder.Royl(2, m => { m[50] = 0x40; System.Text.Encoding.ASCII.GetBytes(Serial).CopyTo(m, 0x42); }));
+            drive.Module(2, m => { m[50] = 0x40; System.Text.Encoding.ASCII.GetBytes(Serial).CopyTo(m, 0x42); });
             drive.Module(0x20);
             drive.Module(0x21);
             return drive;

@@ -221,14 +221,7 @@ namespace Drive
             }
             BitConverter.GetBytes((short)kept).CopyTo(changed, 48);
             BitConverter.GetBytes((ushort)(changed.Length / 512)).CopyTo(changed, 10);
-            uint sum = 0;
-            for (int i = 0; i + 4 <= changed.Length; i += 4)
-            {
-                if (i != 12) sum += BitConverter.ToUInt32(changed, i);
-            }
-            BitConverter.GetBytes(0 - sum).CopyTo(changed, 12);
-            PutModule(1, 1, changed);
-            PutModule(1, 2, changed);
+            PutChecked(1, changed);
         }
 
         /// <summary>AC 9: checks both copies of module w1; SN = copy 1, SC = copy 2 (0 good, 1 bad header, 6 bad checksum).</summary>

@@ -62,12 +62,7 @@ namespace Drive
             if (k[2] >= m[34] || k[2] > 7) return Reply.Fail(BadRange);
             m = (byte[])Sectors(m).Clone();
             m[35] &= (byte)~(1 << k[2]);
-            BitConverter.GetBytes(0u).CopyTo(m, 12);
-            uint sum = 0;
-            for (int i = 0; i + 4 <= m.Length; i += 4) sum += BitConverter.ToUInt32(m, i);
-            BitConverter.GetBytes(0u - sum).CopyTo(m, 12);
-            PutModule(0x0A, 1, m);
-            PutModule(0x0A, 2, m);
+            PutChecked(0x0A, m);
             return Reply.Ok(0);
         }
     }

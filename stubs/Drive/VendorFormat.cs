@@ -47,8 +47,8 @@ namespace Drive
             return m == null || m.Length < 0x34 ? null : (byte[])Sectors(m).Clone();
         }
 
-        /// <summary>Stores both copies with the header checksum (u32@12) made good again.</summary>
-        void PutDefectList(int id, byte[] m)
+        /// <summary>Stores both copies of a module with the header checksum (u32@12) made good again.</summary>
+        void PutChecked(int id, byte[] m)
         {
             BitConverter.GetBytes(0u).CopyTo(m, 12);
             uint sum = 0;
@@ -75,9 +75,9 @@ namespace Drive
                 BitConverter.GetBytes(entry).CopyTo(p, 0x34 + 8 * pn++);
             }
             BitConverter.GetBytes((uint)pn).CopyTo(p, 0x30);
-            PutDefectList(0x33, p);
+            PutChecked(0x33, p);
             Array.Clear(g, 0x30, g.Length - 0x30);
-            PutDefectList(0x34, g);
+            PutChecked(0x34, g);
             return Reply.Ok(0);
         }
     }
