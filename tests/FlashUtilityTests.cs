@@ -130,7 +130,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = DriveFolder.Licensed())
             {
                 byte[] cur = new byte[512];
-                cur[0] = 1; cur[2] = 3; cur[6] = 2; cur[322] = 1; cur[324] = 1;
+                cur[0] = 1; cur[2] = 3; cur[6] = 7; cur[322] = 1; cur[324] = 1;
                 drive.File("fmtselect.bin", cur);
                 byte[] tpi = new byte[512];
                 tpi[0] = 1; tpi[2] = 2; tpi[4] = 1; tpi[6] = 0x10; tpi[10] = 2; tpi[12] = 0x20;
@@ -142,7 +142,7 @@ namespace NORVENOR.Tests
                     {
                         RadTextBox info = Reach.Field<RadTextBox>(f, "radTextBox148");
                         Assert.Contains("DCM Selection - 3", info.Text);
-                        Assert.Equal(2, Reach.Field<RadGridView>(f, "radGridView9").Rows.Count);
+                        Assert.Equal(7, Reach.Field<RadGridView>(f, "radGridView9").Rows.Count);
                         Assert.Equal(2, Reach.Field<RadListView>(f, "radListView1").Items.Count);
                         Reach.Field<RadTextBox>(f, "radTextBox188").Text = "0x5";
                         Reach.Field<RadMenuButtonItem>(f, "radMenuButtonItem1").PerformClick();
@@ -156,11 +156,17 @@ namespace NORVENOR.Tests
                         typeof(RadGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
                             .Invoke(grid, new object[] { new GridViewCellEventArgs(grid.Columns[7], "2") });
                         Reach.Field<RadButton>(f, "radButton23").PerformClick();
+                        // Seven heads: the head map is sent for heads 0 to 5, the ones the command carries.
+                        grid.Rows[1].Cells[8].Value = "2";
+                        typeof(RadGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(grid, new object[] { new GridViewCellEventArgs(grid.Columns[8], "2") });
+                        Reach.Field<RadButton>(f, "radButton39").PerformClick();
                         Reach.Field<RadButton>(f, "radButton75").PerformClick();
                         Assert.Contains("DCM Selection - 5", info.Text);
                         Assert.Contains("Target Capacity Selection - 7", info.Text);
                         Assert.Contains("HQ Capacity Selection - 9", info.Text);
                         Assert.Equal("2", grid.Rows[1].Cells[7].Value);
+                        Assert.Equal("2", grid.Rows[1].Cells[8].Value);
                     }));
                 }
             }

@@ -791,10 +791,11 @@ namespace NORVENOR
             // needed to send again.
             radButton23.Enabled = false;
             ushort[] DTPIs = new ushort[6];
-            for (int i = 0; i < radGridView9.Rows.Count; i++)
+            for (int i = 0; i < radGridView9.Rows.Count && i < DTPIs.Length; i++)
             {
                 // Each row's HdMap TPI cell is parsed back from hex, and the set call always takes
-                // six values. Slots with no matching row stay 0.
+                // six values, heads 0 to 5; rows for heads 6 and 7 are not sent. Slots with no
+                // matching row stay 0.
                 DTPIs[i] = Convert.ToUInt16((string)radGridView9.Rows[i].Cells[7].Value, 16);
             }
             LANRANEX.FmtSelect.FmtSelect_Set_TPI(DTPIs[0], DTPIs[1], DTPIs[2], DTPIs[3], DTPIs[4], DTPIs[5]);
@@ -806,10 +807,10 @@ namespace NORVENOR
             // needed to send again.
             radButton39.Enabled = false;
             ushort[] Capacity = new ushort[6];
-            for (int i = 0; i < radGridView9.Rows.Count; i++)
+            for (int i = 0; i < radGridView9.Rows.Count && i < Capacity.Length; i++)
             {
-                // Each row's HdMap Cap cell is parsed back from hex and sent as six values. Slots
-                // with no matching row stay 0.
+                // Each row's HdMap Cap cell is parsed back from hex and sent as six values, heads 0
+                // to 5; rows for heads 6 and 7 are not sent. Slots with no matching row stay 0.
                 Capacity[i] = Convert.ToUInt16((string)radGridView9.Rows[i].Cells[8].Value, 16);
             }
             LANRANEX.FmtSelect.FmtSelect_Set_Capacity(Capacity[0], Capacity[1], Capacity[2], Capacity[3], Capacity[4], Capacity[5]);
