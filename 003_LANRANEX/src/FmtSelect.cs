@@ -317,14 +317,14 @@ namespace LANRANEX
                FCITbl.version = 0;
         }
         /// <summary>
-        /// Entries here are read at a 4-byte stride, while each holds a 2-byte code and a 4-byte
-        /// value, so the value overlaps the next entry's code.
+        /// Sends subcommand 2 and reads the reply; each option entry is 6 bytes (2-byte code,
+        /// 4-byte value) from byte 4.
         /// </summary>
         public static FormatSelectionAvaDCM FmtSelect_Get_DCM()
         {
             FormatSelectionAvaDCM AvaDCM = new FormatSelectionAvaDCM();
              
-            if (BASE.Command(AC_FmtSelect, 2, 0, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer))
+            if (BASE.Command(AC_FmtSelect, 2, 0, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN))
             {
                 AvaDCM.version = BitConverter.ToInt16(TaskFile.Base.ReadBuffer, 0);
                 AvaDCM.numOptions = BitConverter.ToInt16(TaskFile.Base.ReadBuffer, 2);
@@ -334,7 +334,7 @@ namespace LANRANEX
                 if (AvaDCM.numOptions > 0)
                 {
                     AvaDCM.OptCode = new DCM_OptCode[AvaDCM.numOptions];
-                    for (int i = 0, ByteNum = 4; i < AvaDCM.numOptions; i++, ByteNum=ByteNum+4)
+                    for (int i = 0, ByteNum = 4; i < AvaDCM.numOptions; i++, ByteNum=ByteNum+6)
                     {
                         AvaDCM.OptCode[i].optionCode = BitConverter.ToInt16(TaskFile.Base.ReadBuffer, ByteNum);
                         AvaDCM.OptCode[i].optionValue = BitConverter.ToInt32(TaskFile.Base.ReadBuffer, ByteNum + 2);
