@@ -367,8 +367,9 @@ namespace LANRANEX
             return BASE.Command(AC_FmtSelect, 8, 0, 0, TPI0, TPI1, TPI2, TPI3, TPI4, TPI5, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         /// <summary>
-        /// Reads the current format first so heads not being changed keep their present TPI; heads
-        /// outside 0 to 7 change nothing but still resend the current map.
+        /// Reads the current format first so heads not being changed keep their present TPI.
+        /// Subcommand 8 carries heads 0 to 5 only, so head 6 or 7 returns false; heads outside 0 to
+        /// 7 change nothing but still resend the current map.
         /// </summary>
         public static bool FmtSelect_Set_TPI(int Head, int TPI)
         {
@@ -401,12 +402,12 @@ namespace LANRANEX
                         break;
                     case 6:
                         Format_FList.HeadMapTbl.TPI_H6 = (byte)TPI_Value;
-                        break;
+                        return false;
                     case 7:
                         Format_FList.HeadMapTbl.TPI_H7 = (byte)TPI_Value;
-                        break;
+                        return false;
                 }
-                // Only heads 0 to 5 are sent, so a value set for head 6 or 7 is not transmitted.
+                // Only heads 0 to 5 are sent.
                 return BASE.Command(AC_FmtSelect, 8, 0, 0, Format_FList.HeadMapTbl.TPI_H0, Format_FList.HeadMapTbl.TPI_H1, Format_FList.HeadMapTbl.TPI_H2, Format_FList.HeadMapTbl.TPI_H3, Format_FList.HeadMapTbl.TPI_H4, Format_FList.HeadMapTbl.TPI_H5, TaskFile.Base.DataTransfer.eNoTransfer);
             }
             else
@@ -429,7 +430,7 @@ namespace LANRANEX
         }
         /// <summary>
         /// This is the same read-modify-send pattern as FmtSelect_Set_TPI, applied to the KFCI
-        /// bytes with subcommand 9.
+        /// bytes with subcommand 9; head 6 or 7 fails the same way.
         /// </summary>
         public static bool FmtSelect_Set_Capacity(int Head, int Cap)
         {
@@ -462,10 +463,10 @@ namespace LANRANEX
                         break;
                     case 6:
                         Format_FList.HeadMapTbl.KFCI_H6 = (byte)CAP_Value;
-                        break;
+                        return false;
                     case 7:
                         Format_FList.HeadMapTbl.KFCI_H7 = (byte)CAP_Value;
-                        break;
+                        return false;
                 }
 
                 return BASE.Command(AC_FmtSelect, 9, 0, 0, Format_FList.HeadMapTbl.KFCI_H0, Format_FList.HeadMapTbl.KFCI_H1, Format_FList.HeadMapTbl.KFCI_H2, Format_FList.HeadMapTbl.KFCI_H3, Format_FList.HeadMapTbl.KFCI_H4, Format_FList.HeadMapTbl.KFCI_H5, TaskFile.Base.DataTransfer.eNoTransfer);
