@@ -862,9 +862,9 @@ namespace LANRANEX
          */
         public static SmartTModel SmartTestMod()
         {
-            // This sends SET_FEATURE with value 0 and takes the reply from SN:SC as a 16-bit
-            // value. For example, SN = 0 and SC = 2 gives Disable.
-            BASE.Command(AC_FEATCTRL, (ushort)function_code.SET_FEATURE, (ushort)featureControlCode.eSmartTestMode, 0, 0, 0, 0, 0, 0, 0,TaskFile.Base.DataTransfer.eNoTransfer);
+            // This sends RD_FEATURE and takes the reply from SN:SC as a 16-bit value. For
+            // example, SN = 0 and SC = 2 gives Disable.
+            BASE.Command(AC_FEATCTRL, (ushort)function_code.RD_FEATURE, (ushort)featureControlCode.eSmartTestMode, 0, 0, 0, 0, 0, 0, 0,TaskFile.Base.DataTransfer.eNoTransfer);
             TaskFile.Base.taskFileReg();
 
             // On an error, or on any value other than 1 or 2, UnKnow is returned.
