@@ -54,9 +54,8 @@ namespace LANRANEX
             ushort startOffsetHi = (ushort)tmpOffHigh;
             startOffsetHi = (ushort)(startOffsetHi & 0xFF);
             ushort startOffsetLo = (ushort)(startOffset & 0xFFFF);
-            // Shifting a 16-bit value right by 16 leaves only its sign bits, so this is 0 for
-            // counts up to 0x7FFF and 0xFFFF above that.
-            ushort BlkCntHi = (ushort)(((Int16)BlkCnt) >> 16);
+            // A 16-bit count has no high word, so this is always 0.
+            ushort BlkCntHi = (ushort)(BlkCnt >> 16);
             BlkCnt = (ushort)(BlkCnt & 0xFFFF);
             BASE.Command(AC_RDWRBUFEXT,
                          (ushort)fc,        // sub
