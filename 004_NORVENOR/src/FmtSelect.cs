@@ -504,7 +504,7 @@ namespace NORVENOR
                     radButton39.Enabled = true;
                     // This uses the same 1-based mapping as the TPI column, but against the
                     // capacity table.
-                    radGridView9.CurrentRow.Cells[3].Value = LANRANEX.FmtSelect.FCITbl.OptCode[Convert.ToInt16((string)e.Value, 16) - 1].optionValue.ToString("X");
+                    radGridView9.CurrentRow.Cells[2].Value = LANRANEX.FmtSelect.FCITbl.OptCode[Convert.ToInt16((string)e.Value, 16) - 1].optionValue.ToString("X");
                 }
             }
            
