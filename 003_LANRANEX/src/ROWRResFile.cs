@@ -197,10 +197,11 @@ namespace LANRANEX
                     Int32 FileSize = Convert.ToInt32(val, 16);
                     byte[] IDtmp = new byte[24];
                     Array.Copy(Data, IDtmp, 24);
-                    // Reassigning the parameter replaces only the local array; the caller's array
-                    // is left as it was, and wrfl sends whatever the shared read buffer holds.
+                    // The caller's array is left as it was; the zeroed module goes into the shared
+                    // read buffer, which is what wrfl sends.
                     Data = new byte[FileSize * 512];
                     Array.Copy(IDtmp, Data, 24);
+                    TaskFile.Base.ReadBuffer = Data;
                     if (wrfl(fileID)) { return true; }
                 }
             }
@@ -230,7 +231,7 @@ namespace LANRANEX
                     Data = new byte[FileSize * 512];
                     Array.Copy(IDtmp, Data, 24);
 
-                    if (WriteFile) { if (wrfl(fileID)) { return true; } }
+                    if (WriteFile) { TaskFile.Base.ReadBuffer = Data; if (wrfl(fileID)) { return true; } }
                 }
             }
             return false;
@@ -462,9 +463,8 @@ namespace LANRANEX
         /// <returns>true/false</returns>
         public static bool ReturnFileInfo_(ushort FileID)
         {
-            // Sends function code 7, the same code the enum names eMarkFileBad, and reads back a
-            // data block.
-            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eMarkFileBad, FileID, 0, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)1);
+            // Sends function code 12, eReturnFileInfo, and reads back a data block.
+            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eReturnFileInfo, FileID, 0, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)1);
         }//End ReturnFileInfo
 
         /// <summary>
