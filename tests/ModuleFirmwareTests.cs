@@ -219,6 +219,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
+                form.Show();
                 string fw = Path.Combine(drive.Dir, "fw");
                 System.IO.Directory.CreateDirectory(fw);
                 byte[] dir = Directory(2, 1, 0x20, 0x21, 0x22), m20 = DriveFolder.Royl(0x20, m => m[70] = 0x20), m21 = DriveFolder.Royl(0x21, m => m[70] = 0x21);
@@ -227,16 +228,43 @@ namespace NORVENOR.Tests
                 Field<RadCheckBox>(form, "radCheckBox9").Checked = true;
                 Field<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
                 Field<RadRadioButton>(form, "radRadioButton5").IsChecked = true;
-                Dialogs.Run(() => Click(form, "radButton26"), Dialogs.Folder(fw));
+                // The worker may write to the log box only through the window's thread; a worker
+                // that fails leaves the waiting window open, so it is closed after a while.
+                bool check = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    using (System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 10000 })
+                    {
+                        guard.Tick += delegate { guard.Stop(); Waiting.stop = true; };
+                        guard.Start();
+                        Dialogs.Run(() => Click(form, "radButton26"), Dialogs.Folder(fw));
+                    }
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = check;
+                }
                 Assert.Equal(dir, Read(1));
                 Assert.Equal(m20, Read(0x20));
                 Assert.Contains("模块文件 0x21,不存在", Field<TextBox>(form, "textBox1").Text);
+                Assert.Contains("模块文件 0x22,不存在", Field<TextBox>(form, "textBox1").Text);
 
                 File.WriteAllBytes(Path.Combine(fw, "0x21.bin"), m21);
                 Field<RadRadioButton>(form, "radRadioButton2").IsChecked = true;
                 Dialogs.Run(() => Click(form, "radButton26"), Dialogs.Folder(fw));
                 Assert.True(RDWRResFile.psrdfl(0x21, 1, 0, 1));
                 Assert.Equal(m21, Base.ReadBuffer);
+
+                // Filter mode restores the rows the filter leaves.
+                byte[] m21b = DriveFolder.Royl(0x21, m => m[70] = 0x5A);
+                File.WriteAllBytes(Path.Combine(fw, "0x21.bin"), m21b);
+                Field<RadCheckBox>(form, "radCheckBox9").Checked = false;
+                Click(form, "radButton29");
+                Field<RadGridView>(form, "radGridView1").Controls.OfType<TextBox>().ElementAt(1).Text = "0x21";
+                Field<RadRadioButton>(form, "radRadioButton1").IsChecked = true;
+                Dialogs.Run(() => Click(form, "radButton26"), Dialogs.Folder(fw));
+                Assert.Equal(m21b, Read(0x21));
 
                 string other = Path.Combine(fw, "dir.bin");
                 File.WriteAllBytes(other, Directory(0, 1, 0x20));
@@ -251,6 +279,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive())
             using (Form1 form = new Form1())
             {
+                form.Show();
                 drive.File("module_0x0020.copy2.bin", DriveFolder.Royl(0x20, m => m[80] = 1));
                 drive.Module(0x21, 1, 0x99);
                 Dialogs.Run(() => Field<RadMenuButtonItem>(form, "radMenuButtonItem12").PerformClick());

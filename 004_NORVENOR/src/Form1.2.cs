@@ -292,7 +292,7 @@ namespace NORVENOR
                     }
                     else
                     {
-                        textBox1.AppendText("\r\n模块文件 0x" + FileID[i, 0].ToString("X") + ",不存在");
+                        this.Invoke((MethodInvoker)delegate { textBox1.AppendText("\r\n模块文件 0x" + FileID[i, 0].ToString("X") + ",不存在"); });
                     }
                 }
             }
@@ -648,7 +648,7 @@ namespace NORVENOR
                 if (!flag2)
                 {
                     // Failures are appended with no line break between entries.
-                    this.textBox1.AppendText("不能修复模块 - 0x" + FileID.ToString("X"));
+                    this.Invoke((MethodInvoker)delegate { this.textBox1.AppendText("不能修复模块 - 0x" + FileID.ToString("X")); });
                 }
             }
             Waiting.stop = true;
