@@ -286,8 +286,9 @@ namespace NORVENOR
                                 RDWRResFile.wrfl(FileID[i, 0]);
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            this.Invoke((MethodInvoker)delegate { textBox1.AppendText("\r\n模块文件 0x" + FileID[i, 0].ToString("X") + "," + ex.Message); });
                         }
                     }
                     else
@@ -328,9 +329,9 @@ namespace NORVENOR
                     this.folderBrowserDialog1.SelectedPath = Form1.MainDir + "\\FirmWare";
                     if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        BASE.ReadFileToReadBuffer(this.folderBrowserDialog1.SelectedPath + FilePath);
                         // 重寫固件
-                        RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)5, 0, (ushort)Base.ReadBuffer.Length);
+                        if (BASE.ReadFileToReadBuffer(this.folderBrowserDialog1.SelectedPath + FilePath))
+                            RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)5, 0, (ushort)Base.ReadBuffer.Length);
 
                         Form1.BackupParam argument = new Form1.BackupParam();
                         argument.path = folderBrowserDialog1.SelectedPath;
@@ -682,7 +683,10 @@ namespace NORVENOR
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                this.textBox1.AppendText("\r\n读模块失败 - " + ex.Message);
+            }
         }
 
         // 許可證檢查: false when the licence's hardware ID is not this machine's; with Show, the user is told so.
@@ -731,7 +735,10 @@ namespace NORVENOR
                 if (FileID > 0 && Step>0)
                     RDWRResFile.CreateFile((ushort)FileID, Length, (ushort)Step);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                this.textBox1.AppendText("\r\n新增模块失败 - " + ex.Message);
+            }
         }
 
         // 刪除模塊段空間
@@ -743,7 +750,10 @@ namespace NORVENOR
                 if (FileID > 0)
                     RDWRResFile.DeleteFile((ushort)FileID);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                this.textBox1.AppendText("\r\n删除模块失败 - " + ex.Message);
+            }
         }
 
         // 清除模塊內容
@@ -766,7 +776,10 @@ namespace NORVENOR
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                this.textBox1.AppendText("\r\n清除模块失败 - " + ex.Message);
+            }
         }
         #endregion
 
