@@ -13,6 +13,7 @@ namespace FamilyID
             XmlReader r;
             r = r = XmlReader.Create(System.Environment.CurrentDirectory + "\\FamilyID.xml", new XmlReaderSettings());
             ID.ReadXml(r);
+            r.Close();
             // Rows.Find below requires this primary key.
             ID.Tables[0].PrimaryKey = new DataColumn[] { ID.Tables[0].Columns[0] };
         }

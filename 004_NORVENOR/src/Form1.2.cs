@@ -76,6 +76,7 @@ namespace NORVENOR
                             DataSet ds = new DataSet();
                             XmlReader xml = XmlReader.Create(Form1.MainDir + "\\KeyModule.xml", new XmlReaderSettings());
                             ds.ReadXml(xml);
+                            xml.Close();
                             DataColumn[] keys = new DataColumn[1];
                             keys[0] = ds.Tables[0].Columns[0];
                             ds.Tables[0].PrimaryKey = keys;
@@ -345,6 +346,7 @@ namespace NORVENOR
                             DataSet ds = new DataSet();
                             XmlReader xml = XmlReader.Create(Form1.MainDir + "\\KeyModule.xml", new XmlReaderSettings());
                             ds.ReadXml(xml);
+                            xml.Close();
                             DataColumn[] keys = new DataColumn[1];
                             keys[0] = ds.Tables[0].Columns[0];
                             ds.Tables[0].PrimaryKey = keys;
