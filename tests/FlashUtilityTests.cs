@@ -79,12 +79,17 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = new DriveFolder())
             {
-                File.WriteAllBytes(Path.Combine(drive.Dir, "0x109.bin"), new byte[0x200 + 0x400]);
+                byte[] source = Image(0x200 + 0x400, 0x11);
+                File.WriteAllBytes(Path.Combine(drive.Dir, "0x109.bin"), source);
                 byte[] dir = new byte[0x200];
-                dir[0x1e] = 1;
+                dir[0x1e] = 2;
                 dir[0x21] = 0x0A;
                 BitConverter.GetBytes((short)0x100).CopyTo(dir, 0x1f + 4);
                 BitConverter.GetBytes(0x80).CopyTo(dir, 0x1f + 10);
+                // The G list has no module file: its slot keeps the image's own bytes.
+                dir[0x1f + 18 + 2] = 0x34;
+                BitConverter.GetBytes((short)0x100).CopyTo(dir, 0x1f + 18 + 4);
+                BitConverter.GetBytes(0x200).CopyTo(dir, 0x1f + 18 + 10);
                 File.WriteAllBytes(Path.Combine(drive.Dir, "0x107.bin"), dir);
                 byte[] module = Image(0x100, 0x33);
                 File.WriteAllBytes(Path.Combine(drive.Dir, "0x102.bin"), module);
@@ -95,6 +100,7 @@ namespace NORVENOR.Tests
                     Assert.Equal(0x400, rom.Length);
                     Assert.Equal(0x0A, BitConverter.ToUInt16(rom, 0x80 + 8));
                     Assert.Equal(module[0x50], rom[0x80 + 0x50]);
+                    Assert.Equal(new ArraySegment<byte>(source, 0x200 + 0x200, 0x100), new ArraySegment<byte>(rom, 0x200, 0x100));
                 }
             }
         }

@@ -354,8 +354,8 @@ namespace NORVENOR
                         temp = 0x1f + i * 18;
                         string fileaName = "";
                         File = (UInt16)(BitConverter.ToInt16(b2, temp + 2));
-                        // Each known file id maps to one module file in the same folder. Id 0x0B
-                        // is skipped and never patched.
+                        // Each known file id maps to one module file in the same folder. Any
+                        // other id, 0x0B among them, has no module file and keeps the image's bytes.
                         switch (File)
                         {
                             case 0x0A:
@@ -380,6 +380,7 @@ namespace NORVENOR
                                 fileaName = "0x106.bin";
                                 break;
                             case 0x0B:
+                            default:
                                 continue;
                         }
 
