@@ -538,6 +538,7 @@ namespace NORVENOR
 
                         //代码
                         case 0x4:
+                            isCodeSector = true;
                             // For code and core entries the name comes from the three bytes at
                             // +0x12..+0x14, and the versions and checksum come from +0x06, +0x08
                             // and +0x0c.
@@ -863,7 +864,7 @@ namespace NORVENOR
 
         private void radButton51_Click(object sender, EventArgs e)
         {
-            LANRANEX.RDWRResFile.rdfl(0x02);
+            if (!LANRANEX.RDWRResFile.rdfl(0x02)) return;
             UInt16 x = 0;
             
             if (TaskFile.Base.ReadBuffer != null)
