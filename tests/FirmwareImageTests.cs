@@ -90,6 +90,10 @@ namespace NORVENOR.Tests
                 HexEdit hex = Reach.Field<HexEdit>(form, "hexEdit1");
                 Assert.Equal(2560, hex.Length);
                 Assert.Equal(Module(0x20), hex.CopyToArray(2048, 512));
+
+                // A folder without its directory 0x1.bin can't be built: the user is told so.
+                File.Delete(Path.Combine(folder, "0x1.bin"));
+                Dialogs.Run(() => Click(form, "radButton67"), Dialogs.Folder(folder), Dialogs.Button("OK"));
             }
         }
 

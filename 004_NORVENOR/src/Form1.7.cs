@@ -125,11 +125,13 @@ namespace NORVENOR
 					{
 						continue;
 					}
-					FileStream fs = File.Create(LCFPath + "\\0x" + ID + ".bin");
-					// Offset and length are in 512-byte sectors. For example, offset 2 and length
-					// 4 copy 2048 bytes starting at BinLocation + 1024.
-					fs.Write(TaskFile.Base.ReadBuffer, BinLocation + Offset * 512, Length * 512);
-					fs.Close();
+					using (FileStream fs = File.Create(LCFPath + "\\0x" + ID + ".bin"))
+					{
+						// Offset and length are in 512-byte sectors. For example, offset 2 and length
+						// 4 copy 2048 bytes starting at BinLocation + 1024.
+						fs.Write(TaskFile.Base.ReadBuffer, BinLocation + Offset * 512, Length * 512);
+						fs.Close();
+					}
 					IDOne = true;
 				}
 			}
@@ -369,6 +371,7 @@ namespace NORVENOR
 						IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(22);
 						System.Runtime.InteropServices.Marshal.StructureToPtr(m0, intPtr, false);
 						System.Runtime.InteropServices.Marshal.Copy(intPtr, n0, entryPos, 22);
+						System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
 						// The next module's offset moves past this module's sector count. For
 						// example, a 3072-byte file advances it by 6.
 						if (Le & b1) sectorOffset += (TaskFile.Base.ReadBuffer.Length / 512);
@@ -419,9 +422,9 @@ namespace NORVENOR
 				Array.Copy(hexEdit1.CopyToArray(), 0, TaskFile.Base.ReadBuffer, i2 * 512 + b_1.Length, hexEdit1.Length);
 				hexEdit1.LoadFromByte(TaskFile.Base.ReadBuffer,TaskFile.Base.ReadBuffer.Length);
 			}
-			catch
+			catch (Exception ex)
 			{
-
+				Telerik.WinControls.RadMessageBox.Show("固件生成失败！" + ex.Message, "", MessageBoxButtons.OK);
 			}
 		}
 
@@ -729,9 +732,11 @@ namespace NORVENOR
 					{
 						continue;
 					}
-					FileStream fs = File.Create(folderBrowserDialog1.SelectedPath + "\\" + "0x" + ID + ".bin");
-					fs.Write(TaskFile.Base.ReadBuffer, bin_of + Offset * 512, Length * 512);
-					fs.Close();
+					using (FileStream fs = File.Create(folderBrowserDialog1.SelectedPath + "\\" + "0x" + ID + ".bin"))
+					{
+						fs.Write(TaskFile.Base.ReadBuffer, bin_of + Offset * 512, Length * 512);
+						fs.Close();
+					}
 					IDOne = true;
 
 				}
