@@ -1355,8 +1355,9 @@ namespace NORVENOR
 
             }
 
-            // ProductName is never cleared here, so each call appends three more characters. The
-            // bytes come from offset 378, which is 7*54, and Data must hold at least 381 bytes.
+            // The three product name characters come from offset 378, which is 7*54, and Data must
+            // hold at least 381 bytes.
+            ProductName = "";
             for (int k = 0; k < 3; k++)
             {
                 ProductName += (char)Data[RDF_DCM_DISPLAY_TBL_SIZE + k];
