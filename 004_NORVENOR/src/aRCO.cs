@@ -900,9 +900,7 @@ namespace NORVENOR
                     break;
                 case 0x00B1:
                     displayErrMsg = "DLU: Invalid Inputs";
-                    // This line replaces the message set just above, so code 0xB1 shows only the
-                    // list of inputs to check.
-                    displayErrMsg = "check runindex, zone, sideband tracks cnt, stress option, BER exponent, BER Ratio Limit";
+                    displayErrMsg += " (check runindex, zone, sideband tracks cnt, stress option, BER exponent, BER Ratio Limit)";
                     break;
                 case 0x00B2:
                     displayErrMsg = "DLU: Cannot find good tracks - returned by Process Defect List";
