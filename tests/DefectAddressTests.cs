@@ -172,6 +172,12 @@ namespace NORVENOR.Tests
                     Assert.Equal("0x33(51)", rows.Items[1][1]);
                     Assert.Equal("0x0", rows.Items[2][1]);
                     Assert.Equal("0x3(3)", rows.Items[3][1]);
+                    Assert.Equal("0x1", rows.Items[5][1]);
+                    Assert.Equal("0x2(2)", rows.Items[7][1]);
+                    Field<RadTextBox>(form, "radTextBox41").Text = "1030";
+                    Click(form, "radButton62");
+                    Assert.Equal("0x1", rows.Items[2][1]);
+                    Assert.Equal("0x4(4)", rows.Items[3][1]);
 
                     Field<RadTextBox>(form, "radTextBox42").Text = "33";
                     Field<RadTextBox>(form, "radTextBox43").Text = "0";

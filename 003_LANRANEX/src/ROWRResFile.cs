@@ -907,6 +907,7 @@ namespace LANRANEX
             public UInt16 Ver;
             public UInt16 lba_flags;
             public UInt32 Cyl;
+            public UInt16 Cyl_high;
             public UInt16 hd;
             public UInt16 sect;
             public UInt16 wedge;

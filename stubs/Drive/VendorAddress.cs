@@ -31,7 +31,7 @@ namespace Drive
             return zones;
         }
 
-        /// <summary>AC 15h: w1..w3 = LBA; in, the LBATOCHS record (cyl@4, head@8, sector@10, zone@14, PSN@18, size@20).</summary>
+        /// <summary>AC 15h: w1..w3 = LBA; in, the LBATOCHS record (48-bit cyl@4, head@10, sector@12, zone@16, PSN@20, size@22).</summary>
         Reply LbaToChs(ushort[] k)
         {
             Zone[] zones = Zones();
@@ -47,11 +47,11 @@ namespace Drive
                 byte[] a = new byte[512];
                 BitConverter.GetBytes((ushort)1).CopyTo(a, 0);
                 BitConverter.GetBytes((uint)(zn.FirstCyl + (lba - zn.First) / zn.PerCyl)).CopyTo(a, 4);
-                BitConverter.GetBytes((ushort)h).CopyTo(a, 8);
-                BitConverter.GetBytes((ushort)(r + 1)).CopyTo(a, 10);
-                BitConverter.GetBytes((ushort)z).CopyTo(a, 14);
-                BitConverter.GetBytes((ushort)r).CopyTo(a, 18);
-                BitConverter.GetBytes((ushort)512).CopyTo(a, 20);
+                BitConverter.GetBytes((ushort)h).CopyTo(a, 10);
+                BitConverter.GetBytes((ushort)(r + 1)).CopyTo(a, 12);
+                BitConverter.GetBytes((ushort)z).CopyTo(a, 16);
+                BitConverter.GetBytes((ushort)r).CopyTo(a, 20);
+                BitConverter.GetBytes((ushort)512).CopyTo(a, 22);
                 return Reply.In(a);
             }
             return Reply.Fail(BadRange);
