@@ -221,6 +221,7 @@ namespace NORVENOR.Tests
                     Assert.Equal(42, rows.Items.Count);
                     Assert.Equal("FW1", rows.Items[0][1]);
                     Assert.Equal("7200", rows.Items[14][1]);
+                    Assert.Equal("", rows.Items[9][1]);
 
                     Field<RadDropDownList>(form, "radDropDownList5").SelectedIndex = 1;
                     Click(form, "radButton153");

@@ -111,9 +111,9 @@ namespace LANRANEX
                 value[8] = "Virtual head count:0x" + Base.ReadBuffer[30].ToString("X");
 
                 value[9] = "Depop Head:";
-                // Only the single-bit values 0, 2, 4 and 8 are named; any other value leaves the
-                // label with no suffix.
-                if (Base.ReadBuffer[31] == 0)
+                // Only the single-bit values 1, 2, 4 and 8 are named; any other value (0: no
+                // depopulated head) leaves the label with no suffix.
+                if (Base.ReadBuffer[31] == 1)
                 {
                     value[9] += "H0";
                 }
