@@ -1009,10 +1009,12 @@ namespace LANRANEX
             UInt64 WedgeForLBA = (LBA - (LBA & 0x3ffff)) >> cluster;
 
             RDWRResFile.rdfl(0x31);
-            PDListHdr HD = PDListHead(TaskFile.Base.ReadBuffer);
+            byte[] Hdr = new byte[100];
+            Array.Copy(TaskFile.Base.ReadBuffer, 48, Hdr, 0, Hdr.Length);
+            PDListHdr HD = PDListHead(Hdr);
             // The hash and linear table offsets are read from the list header that starts at byte
-            // 48 of module 0x31; the hash offset is read as only 16 bits.
-            UInt32 Hash_Offst = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, 48 + hash_offset);
+            // 48 of module 0x31.
+            UInt32 Hash_Offst = BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, 48 + hash_offset);
             UInt32 Lin_Off = BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, 48 + lin_offset); //Lin的起始位置
             UInt32 nxt_Hash = 0x0, Have_Hash = 0x0;
             nxt_Hash = (UInt32)TaskFile.Base.ReadBuffer[WedgeForLBA * HASH_INDEX_SIZE + HASH_SE_OFFSET + (Hash_Offst)];
@@ -1035,13 +1037,11 @@ namespace LANRANEX
             else
             {
                 UInt32 Acc_PDC = GetAccPDC((uint)(WedgeForLBA * HASH_INDEX_SIZE), Hash_Offst);
-                UInt32 Wedge_LIN = GetLinInx((UInt16)(WedgeForLBA * HASH_INDEX_SIZE), Hash_Offst);
+                UInt32 Wedge_LIN = GetLinInx((UInt32)(WedgeForLBA * HASH_INDEX_SIZE), Hash_Offst);
 
-                // The index is cut to a byte before adding one, so indexes above 255 wrap when
-                // finding the next hash entry.
-                nxt_Hash = (byte)(WedgeForLBA + (UInt64)(1));
+                nxt_Hash = (UInt32)(WedgeForLBA + (UInt64)(1));
                 nxt_Hash = GetHashInx((UInt32)(nxt_Hash * HASH_INDEX_SIZE), Hash_Offst) / HASH_INDEX_SIZE; //取的下一个Hash
-                uint nxt_LIN = GetLinInx((UInt16)(nxt_Hash * HASH_INDEX_SIZE), Hash_Offst); //取的下一个扇区的LBA
+                uint nxt_LIN = GetLinInx((UInt32)(nxt_Hash * HASH_INDEX_SIZE), Hash_Offst); //取的下一个扇区的LBA
 
 
                 UInt32 DConvert_LINValue = 0;
@@ -1122,9 +1122,7 @@ namespace LANRANEX
         public static UInt32 GetHashInx(UInt32 offset, UInt32 HashTable)
         {
             UInt32 HashTableInx = 0x0;
-            // The offset is cut to a byte here, but the full offset is used for the redirect read
-            // below.
-            byte nxt_Hash = TaskFile.Base.ReadBuffer[HashTable + (byte)(offset) + HASH_SE_OFFSET];
+            byte nxt_Hash = TaskFile.Base.ReadBuffer[HashTable + offset + HASH_SE_OFFSET];
             if ((nxt_Hash & HASH_SE_MASK) == HASH_SE_MASK)
             {
                 // A spare-flagged entry holds the next index at +4; it is scaled by the six-byte
@@ -1143,20 +1141,19 @@ namespace LANRANEX
         /// <param name="offset">偏移</param>
         /// <param name="HashTable">Hash</param>
         /// <returns>ACC_PDC值</returns>
-        public static UInt16 GetAccPDC(UInt32 offset, UInt32 HashTable)
+        public static UInt32 GetAccPDC(UInt32 offset, UInt32 HashTable)
         {
             byte nxt_Hash = TaskFile.Base.ReadBuffer[HashTable + offset + (HASH_SE_OFFSET)];
 
 
             // The accumulated count is assembled from the high nibble of the flag byte, the 16
-            // bits after it shifted up by 4, and a further byte shifted up by 20; the result is
-            // cut to 16 bits, so the top byte is lost.
+            // bits after it shifted up by 4, and a further byte shifted up by 20.
             nxt_Hash = (byte)((nxt_Hash & 240) >> HASH_PDC_SHIFT);
-            UInt16 ACC_PDC = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, (int)(HashTable + offset) + (HASH_SE_OFFSET) + 1); ;
-            ACC_PDC = (UInt16)(ACC_PDC << HASH_PDC_SHIFT);
+            UInt32 ACC_PDC = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, (int)(HashTable + offset) + (HASH_SE_OFFSET) + 1); ;
+            ACC_PDC = (UInt32)(ACC_PDC << HASH_PDC_SHIFT);
             ACC_PDC += nxt_Hash;
             nxt_Hash = TaskFile.Base.ReadBuffer[HashTable + offset + HASH_SE_OFFSET + 3];
-            ACC_PDC = (UInt16)((nxt_Hash << 20) + ACC_PDC);
+            ACC_PDC = (UInt32)((nxt_Hash << 20) + ACC_PDC);
             return ACC_PDC;
         }
 
@@ -1165,15 +1162,14 @@ namespace LANRANEX
         /// </summary>
         /// <param name="offset">扇区的Lin偏移</param>
         /// <returns>扇区的Lin</returns>
-        public static UInt16 GetLinInx(UInt32 offset, UInt32 HashTable)
+        public static UInt32 GetLinInx(UInt32 offset, UInt32 HashTable)
         {
-            byte LBA_high = TaskFile.Base.ReadBuffer[HashTable + (byte)(offset) + (HASH_SE_OFFSET)];
-            UInt16 HTableValue = 0;
-            // The low two bits of the flag byte are bits 16 and 17 of the linear index, but the
-            // result is returned as 16 bits, so they are dropped.
+            byte LBA_high = TaskFile.Base.ReadBuffer[HashTable + offset + (HASH_SE_OFFSET)];
+            UInt32 HTableValue = 0;
+            // The low two bits of the flag byte are bits 16 and 17 of the linear index.
             LBA_high &= (byte)HASH_SE_CLEAR;
             HTableValue = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, (int)(HashTable + offset));
-            HTableValue = (UInt16)(HTableValue + (LBA_high << HASH_MSB_SHIFT));
+            HTableValue = (UInt32)(HTableValue + (LBA_high << HASH_MSB_SHIFT));
 
             return HTableValue;
         }
