@@ -153,10 +153,11 @@ namespace NORVENOR
                     EndLBA = EndLBA + StartLBA;
                     SECTCTRL.SectorCtr(StartLBA, EndLBA, fc);
                 }
+                else throw new FormatException();
             }
             catch
             {
-                ;
+                this.textBox1.AppendText("\r\nSector LBA Error: illegal LBA or count");
             }
         }
 
@@ -187,7 +188,7 @@ namespace NORVENOR
             }
             catch
             {
-                ;
+                this.textBox1.AppendText("\r\nCHS to LBA Error: illegal cylinder, head or sector");
             }
         }
 
@@ -214,7 +215,7 @@ namespace NORVENOR
                     this.radListView8.Items.Add(new string[] { "Sector skew", "0x" + LBA.sect_skew.ToString("X") + "(" + LBA.sect_skew.ToString() + ")" });
                     this.radListView8.Items.Add(new string[] { "Sector Size", "0x" + LBA.SSize.ToString("X") + "(" + LBA.SSize.ToString() + ")" });
                     ulong lba_of_spare = LBA.lba_high;
-                    lba_of_spare = lba_of_spare << 48;
+                    lba_of_spare = lba_of_spare << 32;
                     lba_of_spare += LBA.lba_low;
                     this.radListView8.Items.Add(new string[] { "LBA of spare", "0x" + lba_of_spare.ToString("X") + "(" + lba_of_spare.ToString() + ")" });
                     this.radListView8.SelectedIndex = 0;
