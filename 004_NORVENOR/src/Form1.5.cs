@@ -223,7 +223,7 @@ namespace NORVENOR
             }
             catch
             {
-                ;
+                this.textBox1.AppendText("\r\nLBA to CHS Error: conversion failed");
             }
         }
         #endregion
@@ -308,7 +308,7 @@ namespace NORVENOR
                 this.radTextBox50.AppendText("Format Version - 0x" + BitConverter.ToInt16(TaskFile.Base.ReadBuffer, offset).ToString("X") + "\r\n");
                 this.radTextBox50.AppendText("No. of Zones - 0x" + Zones.ToString("X") + "(" + Zones.ToString() + ")" + "\r\n");
                 offset = 4;
-                this.radTextBox50.AppendText("No. of Heads - 0x" + BitConverter.ToInt16(TaskFile.Base.ReadBuffer, offset) + "\r\n");
+                this.radTextBox50.AppendText("No. of Heads - 0x" + BitConverter.ToInt16(TaskFile.Base.ReadBuffer, offset).ToString("X") + "\r\n");
                 offset += 2;
                 lba = BitConverter.ToInt64(TaskFile.Base.ReadBuffer, offset) & 0x00FFFFFFFFFFFF;
                 this.radTextBox50.AppendText("Host Max Addr. lba - 0x" + lba.ToString("X") + "(" + lba.ToString() + ")" + "\r\n");
@@ -395,7 +395,7 @@ namespace NORVENOR
             return false;
         }
 
-        private void GetClstrLength(int inuserHead, ref int[,] EndLBA)
+        private void GetClstrLength(int inuserHead, ref long[,] EndLBA)
         {
             if (LANRANEX.GETDRVTBL.SectorZoneTBL())
             {
@@ -403,16 +403,16 @@ namespace NORVENOR
                 int offset = 0x7c;
                 int offset2 = 12;
                 int Zones = BitConverter.ToInt32(TaskFile.Base.ReadBuffer, 2) & 0x000000FF;
-                EndLBA = new int[Zones - 1, 3 + inuserHead];
+                EndLBA = new long[Zones - 1, 3 + inuserHead];
                 byte[] buffer = new byte[TaskFile.Base.ReadBuffer.Length];
                 Array.Copy(TaskFile.Base.ReadBuffer, buffer, TaskFile.Base.ReadBuffer.Length);
                 for (int i = 0; i < Zones - 1; i++)
                 {
                     offset = 0x7c + i * 28;
                     lba = BitConverter.ToInt64(buffer, offset) & 0x00FFFFFFFFFFFF;
-                    EndLBA[i, 0] = (int)lba;
+                    EndLBA[i, 0] = lba;
                     lba = BitConverter.ToInt64(buffer, offset + 6) & 0x00FFFFFFFFFFFF;
-                    EndLBA[i, 1] = (int)lba;
+                    EndLBA[i, 1] = lba;
                     EndLBA[i, 2] = SECTCTRL.LBAtoCHS((ulong)EndLBA[i, 1]).cluster;
                     offset2 = offset + 12;
                     for (int j = 0, k = 3; j < inuserHead; j++, k++)
@@ -441,13 +441,14 @@ namespace NORVENOR
         private bool EditZoneMap(int Head, int Zone)
         {
             bool result = false;
-            if (RDWRResFile.rdfl(3))
+            int Zones = LANRANEX.GETDRVTBL.SectorZoneTBL() ? TaskFile.Base.ReadBuffer[2] : 0;
+            if (Zones > 0 && RDWRResFile.rdfl(3))
             {
                 byte InuseHead = TaskFile.Base.ReadBuffer[0x30];
                 byte Zonechangle = 0;
                 int Offset = 0;
                 int j = 0;
-                for (int i = 0; i < InuseHead; i++)
+                for (int i = 0; i < Zones; i++)
                 {
                     Offset = Head + 1368 + j * 8;
                     Zonechangle = TaskFile.Base.ReadBuffer[Offset];
