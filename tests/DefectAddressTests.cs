@@ -141,8 +141,8 @@ namespace NORVENOR.Tests
         {
             using (DriveFolder drive = DriveFolder.Licensed())
             {
-                drive.Identify(10000);
-                drive.Text("badlba.txt", "0x120");
+                drive.Identify(0x100000000);
+                drive.Text("badlba.txt", "0x120", "0x80000010");
                 using (Form1 form = new Form1())
                 {
                     TextBox log = Field<TextBox>(form, "textBox1");
@@ -151,6 +151,10 @@ namespace NORVENOR.Tests
                     Click(form, "radButton61");
                     Assert.Equal("", log.Text);
                     Field<RadDropDownList>(form, "radDropDownList15").Text = "33";
+                    Click(form, "radButton61");
+                    Assert.Contains("Error code - 0x3021", log.Text);
+                    log.Clear();
+                    Field<RadTextBox>(form, "radTextBox11").Text = "0x80000000";
                     Click(form, "radButton61");
                     Assert.Contains("Error code - 0x3021", log.Text);
                 }

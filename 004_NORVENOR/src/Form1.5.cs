@@ -141,11 +141,11 @@ namespace NORVENOR
             try
             {
                 //check text
-                int StartLBA = (int)BASE.ConventText(this.radTextBox11.Text);
-                int EndLBA = 0xFF;
+                long StartLBA = BASE.ConventText(this.radTextBox11.Text);
+                long EndLBA = 0xFF;
                 if (this.radDropDownList15.Text != null)
                 {
-                    EndLBA = (int)BASE.ConventText(this.radDropDownList15.Text);
+                    EndLBA = BASE.ConventText(this.radDropDownList15.Text);
                 }
                 if (StartLBA != -1 && EndLBA != -1)
                 {
