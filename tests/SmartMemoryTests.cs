@@ -70,6 +70,17 @@ namespace NORVENOR.Tests
                 typeof(RadListView).GetMethod("OnItemMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(list, new object[] { new ListViewItemEventArgs(list.Items[1]) });
                 Assert.Equal("Count of sectors that were reallocated to the spare area.", Field<RadTextBox>(form, "radTextBox14").Text);
+
+                // A full table: its 30 entries end where the data collection status (362) begins.
+                using (DriveFolder full = DriveFolder.Licensed())
+                {
+                    int[][] all = new int[30][];
+                    for (int k = 0; k < 30; k++) all[k] = new[] { k + 1, 100, 100, k, 0 };
+                    Smart(full, 0, all);
+                    Click(form, "radButton74");
+                    Assert.Equal(30, list.Items.Count);
+                    Assert.Equal(new object[] { "30", "29" }, new[] { list.Items[29][0], list.Items[29][5] });
+                }
             }
         }
 

@@ -110,10 +110,11 @@ namespace NORVENOR
             TaskFile.Base.ATA(0xD0, 0x01, 0x0C, 0x4F, 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);
             if (TaskFile.Base.ReadBuffer == null) return null;
             // Attribute entries start at offset 2 and are 12 bytes each: id, two flag bytes,
-            // current, worst, then raw bytes from offset 5.
+            // current, worst, then raw bytes from offset 5. The 30 entries end at offset 362,
+            // where the collection and self-test status follow.
             i = 2;
             smartDescription smartdesc = new smartDescription();
-            while (i < 512)
+            while (i < 362)
             {
                 // An id of 0 ends the table, so only attributes before the first empty slot are
                 // listed.
@@ -123,9 +124,7 @@ namespace NORVENOR
                     if (temp[0] == null) { temp[0] = "Unknow"; }
                     try
                     {
-                        // Threshold comes from b1 at entry offset 1. At i = 506, reading four
-                        // bytes at i + 5 runs past 512, so the throw is caught and the whole table
-                        // comes back as null.
+                        // Threshold comes from b1 at entry offset 1.
                         smartlist.Add(new smart_value(TaskFile.Base.ReadBuffer[i].ToString().Trim(), temp[0], TaskFile.Base.ReadBuffer[i + 3], b1[i + 1],
                                                        TaskFile.Base.ReadBuffer[i + 4], BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, i + 5), temp[1], temp[2]));
                     }
