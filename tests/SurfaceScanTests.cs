@@ -112,6 +112,19 @@ namespace NORVENOR.Tests
                 Dialogs.Until(() => false, 300);
                 Assert.Equal(0, Errors(form).Rows.Count);
                 Assert.Equal("", Text(form, "radTextBox229"));
+
+                // The end of a 2 TB drive, whose LBAs are past the int range the progress bar takes.
+                using (DriveFolder big = DriveFolder.Licensed())
+                {
+                    big.Identify(3907029168);
+                    Field<RadTextBox>(form, "radTextBox218").Text = "";
+                    Scan(form, "3907027120", "", "256");
+                    Assert.Equal("3907029168", Text(form, "radTextBox218"));
+                    Assert.Equal("3907028912", Text(form, "label3"));
+                    RadProgressBar bar = Field<RadProgressBar>(form, "radProgressBar4");
+                    Assert.True(bar.Minimum < bar.Maximum);
+                    Assert.InRange(bar.Value1, bar.Minimum, bar.Maximum);
+                }
             }
         }
 

@@ -457,10 +457,12 @@ namespace NORVENOR
                 VerifySec.scanOption.BlockSize = 255;
             }
             radButton156.Enabled = false;
-            // The progress bar takes int values, so LBAs are cast down to int here.
-            radProgressBar4.Minimum = (int)startLBA;
-            radProgressBar4.Value1 = (int)startLBA;
-            radProgressBar4.Maximum = (int)endLBA;
+            // The progress bar takes int values, so LBAs past the int range are divided down to
+            // fit; timer2_Tick divides the same way.
+            long scale = endLBA / int.MaxValue + 1;
+            radProgressBar4.Minimum = (int)(startLBA / scale);
+            radProgressBar4.Value1 = (int)(startLBA / scale);
+            radProgressBar4.Maximum = (int)(endLBA / scale);
             radTextBox220.Text = "";
             radTextBox221.Text = "";
             radTextBox222.Text = "";
@@ -707,7 +709,7 @@ namespace NORVENOR
             // The arithmetic is integer, with 512-byte sectors divided by 1,024,000. Example:
             // 2,000,000 sectors in one tick gives 1,024,000,000 / 1,024,000 = 1000.
             float ss = ((sd) * 512 / 1024000);
-            radProgressBar4.Value1 = (int)startLBA;
+            radProgressBar4.Value1 = (int)(startLBA / (VerifySec.scanOption.EndLBA / int.MaxValue + 1));
             long ginStLBA = VerifySec.scanOption.EndLBA - startLBA;
             System.DateTime pointTime = System.DateTime.Now;
             System.DateTime dt = System.DateTime.Now;
