@@ -592,13 +592,13 @@ namespace NORVENOR
             }
             finally
             {
-                // Cleanup runs even if the scan throws. The 500 ms pause and the final Set on
-                // autoResetEvent wake SetInformat so it can see Stop and release the grid worker
-                // in turn.
+                // Cleanup runs even if the scan throws. After the 500 ms pause Stop is set before
+                // the final Set on autoResetEvent, so SetInformat wakes to see Stop and releases the
+                // grid worker in turn.
                 timer2.Enabled = false;
                 System.Threading.Thread.Sleep(500);
-                VerifySec.autoResetEvent.Set();
                 VerifySec.Stop = true;
+                VerifySec.autoResetEvent.Set();
                 StopPollStatus = false;
                 radButton156.Enabled = true;
                 radButton66.Enabled = false;
