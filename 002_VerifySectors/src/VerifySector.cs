@@ -116,12 +116,12 @@ namespace VerifySectors {
         /// 将扫描得到的结果存储到结果集中
         /// </summary>
         public static void VerifySectors() {
-            // 初始化参数
-            Index = 0;
-            last = false;
             // The lock is held for the whole scan, so a second caller blocks until this scan
-            // returns.
+            // returns before it resets the shared state.
             lock(LockObject) {
+                // 初始化参数
+                Index = 0;
+                last = false;
                 Stop = false;
 
                 // 256个扇区为单位
