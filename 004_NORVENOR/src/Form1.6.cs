@@ -293,8 +293,9 @@ namespace NORVENOR
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                textBox1.AppendText("\r\n写内存出错 - " + ex.Message);
             }
         }
 
@@ -340,7 +341,10 @@ namespace NORVENOR
                             RDWRBUFEXT.Wbx_BufExt(function, 0, Base.ReadBuffer.Length / 0x200);
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        textBox1.AppendText("\r\n写缓冲区出错 - " + ex.Message);
+                    }
                 }
             }
         }
