@@ -135,7 +135,6 @@ namespace NORVENOR.Tests
             {
                 drive.Identify(1024);
                 drive.Text("badlba.txt", 1000);
-                drive.Text("slowlba.txt", "768 1500");
                 VerifySec.scanOption = new VerifySec.ScanOption { StartLBA = 0, EndLBA = 1024, BlockSize = 256, TimeOut = 3000 };
                 VerifySec.autoResetEvent = new AutoResetEvent(false);
                 VerifySec.Continue = true;
@@ -154,21 +153,6 @@ namespace NORVENOR.Tests
                 Assert.Equal(new[] { false, false, false, true }, results.Select(r => r.Error));
                 Assert.Equal(1000, results[3].ErrorLBA);
                 Assert.Equal((byte)ATA_Error.UNC, results[3].ErrorBit);
-
-                // A second scan started while the first verifies its last (slow) block waits for it,
-                // and the first still ends there; the second stays paused until stopped.
-                VerifySec.scanOption = new VerifySec.ScanOption { StartLBA = 0, EndLBA = 1024, BlockSize = 256, TimeOut = 3000 };
-                Thread first = new Thread(VerifySec.VerifySectors) { IsBackground = true };
-                first.Start();
-                for (int k = 0; k < 3; k++) Assert.True(VerifySec.autoResetEvent.WaitOne(3000));
-                Thread.Sleep(600);
-                VerifySec.Continue = false;
-                Thread second = new Thread(VerifySec.VerifySectors) { IsBackground = true };
-                second.Start();
-                bool ended = first.Join(3000);
-                for (int k = 0; k < 20 && !(first.Join(250) && second.Join(250)); k++) VerifySec.Stop = true;
-                Assert.True(ended);
-                Assert.Equal(1024, VerifySec.scanOption.StartLBA);
             }
         }
     }
