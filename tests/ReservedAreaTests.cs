@@ -90,6 +90,11 @@ namespace NORVENOR.Tests
                 Assert.Equal(m20, Base.ReadBuffer);
                 Assert.True(RDWRResFile.rdfl(0x35));
                 Assert.Equal(image, Base.ReadBuffer);
+
+                File.Delete(Path.Combine(fw, "0x1.bin"));
+                Dialogs.Run(() => Click(form, "radButton33"), Dialogs.File(Path.Combine(fw, "0x35.bin")), Dialogs.Button("Yes"));
+                Assert.True(RDWRResFile.rdfl(1));
+                Assert.Equal(dir, Base.ReadBuffer);
             }
         }
 

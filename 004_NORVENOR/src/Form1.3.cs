@@ -94,9 +94,9 @@ namespace NORVENOR
 
                             // Module 0x1 is loaded from the folder of the chosen 0x35 file and
                             // written first, before the background restore of the other modules
-                            // starts.
-                            LANRANEX.BASE.ReadFileToReadBuffer(Dir + @"\0x1.bin");
-                            RDWRMTBL.WrRDSTATICFILE(0x1, RDWRMTBL.STATICFILE.WRSTATICFILE, 0, (ushort)(Base.ReadBuffer.Length));
+                            // starts. Without a readable 0x1 file nothing is written as module 0x1.
+                            if (LANRANEX.BASE.ReadFileToReadBuffer(Dir + @"\0x1.bin"))
+                                RDWRMTBL.WrRDSTATICFILE(0x1, RDWRMTBL.STATICFILE.WRSTATICFILE, 0, (ushort)(Base.ReadBuffer.Length));
 
                             BackupParam ReStoreParam = new BackupParam();
                             ReStoreParam.path = Dir;
