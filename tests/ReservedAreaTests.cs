@@ -152,10 +152,14 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive(out track))
             using (Form1 form = new Form1())
             {
+                form.Show();
                 try
                 {
                     string fw = Path.Combine(drive.Dir, "fw");
                     Field<RadRadioButton>(form, "radRadioButton10").IsChecked = true;
+                    Field<RadRadioButton>(form, "radRadioButton9").IsChecked = true;
+                    Dialogs.Run(() => Click(form, "radButton39"), Dialogs.Folder(fw));
+                    Assert.False(Directory.Exists(Path.Combine(fw, "Rscyl")));
                     Field<RadRadioButton>(form, "radRadioButton8").IsChecked = true;
                     Dialogs.Run(() => Click(form, "radButton39"), Dialogs.Folder(fw));
                     Assert.Equal(4, Directory.GetFiles(Path.Combine(fw, "Rscyl", "1")).Length);
@@ -175,6 +179,11 @@ namespace NORVENOR.Tests
                     Assert.Equal(DriveFolder.Royl(0x21, 4), Track(-3, 1, 1, 4));
                     Assert.Equal(new byte[2048], Track(-4, 1, 1, 4));
                     Assert.Contains("找不到磁道文件 - 0xFFFC.trk", Field<TextBox>(form, "textBox1").Text);
+
+                    File.Copy(Path.Combine(fw, "Rscyl", "1", "0xfffd.trk"), Path.Combine(fw, "Rscyl", "1", "0xfffc.trk"));
+                    Field<RadRadioButton>(form, "radRadioButton12").IsChecked = true;
+                    Dialogs.Run(() => Click(form, "radButton38"), Dialogs.Folder(Path.Combine(fw, "Rscyl")));
+                    Assert.Equal(DriveFolder.Royl(0x21, 4), Track(-4, 1, 1, 4));
                 }
                 finally
                 {

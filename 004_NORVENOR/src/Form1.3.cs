@@ -524,6 +524,8 @@ namespace NORVENOR
                         }
                     }
                 }
+                // Selected-tracks mode with nothing checked leaves TrackID null, and then nothing starts.
+                if (param.TrackID == null) return;
                 // The sectors per track for head 0 in the first zone are used as the read length
                 // for every track and both heads.
                 param.Length = Zone[0].SPTHd0_Zn;
@@ -670,9 +672,8 @@ namespace NORVENOR
             string fname = "";
             while (repeat)
             {
-                string subpath = ((BackUPChs)e.Argument).path;
-                // For both heads, each head's files are in its own subfolder, as the backup writes them.
-                if (((BackUPChs)e.Argument).Head == 15) subpath += @"\" + Head.ToString();
+                // Each head's files are in its own subfolder of the chosen Rscyl folder, as the backup writes them.
+                string subpath = ((BackUPChs)e.Argument).path + @"\" + Head.ToString();
                 if (((BackUPChs)e.Argument).Zero)
                 {
                     // In zero mode one zero-filled buffer of Length sectors of 512 bytes is built
@@ -708,14 +709,14 @@ namespace NORVENOR
                         }
                         else
                         {
-                            textBox1.AppendText("\r\n" + "找不到磁道文件 - 0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("X") + ".trk");
+                            this.Invoke((MethodInvoker)delegate { textBox1.AppendText("\r\n" + "找不到磁道文件 - 0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("X") + ".trk"); });
                         }
                     }
                     // A track is written only when ReadBuffer holds its data: the zero buffer, or its
                     // file was read. A missing or unreadable track file leaves the track as it is.
                     if (read && RDWRCHS.WrCHS(cyl, Head, 1, Length, true))
                     {
-                        textBox1.AppendText("\r\n" + "写入固件磁道 - 0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("X"));
+                        this.Invoke((MethodInvoker)delegate { textBox1.AppendText("\r\n" + "写入固件磁道 - 0x" + ((BackUPChs)e.Argument).TrackID[TrackIndex].ToString("X")); });
                     }
                 }
                 if (((BackUPChs)e.Argument).Head == 15 & Head == 0)
