@@ -259,11 +259,11 @@ namespace NORVENOR
                     if (BitConverter.ToInt32(Base.ReadBuffer, 0) == 0x4C594F52)
                     {
                         ushort Mask = BitConverter.ToUInt16(Base.ReadBuffer, 8);
-                        RDWRResFile.wrfl(Mask);
+                        if (!RDWRResFile.wrfl(Mask)) textBox1.AppendText("\r\n写模块0x" + Mask.ToString("X") + "出错");
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { textBox1.AppendText("\r\n写模块出错 - " + ex.Message); }
 
         }
 
@@ -281,7 +281,7 @@ namespace NORVENOR
                     (Page.Tag as HexEdit).LoadFromByte(Base.ReadBuffer, Base.ReadBuffer.Length);
                 }
             }
-            catch { }
+            catch (Exception ex) { textBox1.AppendText("\r\n计算模块校验和出错 - " + ex.Message); }
         }
 
         private void radButton35_Click(object sender, EventArgs e)
@@ -324,7 +324,7 @@ namespace NORVENOR
                 radListView5.Items.EndUpdate();
             }
             catch
-            { }
+            { textBox1.AppendText("\r\n读取磁头" + Head.ToString() + "的物理区表失败"); }
         }
 
         private void radListView5_ItemMouseDoubleClick(object sender, Telerik.WinControls.UI.ListViewItemEventArgs e)
