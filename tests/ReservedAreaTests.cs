@@ -74,6 +74,7 @@ namespace NORVENOR.Tests
             using (DriveFolder drive = Drive(out track))
             using (Form1 form = new Form1())
             {
+                form.Show();
                 drive.Module(0x35);
                 drive.Module(0x20);
                 byte[] dir = drive.Module(1, d => { d[48] = 2; d[52] = 1; d[54] = 1; d[70] = 0x20; d[72] = 1; });
