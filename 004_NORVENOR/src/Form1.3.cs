@@ -259,7 +259,7 @@ namespace NORVENOR
                     if (BitConverter.ToInt32(Base.ReadBuffer, 0) == 0x4C594F52)
                     {
                         ushort Mask = BitConverter.ToUInt16(Base.ReadBuffer, 8);
-                        if (!RDWRResFile.wrfl(Mask)) textBox1.AppendText("\r\n写模块0x" + Mask.ToString("X") + "出错");
+                        RDWRResFile.wrfl(Mask);
                     }
                 }
             }
