@@ -11,7 +11,7 @@ namespace FamilyID
         public static void Init()
         {
             XmlReader r;
-            r = r = XmlReader.Create(System.Environment.CurrentDirectory + "\\FamilyID.xml", new XmlReaderSettings());
+            r = XmlReader.Create(System.Environment.CurrentDirectory + "\\FamilyID.xml", new XmlReaderSettings());
             ID.ReadXml(r);
             r.Close();
             // Rows.Find below requires this primary key.
@@ -19,23 +19,23 @@ namespace FamilyID
         }
         public static string FamilyString(ushort FamilyID)
         {
-            String ss = "";
+            String name = "";
             try
             {
                 // Key passed as text since inferred XML columns are strings.
                 DataRow dr = ID.Tables[0].Rows.Find(FamilyID.ToString());
                 if (dr != null)
                 {
-                    ss = dr[1].ToString();
+                    name = dr[1].ToString();
                 }
                 else
                 {
-                    ss = "UnknowFamily ";
+                    name = "UnknowFamily ";
                 }
             }
             catch { }
             // Failures return empty; Trim drops the space after UnknowFamily.
-            return ss.Trim();
+            return name.Trim();
         }
     }
 }
