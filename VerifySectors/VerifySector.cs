@@ -159,7 +159,7 @@ namespace VerifySectors {
                         }
 
                         // 将LBA地址转换为6字节地址
-                        byte[] data = SlipLBA(scanOption.StartLBA);
+                        byte[] data = SplitLBA(scanOption.StartLBA);
 
                         // 状态寄存器默认值
                         result = 0x51;
@@ -224,7 +224,7 @@ namespace VerifySectors {
         /// <summary>
         /// 将LBA值拆分为6个字节地址
         /// </summary>
-        public static byte[] SlipLBA(long LBA) {
+        public static byte[] SplitLBA(long LBA) {
             // Bytes are little-endian, so 0x0102 gives 02 01 00 00 00 00; bits above 48 are
             // dropped.
             byte[] addr = new byte[6];
@@ -260,7 +260,7 @@ namespace VerifySectors {
         /// 获取当前LBA值
         /// </summary>
         public static long ATA_GetLBAs() {
-            long index = 0;
+            long lba = 0;
             byte[] LBAs = new byte[6];
             // The first three reads fill the low bytes 5..3; after 0x80 is written, the same
             // registers are read again for bytes 2..0.
@@ -274,10 +274,10 @@ namespace VerifySectors {
 
             // 合成为一个LBA值
             for(int i = 0; i < 5; i++) {
-                index += LBAs[i];
-                index <<= 8;
+                lba += LBAs[i];
+                lba <<= 8;
             }
-            return index + LBAs[5];
+            return lba + LBAs[5];
         }
     }
 }
