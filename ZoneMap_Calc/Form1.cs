@@ -53,11 +53,7 @@ namespace ZoneMap_Calc
 
         private void radCheckBox_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
         {
-            string text = ((Telerik.WinControls.UI.RadCheckBox)sender).Text.Substring(3);
-            int KK = System.Convert.ToInt32(text.Trim(), 16);
-
-            Telerik.WinControls.UI.RadGroupBox radGroupBox = new Telerik.WinControls.UI.RadGroupBox();
-            radGroupBox = (Telerik.WinControls.UI.RadGroupBox)((Telerik.WinControls.UI.RadCheckBox)sender).Parent;
+            Telerik.WinControls.UI.RadGroupBox radGroupBox = (Telerik.WinControls.UI.RadGroupBox)((Telerik.WinControls.UI.RadCheckBox)sender).Parent;
             // Tag is the bit position within its group, 0 to 3, not the overall bit number shown
             // in Text.
             byte position = System.Convert.ToByte(((Telerik.WinControls.UI.RadCheckBox)sender).Tag.ToString());
@@ -77,24 +73,24 @@ namespace ZoneMap_Calc
         public string Covert1(bool Check, string Text, byte Position)
         {
             UInt16 position = 0;
-            UInt16 KK = System.Convert.ToUInt16(Text.Trim(), 16);
+            UInt16 value = System.Convert.ToUInt16(Text.Trim(), 16);
 
             if (Check == true)
             {
                 position = (UInt16)(1 << Position);
-                KK = (UInt16)(KK | position);
+                value = (UInt16)(value | position);
             }
             else
             {
                 position = (UInt16)(1 << Position);
                 position = (UInt16)(~position);
 
-                KK = (UInt16)(KK & position);
+                value = (UInt16)(value & position);
             }
 
-            KK = (UInt16)(KK & 0xFFFF);
+            value = (UInt16)(value & 0xFFFF);
 
-            return KK.ToString("X");
+            return value.ToString("X");
         }
 
         private void radTextBox1_KeyUp(object sender, KeyEventArgs e)
