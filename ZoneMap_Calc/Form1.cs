@@ -101,7 +101,7 @@ namespace ZoneMap_Calc
 
                 // The Int64 is cut to 32 bits and -1 marks a parse failure, so input such as
                 // 0xFFFFFFFF is ignored; bits above 27 are dropped.
-                int value = (int)ConventText(strValue);
+                int value = (int)ConvertText(strValue);
                 if (value == -1)
                 {
                     return;
@@ -150,7 +150,7 @@ namespace ZoneMap_Calc
         /// </summary>
         /// <param name="text"></param>
         /// <returns></returns>
-        public static Int64 ConventText(string text)
+        public static Int64 ConvertText(string text)
         {
             Int64 returnValue = -1;
 
