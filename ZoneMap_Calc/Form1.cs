@@ -59,7 +59,7 @@ namespace ZoneMap_Calc
             byte position = System.Convert.ToByte(((Telerik.WinControls.UI.RadCheckBox)sender).Tag.ToString());
             // The group box Text stores this digit's value; it starts as "0" and is re-parsed on
             // every toggle.
-            radGroupBox.Text = Covert1(((Telerik.WinControls.UI.RadCheckBox)sender).Checked, radGroupBox.Text, position);
+            radGroupBox.Text = SetHexBit(((Telerik.WinControls.UI.RadCheckBox)sender).Checked, radGroupBox.Text, position);
 
             // Each group holds at most four bits, so every Text is one hex digit; only Bit 4
             // checked gives 0x0000010.
@@ -70,7 +70,7 @@ namespace ZoneMap_Calc
         /// Sets or clears bit Position in hex Text and returns upper-case hex; "5" with Position 1
         /// checked gives "7".
         /// </summary>
-        public string Covert1(bool Check, string Text, byte Position)
+        public string SetHexBit(bool Check, string Text, byte Position)
         {
             UInt16 position = 0;
             UInt16 value = System.Convert.ToUInt16(Text.Trim(), 16);
