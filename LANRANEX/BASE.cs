@@ -83,7 +83,7 @@ namespace LANRANEX
         /// </summary>
         public static bool CheckLoadPermovl()
         {
-            bool status = false; ;
+            bool status = false;
             // Cleared first so that a read which leaves no data cannot be mistaken for the result
             // of an earlier call.
             Base.ReadBuffer = null;
