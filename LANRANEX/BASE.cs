@@ -239,17 +239,17 @@ namespace LANRANEX
 
                 // A new 256-word key sector is built for each attempt, so the words after the
                 // eighth parameter are always zero.
-                Base.KeySecotr = new ushort[256];
-                Base.KeySecotr[0] = ac_code;
-                Base.KeySecotr[1] = fc_code;
-                Base.KeySecotr[2] = p1;
-                Base.KeySecotr[3] = p2;
-                Base.KeySecotr[4] = p3;
-                Base.KeySecotr[5] = p4;
-                Base.KeySecotr[6] = p5;
-                Base.KeySecotr[7] = p6;
-                Base.KeySecotr[8] = p7;
-                Base.KeySecotr[9] = p8;
+                Base.KeySector = new ushort[256];
+                Base.KeySector[0] = ac_code;
+                Base.KeySector[1] = fc_code;
+                Base.KeySector[2] = p1;
+                Base.KeySector[3] = p2;
+                Base.KeySector[4] = p3;
+                Base.KeySector[5] = p4;
+                Base.KeySector[6] = p5;
+                Base.KeySector[7] = p6;
+                Base.KeySector[8] = p7;
+                Base.KeySector[9] = p8;
 
                 switch (Base.SCT(0xD6, 0xBE, dt))
                 {

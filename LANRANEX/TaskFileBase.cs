@@ -47,7 +47,7 @@ namespace TaskFile
         const int TimeOut = 1000;
 
         public static byte[] ReadBuffer;
-        public static ushort[] KeySecotr = new ushort[256];
+        public static ushort[] KeySector = new ushort[256];
         public static int Device_Num = 0;
 
         [DllImport("user32.dll")]
@@ -171,7 +171,7 @@ namespace TaskFile
         }
 
         /// <summary>
-        /// Sends KeySecotr by SMART WRITE LOG to logAddr, then, when dt asks for data, runs the data
+        /// Sends KeySector by SMART WRITE LOG to logAddr, then, when dt asks for data, runs the data
         /// phase through the next log in the size in sectors the drive reports in SN:SC. Any end
         /// with ERR, or no answer, gives SCT_TIMEOUT.
         /// </summary>
@@ -181,7 +181,7 @@ namespace TaskFile
             WritTaskFile(feature, 1, logAddr, 0x4F, 0xC2, 0xA0, 0xB0);
             if (WaitDRQ())
             {
-                foreach (ushort w in KeySecotr) Drive.Port.OutpW(DATA, w);
+                foreach (ushort w in KeySector) Drive.Port.OutpW(DATA, w);
                 if ((WaitNotBusy() & 0x81) == 0 && dt != DataTransfer.eNoTransfer)
                 {
                     int sectors = ReadPort(Register.SN.PortAddr) << 8 | ReadPort(Register.SC.PortAddr);
