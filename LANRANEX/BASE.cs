@@ -367,7 +367,7 @@ namespace LANRANEX
         /// parsed value. Text containing "0x" is read as hex after its first two characters are
         /// dropped.
         /// </summary>
-        public static long ConventText(string text)
+        public static long ConvertText(string text)
         {
             long value = -1;
             try

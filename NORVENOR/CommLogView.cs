@@ -145,9 +145,9 @@ namespace NORVENOR
                 // The abort code is written only when rdfl returns true for the CommLog flag.
                 if (LANRANEX.RDWRResFile.rdfl((ushort)LANRANEX.RDWRResFile.BasicFlag.CommLog))
                 {
-                    byte ab = checked((byte)LANRANEX.BASE.ConventText(this.radTextBox200.Text));
-                    byte ts = checked((byte)LANRANEX.BASE.ConventText(this.radTextBox201.Text));
-                    short td = (short)checked((ushort)LANRANEX.BASE.ConventText(this.radTextBox202.Text));
+                    byte ab = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox200.Text));
+                    byte ts = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox201.Text));
+                    short td = (short)checked((ushort)LANRANEX.BASE.ConvertText(this.radTextBox202.Text));
                     // If any of the three fields fails to parse (-1) or does not fit, the cast
                     // throws, SetAbortCode is never reached and the user is told.
                     LANRANEX.Adv.SetAbortCode(ab, ts, td);
@@ -175,11 +175,11 @@ namespace NORVENOR
                 // The fields are narrowed to byte, byte, UInt16, UInt32 and UInt32 before the
                 // write. A field that fails to parse (-1) or does not fit skips SetPWRecovery and
                 // the user is told.
-                byte tst = checked((byte)LANRANEX.BASE.ConventText(this.radTextBox29.Text));
-                byte hed = checked((byte)LANRANEX.BASE.ConventText(this.radTextBox196.Text));
-                UInt16 cst = checked((UInt16)LANRANEX.BASE.ConventText(this.radTextBox197.Text));
-                UInt32 ch = checked((UInt32)LANRANEX.BASE.ConventText(this.radTextBox198.Text));
-                UInt32 ll = checked((UInt32)LANRANEX.BASE.ConventText(this.radTextBox199.Text));
+                byte tst = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox29.Text));
+                byte hed = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox196.Text));
+                UInt16 cst = checked((UInt16)LANRANEX.BASE.ConvertText(this.radTextBox197.Text));
+                UInt32 ch = checked((UInt32)LANRANEX.BASE.ConvertText(this.radTextBox198.Text));
+                UInt32 ll = checked((UInt32)LANRANEX.BASE.ConvertText(this.radTextBox199.Text));
                 LANRANEX.Adv.SetPWRecovery(tst, hed, cst, ch, ll);
             }
             catch

@@ -753,9 +753,9 @@ namespace NORVENOR
             long para = -1;
             string str = radTextBox188.Text;
 
-            // ConventText returning -1 means the text was not accepted, and nothing is sent. The
+            // ConvertText returning -1 means the text was not accepted, and nothing is sent. The
             // cast keeps only the low 16 bits, so 0x12345 would be sent as 0x2345.
-            if ((para = BASE.ConventText(str)) != -1)
+            if ((para = BASE.ConvertText(str)) != -1)
                 LANRANEX.FmtSelect.FmtSelect_Set_Target_Cap((ushort)para);
         }
         /// <summary>
@@ -768,7 +768,7 @@ namespace NORVENOR
 
             // A result of -1 means nothing is sent. Any accepted value is cut to 16 bits by the
             // ushort cast.
-            if ((para = BASE.ConventText(str)) != -1)
+            if ((para = BASE.ConvertText(str)) != -1)
                 LANRANEX.FmtSelect.FmtSelect_Set_HQ_Cap((ushort)para);
         }
         /// <summary>
@@ -780,7 +780,7 @@ namespace NORVENOR
             string str = radTextBox188.Text.Trim();
             // A result of -1 means nothing is sent. Any accepted value is cut to 16 bits by the
             // ushort cast.
-            if ((para = BASE.ConventText(str)) != -1)
+            if ((para = BASE.ConvertText(str)) != -1)
                 LANRANEX.FmtSelect.FmtSelect_Set_DCM((ushort)para);
         }
         #endregion

@@ -141,11 +141,11 @@ namespace NORVENOR
             try
             {
                 //check text
-                long StartLBA = BASE.ConventText(this.radTextBox11.Text);
+                long StartLBA = BASE.ConvertText(this.radTextBox11.Text);
                 long EndLBA = 0xFF;
                 if (this.radDropDownList15.Text != null)
                 {
-                    EndLBA = BASE.ConventText(this.radDropDownList15.Text);
+                    EndLBA = BASE.ConvertText(this.radDropDownList15.Text);
                 }
                 if (StartLBA != -1 && EndLBA != -1)
                 {
@@ -198,7 +198,7 @@ namespace NORVENOR
             try
             {
                 this.radListView8.Items.Clear();
-                long _lba = BASE.ConventText(this.radTextBox41.Text.Trim());
+                long _lba = BASE.ConvertText(this.radTextBox41.Text.Trim());
                 if (_lba != -1)
                 {
                     SECTCTRL.LBATOCHS LBA = SECTCTRL.LBAtoCHS((ulong)_lba);

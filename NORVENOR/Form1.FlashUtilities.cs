@@ -805,8 +805,8 @@ namespace NORVENOR
             bool t = false;
             try
             {
-                lba = LANRANEX.BASE.ConventText(radTextBox8.Text.Trim());
-                // Negative results (ConventText's -1 for text that is no number) are bad input:
+                lba = LANRANEX.BASE.ConvertText(radTextBox8.Text.Trim());
+                // Negative results (ConvertText's -1 for text that is no number) are bad input:
                 // they are logged and nothing is sent to the drive.
                 if (lba > -1) t = true; else throw new FormatException();
             }

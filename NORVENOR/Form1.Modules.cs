@@ -666,7 +666,7 @@ namespace NORVENOR
                 CompareHardwareID(true);
 
                 // 0xFFFF from the conversion means no module is read.
-                ushort FileID = (ushort)BASE.ConventText(this.radTextBox212.Text);
+                ushort FileID = (ushort)BASE.ConvertText(this.radTextBox212.Text);
                 // 讀固件
                 if (FileID != 0xFFFF)
                 {
@@ -730,9 +730,9 @@ namespace NORVENOR
             {
                 // The casts to short make IDs 0x8000 and above negative. For example, 0x8001
                 // becomes -32767, so the > 0 check rejects those IDs as well as 0.
-                FileID = (short)BASE.ConventText(this.radTextBox212.Text.Trim());
-                Length = (uint)BASE.ConventText(this.radTextBox213.Text.Trim());
-                Step = (short)BASE.ConventText(this.radTextBox214.Text.Trim());
+                FileID = (short)BASE.ConvertText(this.radTextBox212.Text.Trim());
+                Length = (uint)BASE.ConvertText(this.radTextBox213.Text.Trim());
+                Step = (short)BASE.ConvertText(this.radTextBox214.Text.Trim());
                 // Both the ID and the step must be positive. Length is not checked.
                 if (FileID > 0 && Step>0)
                     RDWRResFile.CreateFile((ushort)FileID, Length, (ushort)Step);
@@ -748,7 +748,7 @@ namespace NORVENOR
         {
             try
             {
-                short FileID = (short)BASE.ConventText(this.radTextBox212.Text.Trim());
+                short FileID = (short)BASE.ConvertText(this.radTextBox212.Text.Trim());
                 if (FileID > 0)
                     RDWRResFile.DeleteFile((ushort)FileID);
             }
@@ -764,7 +764,7 @@ namespace NORVENOR
             try
             {
                 // -1 from the conversion means nothing is cleared.
-                long FileID = BASE.ConventText(this.radTextBox212.Text);
+                long FileID = BASE.ConvertText(this.radTextBox212.Text);
                 if (FileID != -1)
                 {
                     if (RDWRResFile.ClrFile((ushort)FileID))

@@ -386,10 +386,10 @@ namespace NORVENOR
 
         private void radButton36_Click(object sender, EventArgs e)
         {
-            uint Cyl = (uint)BASE.ConventText(radTextBox1.Text);
-            ushort Head = (ushort)BASE.ConventText(radTextBox7.Text);
-            ushort Sec = (ushort)BASE.ConventText(radTextBox5.Text);
-            ushort SecCount = (ushort)BASE.ConventText(radTextBox6.Text);
+            uint Cyl = (uint)BASE.ConvertText(radTextBox1.Text);
+            ushort Head = (ushort)BASE.ConvertText(radTextBox7.Text);
+            ushort Sec = (ushort)BASE.ConvertText(radTextBox5.Text);
+            ushort SecCount = (ushort)BASE.ConvertText(radTextBox6.Text);
 
             if (RDWRCHS.RdCHS(Cyl, Head, Sec, SecCount, false))
             {
@@ -410,10 +410,10 @@ namespace NORVENOR
 
         private void radButton37_Click(object sender, EventArgs e)
         {
-            uint Cyl = (uint)BASE.ConventText(radTextBox1.Text);
-            ushort Head = (ushort)BASE.ConventText(radTextBox7.Text);
-            ushort Sec = (ushort)BASE.ConventText(radTextBox5.Text);
-            ushort SecCount = (ushort)BASE.ConventText(radTextBox6.Text);
+            uint Cyl = (uint)BASE.ConvertText(radTextBox1.Text);
+            ushort Head = (ushort)BASE.ConvertText(radTextBox7.Text);
+            ushort Sec = (ushort)BASE.ConvertText(radTextBox5.Text);
+            ushort SecCount = (ushort)BASE.ConvertText(radTextBox6.Text);
 
             Base.ReadBuffer = (radPageView3.SelectedPage.Tag as HexEdit).CopyToArray();
             RDWRCHS.WrCHS(Cyl, Head, Sec, SecCount, false);

@@ -219,8 +219,8 @@ namespace NORVENOR
             int lenth = 0;
             try
             {
-                Sadr = (int)(BASE.ConventText(radTextBox16.Text));
-                lenth = (int)(BASE.ConventText(radTextBox15.Text));
+                Sadr = (int)(BASE.ConvertText(radTextBox16.Text));
+                lenth = (int)(BASE.ConvertText(radTextBox15.Text));
                 if (!((Sadr == -1) || (lenth == -1)))
                 {
                     if (RDWRMEM.Rdmem(lenth, Sadr))
@@ -256,7 +256,7 @@ namespace NORVENOR
         private void radListView10_ItemMouseDoubleClick(object sender, ListViewItemEventArgs e)
         {
             radTextBox15.Text = "0x" + radListView10.CurrentItem.SubItems[1];
-            int sadr = (int)(BASE.ConventText(radTextBox15.Text));
+            int sadr = (int)(BASE.ConvertText(radTextBox15.Text));
             int adrand = 0x200;
             if (RDWRMEM.Rdmem(sadr, adrand))
             {
@@ -282,8 +282,8 @@ namespace NORVENOR
             int lenth = 0;
             try
             {
-                Sadr = (int)(BASE.ConventText(radTextBox16.Text));
-                lenth = (int)(BASE.ConventText(radTextBox15.Text));
+                Sadr = (int)(BASE.ConvertText(radTextBox16.Text));
+                lenth = (int)(BASE.ConvertText(radTextBox15.Text));
                 if (!((Sadr == -1) || (lenth == -1)))
                 {
                     Base.ReadBuffer = hexEdit3.CopyToArray();
@@ -429,7 +429,7 @@ namespace NORVENOR
             VerifySec.Stop = true;
             chart1.Series[0].Points.Clear();
 
-            long startLBA = BASE.ConventText(this.radTextBox217.Text);
+            long startLBA = BASE.ConvertText(this.radTextBox217.Text);
 
             if (startLBA == -1) return;
             // An empty or zero end LBA triggers IDENTIFY, which fills in the drive's maximum LBA.
@@ -437,7 +437,7 @@ namespace NORVENOR
             {
                 radButton65.PerformClick();
             }
-            long endLBA = BASE.ConventText(radTextBox218.Text);
+            long endLBA = BASE.ConvertText(radTextBox218.Text);
             if (endLBA == -1) return;
             if ((endLBA - startLBA) < 0) return;
 
