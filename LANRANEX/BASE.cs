@@ -182,7 +182,7 @@ namespace LANRANEX
         {
             byte code;
             if (On) code = (byte)'E'; else code = (byte)'D';
-            Base.ATA(code, 11, 0, (byte)'D', (byte)'W', 0xa0, 0x80, 0, 0);            
+            Base.ATA(code, 11, 0, (byte)'D', (byte)'W', 0xa0, 0x80, TaskFile.Base.DataTransfer.eNoTransfer, 0);            
             Thread.Sleep(20);
             {
                 if (Base.ErrorBit() == true)

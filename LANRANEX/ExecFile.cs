@@ -22,7 +22,7 @@ namespace LANRANEX
         {
             if (BASE.Command(AC_ExecFile, 
                                 (ushort)Function_Code.eExecPST,
-                                FileID, TestID, p1, p2, p3, p4, p5, p6, 0))
+                                FileID, TestID, p1, p2, p3, p4, p5, p6, TaskFile.Base.DataTransfer.eNoTransfer))
             {
                 return true;
             }
@@ -35,7 +35,7 @@ namespace LANRANEX
         {
             if (BASE.Command(AC_ExecFile,
                                 (ushort)Function_Code.eExecPST,
-                                FileID, TestID, 0, 0, 0,0,0,0, 0))
+                                FileID, TestID, 0, 0, 0,0,0,0, TaskFile.Base.DataTransfer.eNoTransfer))
             {
                 return true;
             }
@@ -47,7 +47,7 @@ namespace LANRANEX
         public static bool XMemFile(ushort FileID, ushort TestID)
         {
             if (BASE.Command(AC_ExecFile, (ushort)Function_Code.eExecPST,
-                                FileID, TestID, 0, 0, 0, 0, 0, 0, 0))
+                                FileID, TestID, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer))
             {
                 return true;
             }
@@ -57,7 +57,7 @@ namespace LANRANEX
                     ushort p1, ushort p2, ushort p3, ushort p4, ushort p5, ushort p6)
         {
             if (BASE.Command(AC_ExecFile, (ushort)Function_Code.eExecPST,
-                                FileID, TestID, p1, p2, p3, p4, p5, p6, 0))
+                                FileID, TestID, p1, p2, p3, p4, p5, p6, TaskFile.Base.DataTransfer.eNoTransfer))
             {
                 return true;
             }
