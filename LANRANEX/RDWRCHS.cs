@@ -6,7 +6,7 @@ namespace LANRANEX
     {
         #region members and enumerations
         const ushort AC_RDWRCHS = 12;
-        private enum fuction_code
+        private enum function_code
         {
             eRDCHS_WITHRELO = 0x01,
             eWRCHS_WITHRELO = 0x02,
