@@ -32,9 +32,9 @@ namespace LANRANEX
             ushort[] block = BASE.IntToUInt16(Blk);
             ushort mode;
             if (WithRell)
-                mode = 1;
+                mode = (ushort)function_code.eRDCHS_WITHRELO;
             else
-                mode = 5;
+                mode = (ushort)function_code.eRDCHS_WITHOUTRELO;
             return BASE.Command(AC_RDWRCHS,
                          mode,
                          Cyln[0],     // cyl
@@ -58,9 +58,9 @@ namespace LANRANEX
             ushort[] block = BASE.IntToUInt16(Blk);
             ushort mode;
             if (WithRell)
-                mode = 2;
+                mode = (ushort)function_code.eWRCHS_WITHRELO;
             else
-                mode = 6;
+                mode = (ushort)function_code.eWRCHS_WITHOUTRELO;
             return BASE.Command(AC_RDWRCHS,
                          (ushort)mode,
                          Cyln[0],         // cyl
