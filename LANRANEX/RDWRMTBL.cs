@@ -58,12 +58,11 @@ namespace LANRANEX
         }
         public static bool RdRdmtbl(UInt16 TblNo, UInt16 offset, UInt16 lengh)
         {
-            // The literal 11 matches AC_RDWRMTBL (0x0B), and subcommand 1 matches eRDMEMTABLE.
-            return BASE.Command(11, 1, TblNo, offset, lengh, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
+            return BASE.Command(AC_RDWRMTBL, (ushort)function_code.eRDMEMTABLE, TblNo, offset, lengh, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
         }
         public static bool Wrmtbl(UInt16 TblNo, UInt16 offset, UInt16 lengh)
         {
-            return BASE.Command(RDWRMTBL.AC_RDWRMTBL, 2, TblNo, offset, lengh, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDataOut);
+            return BASE.Command(RDWRMTBL.AC_RDWRMTBL, (ushort)function_code.eWRMEMTABLE, TblNo, offset, lengh, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDataOut);
         }
 
         /// <summary>
