@@ -924,11 +924,11 @@ namespace LANRANEX
          */
         public static void ClrDBS()
         {
-            BASE.Command(AC_FEATCTRL, (ushort)function_code.SET_FEATURE, (ushort)featureControlCode.eClrDebugstop, 1, 0, 0, 0, 0, 0, 0,TaskFile.Base.DataTransfer.eNoTransfer);
+            BASE.Command(AC_FEATCTRL, (ushort)function_code.SET_FEATURE, (ushort)featureControlCode.eClrDebugstop, (ushort)DBStop.eClrDBSram, 0, 0, 0, 0, 0, 0,TaskFile.Base.DataTransfer.eNoTransfer);
         }
         public static bool ClrDBSAll()
         {
-            return BASE.Command(AC_FEATCTRL, (ushort)function_code.SET_FEATURE, (ushort)featureControlCode.eClrDebugstop, 2, 0, 0, 0, 0, 0, 0,TaskFile.Base.DataTransfer.eNoTransfer);
+            return BASE.Command(AC_FEATCTRL, (ushort)function_code.SET_FEATURE, (ushort)featureControlCode.eClrDebugstop, (ushort)DBStop.eClrDBSall, 0, 0, 0, 0, 0, 0,TaskFile.Base.DataTransfer.eNoTransfer);
         }
 
         /**
