@@ -87,7 +87,7 @@ namespace LANRANEX
                     {
                         break;
                     }
-                    if (TaskFile.Base.ErrorBit((byte)TaskFile.Base.Register.CMD.PortValue))
+                    if (TaskFile.Base.ErrorBit(TaskFile.Base.Register.CMD.PortValue))
                     {
                         break;
                     }

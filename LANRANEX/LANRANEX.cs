@@ -326,7 +326,7 @@ namespace LANRANEX
                 {
                     RDWRResFile.ClrFile((ushort)(0x2050 + i));
                 }
-                RDWRResFile.ClrFile((ushort)0x6f);
+                RDWRResFile.ClrFile(0x6f);
 
                 NextFileID = 0xe0;
                 for (int i = 0; i < 8; i++)

@@ -62,7 +62,7 @@ namespace LANRANEX
             else
                 mode = (ushort)function_code.eWRCHS_WITHOUTRELO;
             return BASE.Command(AC_RDWRCHS,
-                         (ushort)mode,
+                         mode,
                          Cyln[0],         // cyl
                          Cyln[1],
                          (ushort)Head,       // head
