@@ -981,13 +981,13 @@ namespace LANRANEX
         /**
          * <summary>Sets the current APM level.</summary>
          */
-        public static bool SetAPMLevel(ushort Leave)
+        public static bool SetAPMLevel(ushort Level)
         {
             if (TaskFile.Base.Register.CMD.PortValue != 0x50)
                 return false;
-            byte Leave_ = (byte)Leave;
+            byte Leave_ = (byte)Level;
             // Standard ATA SET FEATURES (EFh) with subcommand 05h, enable APM. Only the low byte
-            // of Leave is sent as the level. The method returns true without checking the drive's
+            // of Level is sent as the level. The method returns true without checking the drive's
             // response.
             TaskFile.Base.ATA(0x05, Leave_, 0x00, 0x00, 0x00, 0xa0, 0xef, TaskFile.Base.DataTransfer.eNoTransfer, 0);
             return true;
