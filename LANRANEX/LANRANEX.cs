@@ -985,11 +985,10 @@ namespace LANRANEX
         {
             if (TaskFile.Base.Register.CMD.PortValue != 0x50)
                 return false;
-            byte Leave_ = (byte)Level;
             // Standard ATA SET FEATURES (EFh) with subcommand 05h, enable APM. Only the low byte
             // of Level is sent as the level. The method returns true without checking the drive's
             // response.
-            TaskFile.Base.ATA(0x05, Leave_, 0x00, 0x00, 0x00, 0xa0, 0xef, TaskFile.Base.DataTransfer.eNoTransfer, 0);
+            TaskFile.Base.ATA(0x05, (byte)Level, 0x00, 0x00, 0x00, 0xa0, 0xef, TaskFile.Base.DataTransfer.eNoTransfer, 0);
             return true;
         }
 
