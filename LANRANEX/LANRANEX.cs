@@ -182,7 +182,7 @@ namespace LANRANEX
         /// Get PTM Log step.
         /// </summary>
         /// <returns></returns>
-        public static PTMLog[] PTMLogSetp()
+        public static PTMLog[] PTMLogStep()
         {
             int p = 0x30;
             PTMLog[] ptms = null;

@@ -43,7 +43,7 @@ namespace NORVENOR
             radListView14.Items.Clear();
 
             // Common Log
-            var cmlog = Adv.PTMLogSetp();
+            var cmlog = Adv.PTMLogStep();
             if (cmlog != null)
             {
                 for (int i = 0; i < cmlog.Length; i++)
