@@ -42,7 +42,7 @@ namespace LANRANEX
         /// <summary>
         /// Enum.GetValues returns the values in sorted order, not in declaration order.
         /// </summary>
-        public static System.Array GetFunctionSiscriptors()
+        public static System.Array GetFunctionDescriptors()
         {
             System.Array Descriptor = System.Enum.GetValues(typeof(FunctionDiscriptor));
             return Descriptor;
@@ -52,7 +52,7 @@ namespace LANRANEX
         /// An ID with no matching name gives its number as text, for example "5", and not an empty
         /// string.
         /// </summary>
-        public static string GetFunctionSiscriptors( Int16 TestID)
+        public static string GetFunctionDescriptors( Int16 TestID)
         {
             string Descriptor="";
 

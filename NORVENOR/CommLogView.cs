@@ -48,7 +48,7 @@ namespace NORVENOR
             {
                 for (int i = 0; i < cmlog.Length; i++)
                 {
-                    string func = IBI.GetFunctionSiscriptors(cmlog[i].TestID);
+                    string func = IBI.GetFunctionDescriptors(cmlog[i].TestID);
                     try
                     {
                         // A descriptor that parses as a whole number is shown as "Unknow". Any
