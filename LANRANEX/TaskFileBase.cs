@@ -80,7 +80,7 @@ namespace TaskFile
             return (status & 0x89) == 0x08;
         }
 
-        public static void WritTaskFile(byte fr, byte sc, byte sn, byte cl, byte ch, byte dh, byte cmd)
+        public static void WriteTaskFile(byte fr, byte sc, byte sn, byte cl, byte ch, byte dh, byte cmd)
         {
             WritePort(Register.FR.PortAddr, fr);
             WritePort(Register.SC.PortAddr, sc);
@@ -103,7 +103,7 @@ namespace TaskFile
         /// </summary>
         public static void ATA(byte fr, byte sc, byte sn, byte cl, byte ch, byte dh, byte cmd, DataTransfer dt, int count)
         {
-            WritTaskFile(fr, sc, sn, cl, ch, dh, cmd);
+            WriteTaskFile(fr, sc, sn, cl, ch, dh, cmd);
             if (dt == DataTransfer.eDATAIN)
             {
                 byte[] data = ReadSectors(count);
@@ -178,7 +178,7 @@ namespace TaskFile
         public static SCT_status SCT(byte feature, byte logAddr, DataTransfer dt)
         {
             SCT_status result = SCT_status.SCT_TIMEOUT;
-            WritTaskFile(feature, 1, logAddr, 0x4F, 0xC2, 0xA0, 0xB0);
+            WriteTaskFile(feature, 1, logAddr, 0x4F, 0xC2, 0xA0, 0xB0);
             if (WaitDRQ())
             {
                 foreach (ushort w in KeySector) Drive.Port.OutpW(DATA, w);
@@ -190,7 +190,7 @@ namespace TaskFile
                     for (int done = 0; ok && done < sectors; )
                     {
                         int n = Math.Min(255, sectors - done);
-                        WritTaskFile(dt == DataTransfer.eDATAIN ? (byte)0xD5 : (byte)0xD6, (byte)n, (byte)(logAddr + 1), 0x4F, 0xC2, 0xA0, 0xB0);
+                        WriteTaskFile(dt == DataTransfer.eDATAIN ? (byte)0xD5 : (byte)0xD6, (byte)n, (byte)(logAddr + 1), 0x4F, 0xC2, 0xA0, 0xB0);
                         if (dt == DataTransfer.eDATAIN)
                         {
                             byte[] part = ReadSectors(n);

@@ -1626,7 +1626,7 @@ namespace NORVENOR
                 int maxDelay = 1000;
 
                 // Send first part of key section to find out if Write DMA is ready.
-                TaskFile.Base.WritTaskFile(0xd6, 0x01, 0xbe, 0x4f, 0xc2, 0xa0, 0xb0);
+                TaskFile.Base.WriteTaskFile(0xd6, 0x01, 0xbe, 0x4f, 0xc2, 0xa0, 0xb0);
 
                 byte gData = TaskFile.Base.ReadPort(TaskFile.Base.Register.RSTAT.PortAddr);
 
