@@ -295,10 +295,10 @@ namespace LANRANEX
         /// </summary>
         public static ushort[] IntToUInt16(int p)
         {
-            ushort[] Text = new ushort[2];
-            Text[0] = (ushort)p;
-            Text[1] = (ushort)(p >> 16);
-            return Text;
+            ushort[] words = new ushort[2];
+            words[0] = (ushort)p;
+            words[1] = (ushort)(p >> 16);
+            return words;
         }
 
         /// <summary>
@@ -307,19 +307,19 @@ namespace LANRANEX
         /// </summary>
         public static ushort[] IntToUInt16(long p)
         {
-            ushort[] Text = new ushort[4];
-            Text[0] = (ushort)p;
-            Text[1] = (ushort)(p >> 16);
-            Text[2] = (ushort)(p >> 32);
-            Text[3] = (ushort)(p >> 48);
-            return Text;
+            ushort[] words = new ushort[4];
+            words[0] = (ushort)p;
+            words[1] = (ushort)(p >> 16);
+            words[2] = (ushort)(p >> 32);
+            words[3] = (ushort)(p >> 48);
+            return words;
         }
         public static ushort[] IntToUInt32(uint p)
         {
-            ushort[] Text = new ushort[2];
-            Text[0] = (ushort)p;
-            Text[1] = (ushort)(p >> 16);
-            return Text;
+            ushort[] words = new ushort[2];
+            words[0] = (ushort)p;
+            words[1] = (ushort)(p >> 16);
+            return words;
         }
         /// <summary>
         /// Reads one status sector and fills sv from it. It returns false, leaving sv as it was,
