@@ -20,15 +20,15 @@ namespace NORVENOR
 
         private void radCheckBox27_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            this.radLabel375.Text = Covert(this.radCheckBox27.Checked, this.radLabel375.Text, 0);
+            this.radLabel375.Text = SetHexBit(this.radCheckBox27.Checked, this.radLabel375.Text, 0);
         }
 
         private void radCheckBox26_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            this.radLabel375.Text = Covert(this.radCheckBox26.Checked, this.radLabel375.Text, 1);
+            this.radLabel375.Text = SetHexBit(this.radCheckBox26.Checked, this.radLabel375.Text, 1);
         }
 
-        private string Covert(bool Check, string Text, byte Position)
+        private string SetHexBit(bool Check, string Text, byte Position)
         {
             ushort Result = 0;
             ushort FmtOpt = Convert.ToUInt16(Text, 16);
@@ -48,27 +48,27 @@ namespace NORVENOR
 
         private void radCheckBox25_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            this.radLabel375.Text = Covert(this.radCheckBox25.Checked, this.radLabel375.Text, 2);
+            this.radLabel375.Text = SetHexBit(this.radCheckBox25.Checked, this.radLabel375.Text, 2);
         }
 
         private void radCheckBox21_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            this.radLabel375.Text = Covert(this.radCheckBox21.Checked, this.radLabel375.Text, 3);
+            this.radLabel375.Text = SetHexBit(this.radCheckBox21.Checked, this.radLabel375.Text, 3);
         }
 
         private void radCheckBox22_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            this.radLabel375.Text = Covert(this.radCheckBox22.Checked, this.radLabel375.Text, 4);
+            this.radLabel375.Text = SetHexBit(this.radCheckBox22.Checked, this.radLabel375.Text, 4);
         }
 
         private void radCheckBox23_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            this.radLabel375.Text = Covert(this.radCheckBox23.Checked, this.radLabel375.Text, 5);
+            this.radLabel375.Text = SetHexBit(this.radCheckBox23.Checked, this.radLabel375.Text, 5);
         }
 
         private void radCheckBox24_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            this.radLabel375.Text = Covert(this.radCheckBox24.Checked, this.radLabel375.Text, 6);
+            this.radLabel375.Text = SetHexBit(this.radCheckBox24.Checked, this.radLabel375.Text, 6);
         }
 
         private void radButton64_Click(object sender, EventArgs e)
