@@ -1129,7 +1129,7 @@ namespace NORVENOR
                     this.Cursor = Cursors.WaitCursor;
                     System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
 
-                    bw.DoWork += new System.ComponentModel.DoWorkEventHandler(ShoW_RPList);
+                    bw.DoWork += new System.ComponentModel.DoWorkEventHandler(Show_RPList);
                     bw.WorkerSupportsCancellation = true; 
                     bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(Show_RPList_Finish);
                     bw.RunWorkerAsync();
@@ -1145,7 +1145,7 @@ namespace NORVENOR
         /// This is shared by the P list and the resident P list and parses whatever the preceding
         /// rdfl left in ReadBuffer, using the same 8-byte entry layout as the G list.
         /// </summary>
-        private void ShoW_RPList(object sender, System.ComponentModel.DoWorkEventArgs e)
+        private void Show_RPList(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             try
             {
@@ -1224,7 +1224,7 @@ namespace NORVENOR
                      dataSet1.Tables[2].BeginLoadData();
                     System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
 
-                    bw.DoWork += new System.ComponentModel.DoWorkEventHandler(ShoW_RPList);
+                    bw.DoWork += new System.ComponentModel.DoWorkEventHandler(Show_RPList);
                     bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(Show_RPList_Finish);
                     bw.WorkerSupportsCancellation = true;
                     bw.RunWorkerAsync();
