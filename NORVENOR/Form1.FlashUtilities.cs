@@ -148,7 +148,7 @@ namespace NORVENOR
 
             // FileID is reset before the Waiting window is created so the new window reads 0.
             Waiting.FileID = 0;
-            Waiting Wait_ = new Waiting(StatusType.Define, null, "程序正在执行Flash编程","");
+            new Waiting(StatusType.Define, null, "程序正在执行Flash编程","");
         }
 
         private void flashRomBW(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -313,7 +313,7 @@ namespace NORVENOR
             Array.Copy(TaskFile.Base.ReadBuffer, 0x200, b, 0, b.Length);
 
 
-            int file_Count = (int)b.Length / 4;
+            int file_Count = b.Length / 4;
             int temp2 = 0;
             for (int i = 0; i < file_Count; i++)
             {
@@ -359,7 +359,7 @@ namespace NORVENOR
                         switch (File)
                         {
                             case 0x0A:
-                                fileNeedChange = LANRANEX.BASE.ReadFileToReadBuffer(path + @"\0x102.bin"); ;
+                                fileNeedChange = LANRANEX.BASE.ReadFileToReadBuffer(path + @"\0x102.bin");
                                 fileaName = "0x102.bin";
                                 break;
 
@@ -454,7 +454,7 @@ namespace NORVENOR
 
         private void radButton45_Click(object sender, EventArgs e)
         {
-            FmtSelect form1 = new FmtSelect();
+            new FmtSelect();
         }
 
         /// <summary>
@@ -463,7 +463,6 @@ namespace NORVENOR
         /// </summary>
         private void ReadRom()
         {
-            byte[] codes;
             string oneFile;
             System.IO.FileStream fs;
             byte[] fileBytes;
@@ -757,7 +756,7 @@ namespace NORVENOR
                 System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("FileNameTrans");
                 if (processes.Length == 0)
                 {
-                    System.Diagnostics.Process p = System.Diagnostics.Process.Start(MainDir + @"\FileNameTrans.exe");
+                    System.Diagnostics.Process.Start(MainDir + @"\FileNameTrans.exe");
                     
                 }
                 else
