@@ -122,7 +122,7 @@ namespace NORVENOR
                     if (FMTUNIT.MerGlist())
                     {
                         Waiting.stop = false;
-                        Waiting wt = new Waiting(StatusType.VSCSTATUS, null, "硬盘正在执行G-P","");
+                        new Waiting(StatusType.VSCSTATUS, null, "硬盘正在执行G-P","");
                         this.radButton54.PerformClick();//重新读取
                     }
                 }
@@ -360,9 +360,8 @@ namespace NORVENOR
 
         private byte[,] GetZoneMap(int inusehead, int Zones)
         {
-            byte[,] Zonemap = null;
+            byte[,] Zonemap = new byte[Zones, inusehead];
             int Offset = 0;
-            Zonemap = new byte[Zones, inusehead];
             for (int i = 0; i < Zones; i++)
             {
                 Offset = 1368 + i * 8;
@@ -417,7 +416,7 @@ namespace NORVENOR
                     offset2 = offset + 12;
                     for (int j = 0, k = 3; j < inuserHead; j++, k++)
                     {
-                        EndLBA[i, k] = BitConverter.ToInt16(buffer, offset2 + j * 2); ;
+                        EndLBA[i, k] = BitConverter.ToInt16(buffer, offset2 + j * 2);
                     }
                 }
             }
@@ -444,7 +443,6 @@ namespace NORVENOR
             int Zones = LANRANEX.GETDRVTBL.SectorZoneTBL() ? TaskFile.Base.ReadBuffer[2] : 0;
             if (Zones > 0 && RDWRResFile.rdfl(3))
             {
-                byte InuseHead = TaskFile.Base.ReadBuffer[0x30];
                 byte Zonechangle = 0;
                 int Offset = 0;
                 int j = 0;
@@ -475,8 +473,7 @@ namespace NORVENOR
 
         private byte[] GetClstr(int Offset)
         {
-            byte[] result = null;
-            result = new byte[8];
+            byte[] result = new byte[8];
             for (int i = 0; i < 8; i++)
             {
                 result[i] = TaskFile.Base.ReadBuffer[Offset + 2 + i * 4];
