@@ -352,7 +352,7 @@ namespace NORVENOR
                     for (int i = 0; i < Num; i++)
                     {
                         temp = 0x1f + i * 18;
-                        string fileaName = "";
+                        string fileName = "";
                         File = (UInt16)(BitConverter.ToInt16(b2, temp + 2));
                         // Each known file id maps to one module file in the same folder. Any
                         // other id, 0x0B among them, has no module file and keeps the image's bytes.
@@ -360,24 +360,24 @@ namespace NORVENOR
                         {
                             case 0x0A:
                                 fileNeedChange = LANRANEX.BASE.ReadFileToReadBuffer(path + @"\0x102.bin");
-                                fileaName = "0x102.bin";
+                                fileName = "0x102.bin";
                                 break;
 
                             case 0x47:
                                 fileNeedChange = LANRANEX.BASE.ReadFileToReadBuffer(path + @"\0x103.bin");
-                                fileaName = "0x103.bin";
+                                fileName = "0x103.bin";
                                 break;
                             case 0x0D:
                                 fileNeedChange = LANRANEX.BASE.ReadFileToReadBuffer(path + @"\0x104.bin");
-                                fileaName = "0x104.bin";
+                                fileName = "0x104.bin";
                                 break;
                             case 0x30:
                                 fileNeedChange = LANRANEX.BASE.ReadFileToReadBuffer(path + @"\0x105.bin");
-                                fileaName = "0x105.bin";
+                                fileName = "0x105.bin";
                                 break;
                             case 0x4F:
                                 fileNeedChange = LANRANEX.BASE.ReadFileToReadBuffer(path + @"\0x106.bin");
-                                fileaName = "0x106.bin";
+                                fileName = "0x106.bin";
                                 break;
                             case 0x0B:
                             default:
@@ -391,7 +391,7 @@ namespace NORVENOR
                             TaskFile.Base.ReadBuffer[8] = (byte)File;
                             TaskFile.Base.ReadBuffer[9] = (byte)(File >> 8);
 
-                            int file_StarAddr = BitConverter.ToInt32(b2, temp + 0xa);
+                            int file_StartAddr = BitConverter.ToInt32(b2, temp + 0xa);
                             int file_length = BitConverter.ToInt16(b2, temp + 0x4);
                             // The checksum is recomputed after the id is written, so the stored
                             // sum matches the edited header.
@@ -399,11 +399,11 @@ namespace NORVENOR
                             // file_length bytes of the module are copied to the directory start
                             // address inside the image. The length is a 16-bit field at +4 and the
                             // start a 32-bit field at +0xa.
-                            Array.Copy(TaskFile.Base.ReadBuffer, 0, b, file_StarAddr, file_length);
+                            Array.Copy(TaskFile.Base.ReadBuffer, 0, b, file_StartAddr, file_length);
                         }
                         else
                         {
-                            RadMessageBox.Show("ROM生成失败！" + fileaName + "打开错误", "", MessageBoxButtons.OK);
+                            RadMessageBox.Show("ROM生成失败！" + fileName + "打开错误", "", MessageBoxButtons.OK);
                             return;
                         }
                     }
