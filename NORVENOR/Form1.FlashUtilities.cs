@@ -476,7 +476,7 @@ namespace NORVENOR
             {
                 dt1=DateTime.Now;
                 byte[] datas;
-                bool rex = false;
+                bool checksumOk = false;
                 // The flash is read again on every try, so each file read starts from a fresh
                 // dump.
                 LANRANEX.RWERASEFLASH.Flash(LANRANEX.RWERASEFLASH.function.eRdFlash, 0, 0);
@@ -485,7 +485,7 @@ namespace NORVENOR
                 {
                     datas = new byte[TaskFile.Base.ReadBuffer.Length];
                     Array.Copy(TaskFile.Base.ReadBuffer, datas, TaskFile.Base.ReadBuffer.Length);
-                    rex = true;
+                    checksumOk = true;
                 }
                 else
                     break;
@@ -501,11 +501,11 @@ namespace NORVENOR
                 {
                     if (TaskFile.Base.ReadBuffer[i] != datas[i])
                     {
-                        rex = false;
+                        checksumOk = false;
                         break;
                     }
                 }
-                if (!rex)
+                if (!checksumOk)
                 {
                     continue;
                 }
