@@ -394,7 +394,7 @@ namespace NORVENOR
             return false;
         }
 
-        private void GetClstrLength(int inuserHead, ref long[,] EndLBA)
+        private void GetClstrLength(int inuseHead, ref long[,] EndLBA)
         {
             if (LANRANEX.GETDRVTBL.SectorZoneTBL())
             {
@@ -402,7 +402,7 @@ namespace NORVENOR
                 int offset = 0x7c;
                 int offset2 = 12;
                 int Zones = BitConverter.ToInt32(TaskFile.Base.ReadBuffer, 2) & 0x000000FF;
-                EndLBA = new long[Zones - 1, 3 + inuserHead];
+                EndLBA = new long[Zones - 1, 3 + inuseHead];
                 byte[] buffer = new byte[TaskFile.Base.ReadBuffer.Length];
                 Array.Copy(TaskFile.Base.ReadBuffer, buffer, TaskFile.Base.ReadBuffer.Length);
                 for (int i = 0; i < Zones - 1; i++)
@@ -414,7 +414,7 @@ namespace NORVENOR
                     EndLBA[i, 1] = lba;
                     EndLBA[i, 2] = SECTCTRL.LBAtoCHS((ulong)EndLBA[i, 1]).cluster;
                     offset2 = offset + 12;
-                    for (int j = 0, k = 3; j < inuserHead; j++, k++)
+                    for (int j = 0, k = 3; j < inuseHead; j++, k++)
                     {
                         EndLBA[i, k] = BitConverter.ToInt16(buffer, offset2 + j * 2);
                     }
