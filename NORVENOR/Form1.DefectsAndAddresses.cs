@@ -443,17 +443,17 @@ namespace NORVENOR
             int Zones = LANRANEX.GETDRVTBL.SectorZoneTBL() ? TaskFile.Base.ReadBuffer[2] : 0;
             if (Zones > 0 && RDWRResFile.rdfl(3))
             {
-                byte Zonechangle = 0;
+                byte OldZone = 0;
                 int Offset = 0;
                 int j = 0;
                 for (int i = 0; i < Zones; i++)
                 {
                     Offset = Head + 1368 + j * 8;
-                    Zonechangle = TaskFile.Base.ReadBuffer[Offset];
-                    if (Zonechangle == Zone)
+                    OldZone = TaskFile.Base.ReadBuffer[Offset];
+                    if (OldZone == Zone)
                         TaskFile.Base.ReadBuffer[Offset] = (byte)(Zone + 1);
-                    else if (Zonechangle > Zone)
-                        TaskFile.Base.ReadBuffer[Offset] = (byte)(Zonechangle + 1);
+                    else if (OldZone > Zone)
+                        TaskFile.Base.ReadBuffer[Offset] = (byte)(OldZone + 1);
                     j++;
                 }
                 return RDWRResFile.wrfl(3);
