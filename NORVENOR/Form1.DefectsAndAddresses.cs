@@ -242,12 +242,12 @@ namespace NORVENOR
             {
                 this.radListView6.Items.Clear();
                 int index = 0;
-                int bytecnt = 0;
+                int colonIndex = 0;
                 foreach (string name in tblPnames)
                 {
-                    bytecnt = name.LastIndexOf(":");
+                    colonIndex = name.LastIndexOf(":");
                     ListViewDataItem listviewdoc = new ListViewDataItem(index.ToString(),
-                        new string[] { name.Substring(0, bytecnt), name.Substring(bytecnt + 1) });
+                        new string[] { name.Substring(0, colonIndex), name.Substring(colonIndex + 1) });
                     this.radListView6.Items.Add(listviewdoc);
                     index += 1;
                 }
