@@ -635,8 +635,8 @@ namespace NORVENOR
                 if (!StopPollStatus && IsHandleCreated)
                 {
                     Base.taskFileReg();
-                    byte fr = (byte)Base.Register.FR.PortValue;
-                    byte status = (byte)Base.Register.CMD.PortValue;
+                    byte fr = Base.Register.FR.PortValue;
+                    byte status = Base.Register.CMD.PortValue;
                     string[] values = {
                         "0x" + fr.ToString("X"),
                         "0x" + Base.Register.SC.PortValue.ToString("X"),
