@@ -46,7 +46,7 @@ namespace NORVENOR
         {
             // Every device action below needs this static-file call to succeed first. Nothing else
             // runs when it returns false.
-            if (RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)4, 0, 0))
+            if (RDWRMTBL.WrRDSTATICFILE(1, RDWRMTBL.STATICFILE.RDSTATICFILE, 0, 0))
             {
                 bool flag = false;
                 Form1.BackupParam argument = new Form1.BackupParam();
@@ -322,7 +322,7 @@ namespace NORVENOR
         {
             string FilePath = "\\0x1.bin";
 
-            if (RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)4, 0, 0))
+            if (RDWRMTBL.WrRDSTATICFILE(1, RDWRMTBL.STATICFILE.RDSTATICFILE, 0, 0))
             {
                 // APP
                 if (Base.ReadBuffer[8] == 0x01)
@@ -332,7 +332,7 @@ namespace NORVENOR
                     {
                         // 重寫固件
                         if (BASE.ReadFileToReadBuffer(this.folderBrowserDialog1.SelectedPath + FilePath))
-                            RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)5, 0, (ushort)Base.ReadBuffer.Length);
+                            RDWRMTBL.WrRDSTATICFILE(1, RDWRMTBL.STATICFILE.WRSTATICFILE, 0, (ushort)Base.ReadBuffer.Length);
 
                         Form1.BackupParam argument = new Form1.BackupParam();
                         argument.path = folderBrowserDialog1.SelectedPath;
@@ -454,7 +454,7 @@ namespace NORVENOR
         {
             this.UseWaitCursor = true;
             this.Cursor = Cursors.WaitCursor;
-            if (RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)4, 0, 0))
+            if (RDWRMTBL.WrRDSTATICFILE(1, RDWRMTBL.STATICFILE.RDSTATICFILE, 0, 0))
             {
                 // The checkbox value is passed through to DisplayDirector. The read from the
                 // device happens only when the static-file call succeeds.
@@ -811,7 +811,7 @@ namespace NORVENOR
                     // This is the same test the restore uses on the device buffer.
                     if (Base.ReadBuffer[8] == 0x01)
                     {
-                        RDWRMTBL.WrRDSTATICFILE((ushort)1, (RDWRMTBL.STATICFILE)5, 0, 0);
+                        RDWRMTBL.WrRDSTATICFILE(1, RDWRMTBL.STATICFILE.WRSTATICFILE, 0, 0);
                     }
                 }
             }
