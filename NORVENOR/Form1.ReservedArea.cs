@@ -256,7 +256,7 @@ namespace NORVENOR
                     Base.ReadBuffer = (Page.Tag as HexEdit).CopyToArray();
                     // The buffer is written back only when it starts with the module signature.
                     // The module ID at offset 8 then selects which module is written.
-                    if (BitConverter.ToInt32(Base.ReadBuffer, 0) == 0x4C594F52)
+                    if (BitConverter.ToInt32(Base.ReadBuffer, 0) == BASE.File_Head_II)
                     {
                         ushort Mask = BitConverter.ToUInt16(Base.ReadBuffer, 8);
                         RDWRResFile.wrfl(Mask);
@@ -366,7 +366,7 @@ namespace NORVENOR
                     // Every 4-byte-aligned offset in the track is checked for the module
                     // signature. Each hit lists its byte offset and the 16-bit module ID stored 8
                     // bytes after it.
-                    if (BitConverter.ToInt32(Base.ReadBuffer, i * 4) == 0x4C594F52)
+                    if (BitConverter.ToInt32(Base.ReadBuffer, i * 4) == BASE.File_Head_II)
                     {
                         Telerik.WinControls.UI.ListViewDataItem item = new Telerik.WinControls.UI.ListViewDataItem("canny",
                             new string[] { 
