@@ -93,7 +93,7 @@ namespace NORVENOR
                                 // 1 stays 0.
                                 if (radRadioButton1.IsChecked.Equals(false))
                                 {
-                                    if (RDWRResFile.prdfl(argument.FileID[i, 0], 0, (ushort)1)){
+                                    if (RDWRResFile.prdfl(argument.FileID[i, 0], 0, 1)){
                                         // Bytes 10–11 of the header just read are taken as a
                                         // little-endian length. Bytes 0x00 0x02 give 0x0200, which
                                         // is 512. If the read fails, the entry keeps 0.
@@ -357,7 +357,7 @@ namespace NORVENOR
                                 argument.FileID[i, 0] = Convert.ToUInt16(ds.Tables[0].Rows[i].ItemArray[0].ToString().Substring(2), 16);
                                 if (radRadioButton1.IsChecked.Equals(false))
                                 {
-                                    if (RDWRResFile.prdfl(argument.FileID[i, 0], 0, (ushort)1))
+                                    if (RDWRResFile.prdfl(argument.FileID[i, 0], 0, 1))
                                     {
                                         argument.FileID[i, 1] = BitConverter.ToUInt16(Base.ReadBuffer, 10);
                                     }

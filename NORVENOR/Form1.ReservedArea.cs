@@ -447,7 +447,7 @@ namespace NORVENOR
                     Waiting.Number = ((BackUPChs)e.Argument).TrackID.Length - TrackIndex;
                     // Track IDs are stored as 16 bits. The upper word is filled with ones to
                     // address the reserved cylinder, so 0xFFE0 becomes 0xFFFFFFE0.
-                    cyl = (uint)(((BackUPChs)e.Argument).TrackID[TrackIndex]) | 0xFFFF0000;
+                    cyl = ((BackUPChs)e.Argument).TrackID[TrackIndex] | 0xFFFF0000;
 
                     if (RDWRCHS.RdCHS(cyl, Head, 1, Length, true))
                     {
@@ -484,7 +484,7 @@ namespace NORVENOR
 
             if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                LANRANEX.GETDRVTBL.SectPhysZoneTbl[] Zone = GETDRVTBL.PhysZoneTbl((ushort)0);
+                LANRANEX.GETDRVTBL.SectPhysZoneTbl[] Zone = GETDRVTBL.PhysZoneTbl(0);
 
                 BackUPChs param = new BackUPChs();
                 // Value 0x0F asks the worker to process head 0 and then head 1.
@@ -504,7 +504,7 @@ namespace NORVENOR
                     {
                         // Each ID is the first reserved track plus the index, truncated to 16
                         // bits, so the last ID is always 0xFFFF.
-                        param.TrackID[i] = (ushort)((ulong)Zone[0].FirstCyl_Zn + (ulong)i);
+                        param.TrackID[i] = (ushort)(Zone[0].FirstCyl_Zn + i);
                     }
                 }
                 else
@@ -583,7 +583,7 @@ namespace NORVENOR
             }
             if (chkfileseed)
             {
-                LANRANEX.GETDRVTBL.SectPhysZoneTbl[] Zone = GETDRVTBL.PhysZoneTbl((ushort)0);
+                LANRANEX.GETDRVTBL.SectPhysZoneTbl[] Zone = GETDRVTBL.PhysZoneTbl(0);
 
                 if (radRadioButton10.IsChecked) { Param.Head = 0x0f; }
                 else
@@ -598,7 +598,7 @@ namespace NORVENOR
                     Param.TrackID = new ushort[cyl];
                     for (int i = 0; i < cyl; i++)
                     {
-                        Param.TrackID[i] = (ushort)((ulong)Zone[0].FirstCyl_Zn + (ulong)i);
+                        Param.TrackID[i] = (ushort)(Zone[0].FirstCyl_Zn + i);
                     }
                 }
                 else
@@ -690,7 +690,7 @@ namespace NORVENOR
                     Waiting.Number = ((BackUPChs)e.Argument).TrackID.Length - TrackIndex;
                     // Same widening as in the backup: the 16-bit ID plus an upper word of all ones
                     // gives the reserved-area cylinder.
-                    cyl = (uint)(((BackUPChs)e.Argument).TrackID[TrackIndex]) | 0xFFFF0000;
+                    cyl = ((BackUPChs)e.Argument).TrackID[TrackIndex] | 0xFFFF0000;
                     bool read = ((BackUPChs)e.Argument).Zero;
                     if (((BackUPChs)e.Argument).Zero)
                     {
