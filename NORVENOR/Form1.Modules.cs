@@ -61,7 +61,6 @@ namespace NORVENOR
                     if (radRadioButton2.IsChecked) FileDir = "\\1";
                     if (radRadioButton3.IsChecked) FileDir = "\\2";
                     this.folderBrowserDialog1.SelectedPath = Form1.MainDir + "\\FirmWare\\" + pre;
-                    string SelectedPath = this.folderBrowserDialog1.SelectedPath;
                     // With this box checked, the full module list comes from the drive and the
                     // key-module and filter choices are ignored.
                     if (radCheckBox9.Checked)
@@ -210,7 +209,6 @@ namespace NORVENOR
             while (Waiting.stop) { }
             ushort[,] FileID = ((Form1.BackupParam)e.Argument).FileID;
             ushort copy = ((Form1.BackupParam)e.Argument).Copy;
-            string Copy_string = copy.ToString();
 
             int FileIDMax = FileID.Length / 2;
             FileID_String = "";
@@ -619,7 +617,7 @@ namespace NORVENOR
                 // flag1 is true when both File Check cells hold text. Such a module is loaded
                 // straight from the folder without reading the device first.
                 flag2 = false;
-                flag1 = !str1.Equals("") && !str2.Equals("") ? true : false;
+                flag1 = !str1.Equals("") && !str2.Equals("");
                 if (!flag1)
                 {
                     // For other modules the device copy is read and written back. A failed read

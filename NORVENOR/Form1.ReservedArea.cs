@@ -310,7 +310,6 @@ namespace NORVENOR
                 // so every reserved track gets one row, and i is its zero-based position.
                 short Cyl = (short)Zone[0].FirstCyl_Zn;
                 ushort[] Array = { Head, Zone[0].SPTHd0_Zn };
-                string Sec = Zone[0].SPTHd0_Zn.ToString("X");
                 radListView5.Items.BeginUpdate();
                 for (int i = 0; Cyl < 0; Cyl++, i++)
                 {
@@ -357,7 +356,6 @@ namespace NORVENOR
 
                 radTextBox38.Text = "";
                 int Pagecount = Base.ReadBuffer.Length / 4;
-                int j = 0, k = 0;
                 radListView7.Items.Clear();
                 #region 列出备份信息块
                 radListView7.Items.BeginUpdate();
@@ -374,7 +372,6 @@ namespace NORVENOR
                             BitConverter.ToInt16(Base.ReadBuffer, i * 4 + 8).ToString("X")
                         });
                         radListView7.Items.Add(item);
-                        k++;
                     }
                 }
                 radListView7.SelectedIndex = 0;
@@ -471,8 +468,7 @@ namespace NORVENOR
         }
         private void radButton39_Click(object sender, EventArgs e)
         {
-            string FoundID = "";
-            FoundID = RDWRResFile.GetSN();
+            string FoundID = RDWRResFile.GetSN();
             // A drive with no serial number is stored under "UnknowID", so backups still have a
             // folder.
             if (FoundID == "") { FoundID = "UnknowID"; }
@@ -550,7 +546,6 @@ namespace NORVENOR
                 // and start at 0x32, so entry 2 is at 0x56. The second byte of each entry is set
                 // to 1.
                 int num0 = BitConverter.ToInt16(Base.ReadBuffer, 48);
-                string[] md = new string[7];
                 for (int i = 0; i < num0; i++)
                 {
                     int num = 0x32 + i * 0x12;
@@ -630,8 +625,7 @@ namespace NORVENOR
             {
                 Param.Zero = false;
                 folderBrowserDialog1.SelectedPath = MainDir + "\\FirmWare";
-                string FoundID = "";
-                FoundID = RDWRResFile.GetSN();
+                string FoundID = RDWRResFile.GetSN();
                 // The chooser opens in the drive's Rscyl folder when a backup for this serial
                 // number exists. Otherwise it opens in the FirmWare root.
                 if (FoundID != "")
