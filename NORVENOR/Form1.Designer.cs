@@ -1125,7 +1125,7 @@ namespace NORVENOR
             // radMenuButtonItem13
             this.radMenuButtonItem13.Name = "radMenuButtonItem13";
             this.radMenuButtonItem13.Text = "修复模块";
-            this.radMenuButtonItem13.Click += new System.EventHandler(this.RepaireModule_Click);
+            this.radMenuButtonItem13.Click += new System.EventHandler(this.RepairModule_Click);
             // radMenuButtonItem10
             this.radMenuButtonItem10.Name = "radMenuButtonItem10";
             this.radMenuButtonItem10.Text = "模块类型置1";

@@ -19,7 +19,7 @@ namespace NORVENOR
         private void radGridView1_Initialized(object sender, EventArgs e)
         {
             // Columns 0–8 go in one "General" row. Columns 9 and 10 are stacked in two rows under
-            // "File Check". Repaire reads cells 9 and 10 as the file-check values, so keep these
+            // "File Check". Repair reads cells 9 and 10 as the file-check values, so keep these
             // indices in line with it.
             ColumnGroupsViewDefinition viewDefinition = new ColumnGroupsViewDefinition();
             viewDefinition.ColumnGroups.Add(new GridViewColumnGroup("General"));
@@ -484,7 +484,7 @@ namespace NORVENOR
 
         // 模塊目錄: count at 48, 18-byte entries from 50 (+0 attribute, +1 type, +2 ID, +4 sectors,
         // +6 size, +10 offset, +14/+16 copies). With Check, every module is read and the ones
-        // that cannot be read are marked in the "File Check" cells, which Repaire restores from
+        // that cannot be read are marked in the "File Check" cells, which Repair restores from
         // files.
         private void DisplayDirector(bool Check)
         {
@@ -571,14 +571,14 @@ namespace NORVENOR
         }
 
         //由用戶選擇修復路徑，里邊一定要是固件
-        private void RepaireModule_Click(object sender, EventArgs e)
+        private void RepairModule_Click(object sender, EventArgs e)
         {
             this.radSplitButton4.HideDropDown();
             this.folderBrowserDialog1.SelectedPath = MainDir;
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 BackgroundWorker backgroundWorker1 = new BackgroundWorker();
-                backgroundWorker1.DoWork += new DoWorkEventHandler(Repaire);
+                backgroundWorker1.DoWork += new DoWorkEventHandler(Repair);
                 // 背景執行工作，啟動支援取消功能
                 backgroundWorker1.WorkerSupportsCancellation = true;
                 // 背景執行啟動
@@ -588,7 +588,7 @@ namespace NORVENOR
             }
         }
 
-        private void Repaire(object sender, DoWorkEventArgs e)
+        private void Repair(object sender, DoWorkEventArgs e)
         {
             ushort FileID;
             bool flag1 = false, flag2 = false;
