@@ -454,9 +454,9 @@ namespace NORVENOR
             this.Cursor = Cursors.WaitCursor;
             if (RDWRMTBL.WrRDSTATICFILE(1, RDWRMTBL.STATICFILE.RDSTATICFILE, 0, 0))
             {
-                // The checkbox value is passed through to DisplayDirector. The read from the
+                // The checkbox value is passed through to DisplayDirectory. The read from the
                 // device happens only when the static-file call succeeds.
-                DisplayDirector(radCheckBox8.Checked);
+                DisplayDirectory(radCheckBox8.Checked);
             }
             this.UseWaitCursor = false;
             this.Cursor = Cursors.Default;
@@ -474,7 +474,7 @@ namespace NORVENOR
                 {
                     this.UseWaitCursor = true;
                     this.Cursor = Cursors.WaitCursor;
-                    DisplayDirector(false);
+                    DisplayDirectory(false);
                 }
             }
             // The cursor is reset even when the dialog is cancelled.
@@ -486,7 +486,7 @@ namespace NORVENOR
         // +6 size, +10 offset, +14/+16 copies). With Check, every module is read and the ones
         // that cannot be read are marked in the "File Check" cells, which Repair restores from
         // files.
-        private void DisplayDirector(bool Check)
+        private void DisplayDirectory(bool Check)
         {
             byte[] dir = Base.ReadBuffer;
             DataTable table = this.dataSet1.Tables[0];
