@@ -416,7 +416,7 @@ namespace NORVENOR
             RDWRCHS.WrCHS(Cyl, Head, Sec, SecCount, false);
         }
 
-        private void Backup_trk(object sender, DoWorkEventArgs e)
+        private void BackupTrack(object sender, DoWorkEventArgs e)
         {
             bool repeat = true;
             ushort Head = ((BackUPChs)e.Argument).Head;
@@ -530,7 +530,7 @@ namespace NORVENOR
                 BackgroundWorker Backup_Track = new BackgroundWorker();
                 Backup_Track.WorkerReportsProgress = true;
                 Backup_Track.WorkerSupportsCancellation = true;
-                Backup_Track.DoWork += new DoWorkEventHandler(Backup_trk);
+                Backup_Track.DoWork += new DoWorkEventHandler(BackupTrack);
                 Backup_Track.RunWorkerAsync(param);
 
                 Waiting.Number = param.TrackID.Length;
