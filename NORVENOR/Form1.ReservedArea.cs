@@ -642,7 +642,7 @@ namespace NORVENOR
                     BackgroundWorker Restore_Track = new BackgroundWorker();
                     Restore_Track.WorkerReportsProgress = true;
                     Restore_Track.WorkerSupportsCancellation = true;
-                    Restore_Track.DoWork += new DoWorkEventHandler(RestorTrack);
+                    Restore_Track.DoWork += new DoWorkEventHandler(RestoreTrack);
                     Restore_Track.RunWorkerAsync(Param);
 
                     Waiting.Number = Param.TrackID.Length;
@@ -652,7 +652,7 @@ namespace NORVENOR
             }
         }
 
-        private void RestorTrack(object sender, DoWorkEventArgs e)
+        private void RestoreTrack(object sender, DoWorkEventArgs e)
         {
             bool repeat = true;
             ushort Head = ((BackUPChs)e.Argument).Head;
@@ -750,7 +750,7 @@ namespace NORVENOR
                 BackgroundWorker Restore_Track = new BackgroundWorker();
                 Restore_Track.WorkerReportsProgress = true;
                 Restore_Track.WorkerSupportsCancellation = true;
-                Restore_Track.DoWork += new DoWorkEventHandler(RestorTrack);
+                Restore_Track.DoWork += new DoWorkEventHandler(RestoreTrack);
                 Restore_Track.RunWorkerAsync(Param);
 
                 Waiting.Number = Param.TrackID.Length;
