@@ -50,17 +50,17 @@ namespace NORVENOR
             {
                 bool flag = false;
                 Form1.BackupParam argument = new Form1.BackupParam();
-                string pre;
+                string SerialNumber;
                 // The serial number names the per-drive folder under FirmWare. An empty serial
                 // ends the backup before any dialog opens.
-                if ((pre = RDWRResFile.GetSN()) != "")
+                if ((SerialNumber = RDWRResFile.GetSN()) != "")
                 {
                     // Radio 1 saves into "\0", radio 2 into "\1" and radio 3 into "\2". The
                     // key-module and filter modes then add their own subfolder.
                     string FileDir = "\\0";
                     if (radRadioButton2.IsChecked) FileDir = "\\1";
                     if (radRadioButton3.IsChecked) FileDir = "\\2";
-                    this.folderBrowserDialog1.SelectedPath = Form1.MainDir + "\\FirmWare\\" + pre;
+                    this.folderBrowserDialog1.SelectedPath = Form1.MainDir + "\\FirmWare\\" + SerialNumber;
                     // With this box checked, the full module list comes from the drive and the
                     // key-module and filter choices are ignored.
                     if (radCheckBox9.Checked)
@@ -494,17 +494,17 @@ namespace NORVENOR
             int Count = BitConverter.ToInt16(dir, 48);
             for (int i = 0; i < Count; i++)
             {
-                int bin = 50 + i * 18;
+                int entry = 50 + i * 18;
                 DataRow row = table.NewRow();
                 row[0] = i;
-                row[1] = "0x" + BitConverter.ToUInt16(dir, bin + 2).ToString("X");
-                row[2] = "0x" + dir[bin + 1].ToString("X");
-                row[3] = "0x" + BitConverter.ToUInt16(dir, bin + 4).ToString("X");
-                row[4] = "0x" + dir[bin].ToString("X");
-                row[5] = "0x" + BitConverter.ToUInt32(dir, bin + 6).ToString("X");
-                row[6] = "0x" + BitConverter.ToUInt32(dir, bin + 10).ToString("X");
-                row[7] = "0x" + BitConverter.ToUInt16(dir, bin + 14).ToString("X");
-                row[8] = "0x" + BitConverter.ToUInt16(dir, bin + 16).ToString("X");
+                row[1] = "0x" + BitConverter.ToUInt16(dir, entry + 2).ToString("X");
+                row[2] = "0x" + dir[entry + 1].ToString("X");
+                row[3] = "0x" + BitConverter.ToUInt16(dir, entry + 4).ToString("X");
+                row[4] = "0x" + dir[entry].ToString("X");
+                row[5] = "0x" + BitConverter.ToUInt32(dir, entry + 6).ToString("X");
+                row[6] = "0x" + BitConverter.ToUInt32(dir, entry + 10).ToString("X");
+                row[7] = "0x" + BitConverter.ToUInt16(dir, entry + 14).ToString("X");
+                row[8] = "0x" + BitConverter.ToUInt16(dir, entry + 16).ToString("X");
                 row[9] = "";
                 row[10] = "";
                 table.Rows.Add(row);

@@ -55,19 +55,19 @@ namespace NORVENOR
                         Waiting.Info_ = "";
                         new Waiting(StatusType.Define, null, "程序正在执行格式固件区", "");
 
-                        string ButtonText = "";
+                        string MessageText = "";
                         bool Status = true;
                         System.Windows.Forms.MessageBoxButtons MessageBoxButtons;
                         // The drive status is checked only after the waiting step returns. Error
                         // or busy means the format failed and only OK is offered.
                         if (Base.ErrorBit() | Base.BSY())
                         {
-                            ButtonText = "格式固件区失败";
+                            MessageText = "格式固件区失败";
                             MessageBoxButtons = System.Windows.Forms.MessageBoxButtons.OK;
                         }
                         else
                         {
-                            ButtonText = "完成格式固件区，是否现在回写固件";
+                            MessageText = "完成格式固件区，是否现在回写固件";
                             MessageBoxButtons = System.Windows.Forms.MessageBoxButtons.YesNo;
                             // Status becomes false only on success, so the restore below runs only
                             // when the format succeeded and the user answers Yes.
@@ -75,7 +75,7 @@ namespace NORVENOR
                         }
                         FmtRSd.Dispose();
 
-                        if (Telerik.WinControls.RadMessageBox.Show(ButtonText, "格式固件区", MessageBoxButtons) == DialogResult.Yes & !Status)
+                        if (Telerik.WinControls.RadMessageBox.Show(MessageText, "格式固件区", MessageBoxButtons) == DialogResult.Yes & !Status)
                         {
                             byte[] data = null;
                             // The current 0x35 module is copied out before the restore. This is
@@ -258,8 +258,8 @@ namespace NORVENOR
                     // The module ID at offset 8 then selects which module is written.
                     if (BitConverter.ToInt32(Base.ReadBuffer, 0) == BASE.File_Head_II)
                     {
-                        ushort Mask = BitConverter.ToUInt16(Base.ReadBuffer, 8);
-                        RDWRResFile.wrfl(Mask);
+                        ushort FileID = BitConverter.ToUInt16(Base.ReadBuffer, 8);
+                        RDWRResFile.wrfl(FileID);
                     }
                 }
             }
@@ -328,7 +328,7 @@ namespace NORVENOR
 
         private void radListView5_ItemMouseDoubleClick(object sender, Telerik.WinControls.UI.ListViewItemEventArgs e)
         {
-            ushort[] Pamar = radListView5.Tag as ushort[];
+            ushort[] Param = radListView5.Tag as ushort[];
             string Item = radListView5.CurrentItem.SubItems[1].ToString();
             // This takes the hex digits between the leading "0x" and the "(". For "0xFFF0(-16)"
             // that is "FFF0".
@@ -339,7 +339,7 @@ namespace NORVENOR
             // gives the full 32-bit reserved-area cylinder, so text "0xFFF0(-16)" becomes
             // 0xFFFFFFF0.
             Cyl |= 0xFFFF0000;
-            if (RDWRCHS.RdCHS(Cyl, Pamar[0], 1, Pamar[1], false))
+            if (RDWRCHS.RdCHS(Cyl, Param[0], 1, Param[1], false))
             {
                 Telerik.WinControls.UI.RadPageViewPage Page = new Telerik.WinControls.UI.RadPageViewPage();
                 HexEdit ctl = new HexEdit();
@@ -348,7 +348,7 @@ namespace NORVENOR
 
                 // The cylinder is shown as a signed short, so a reserved track such as 0xFFFFFFF0
                 // appears as -16.
-                Page.Text = "H-" + Pamar[0].ToString() + " T:" + string.Format("{0:d}", (short)Cyl);
+                Page.Text = "H-" + Param[0].ToString() + " T:" + string.Format("{0:d}", (short)Cyl);
 
                 PageAddControl(Page, ctl);
                 radPageView3.Pages.Add(Page);
