@@ -309,7 +309,7 @@ namespace NORVENOR
                 // The first reserved cylinder is negative as a short. The loop counts it up to -1,
                 // so every reserved track gets one row, and i is its zero-based position.
                 short Cyl = (short)Zone[0].FirstCyl_Zn;
-                ushort[] Array = { Head, Zone[0].SPTHd0_Zn };
+                ushort[] Param = { Head, Zone[0].SPTHd0_Zn };
                 radListView5.Items.BeginUpdate();
                 for (int i = 0; Cyl < 0; Cyl++, i++)
                 {
@@ -318,7 +318,7 @@ namespace NORVENOR
                     radListView5.Items.Add(item);
                 }
 
-                radListView5.Tag = Array;
+                radListView5.Tag = Param;
                 radListView5.SelectedIndex = 0;
                 radListView5.Items.EndUpdate();
             }
@@ -355,11 +355,11 @@ namespace NORVENOR
                 radPageView3.SelectedPage = Page;
 
                 radTextBox38.Text = "";
-                int Pagecount = Base.ReadBuffer.Length / 4;
+                int WordCount = Base.ReadBuffer.Length / 4;
                 radListView7.Items.Clear();
                 #region 列出备份信息块
                 radListView7.Items.BeginUpdate();
-                for (int i = 0; i < Pagecount; i++)
+                for (int i = 0; i < WordCount; i++)
                 {
                     // Every 4-byte-aligned offset in the track is checked for the module
                     // signature. Each hit lists its byte offset and the 16-bit module ID stored 8
