@@ -52,10 +52,10 @@ namespace NORVENOR
         public const ushort HMS_DVTDBG = 0x178;
         public const ushort EQIWOPT = 0x80;
         public const ushort TD_DVT = 0x71;
-        public const ushort AVALON_PLATFORM = (ushort)1;
-        public const ushort OTHER_PLATFORM = (ushort)2;
-        public const ushort FILEHDR_ONE = (ushort)1;
-        public const ushort FILEHDR_TWO = (ushort)2;
+        public const ushort AVALON_PLATFORM = 1;
+        public const ushort OTHER_PLATFORM = 2;
+        public const ushort FILEHDR_ONE = 1;
+        public const ushort FILEHDR_TWO = 2;
 
         public const ushort ARCO_BIN = 0xC4; //196 Constant for code for Arco external ID 
         public const ushort RCODVT1_BIN = 0xA2; //162 Constant for code for Arco internal ID
@@ -251,39 +251,39 @@ namespace NORVENOR
             // change with it.
             coBin = new coBinFile[17];
             coBin[0].FileName = "apb_file";
-            coBin[0].FileID = (ushort)0x0A;
+            coBin[0].FileID = 0x0A;
             coBin[1].FileName = "dirsec";
-            coBin[1].FileID = (ushort)0x1;
+            coBin[1].FileID = 0x1;
             coBin[2].FileName = "config";
-            coBin[2].FileID = (ushort)0x2;
+            coBin[2].FileID = 0x2;
             coBin[3].FileName = "permovl";
-            coBin[3].FileID = (ushort)0x11;
+            coBin[3].FileID = 0x11;
             coBin[4].FileName = "TpiCal";
-            coBin[4].FileID = (ushort)0xc3;
+            coBin[4].FileID = 0xc3;
             coBin[5].FileName = "arco1";
-            coBin[5].FileID = (ushort)0x2402;
+            coBin[5].FileID = 0x2402;
             coBin[6].FileName = "dm";
-            coBin[6].FileID = (ushort)0x17;
+            coBin[6].FileID = 0x17;
             coBin[7].FileName = "dvt1";
-            coBin[7].FileID = (ushort)0x1B;
+            coBin[7].FileID = 0x1B;
             coBin[8].FileName = "lanranex";
-            coBin[8].FileID = (ushort)0x1C;
+            coBin[8].FileID = 0x1C;
             coBin[9].FileName = "vdt";
-            coBin[9].FileID = (ushort)0x1F;
+            coBin[9].FileID = 0x1F;
             coBin[10].FileName = "vdthq";
-            coBin[10].FileID = (ushort)0xC8;
+            coBin[10].FileID = 0xC8;
             coBin[11].FileName = "CoCode2";
-            coBin[11].FileID = (ushort)0xA8;
+            coBin[11].FileID = 0xA8;
             coBin[12].FileName = "pscal";
-            coBin[12].FileID = (ushort)0xB1;
+            coBin[12].FileID = 0xB1;
             coBin[13].FileName = "pswrro";
-            coBin[13].FileID = (ushort)0xB2;
+            coBin[13].FileID = 0xB2;
             coBin[14].FileName = "CoCode";
-            coBin[14].FileID = (ushort)0xC4;
+            coBin[14].FileID = 0xC4;
             coBin[15].FileName = "CoData";
-            coBin[15].FileID = (ushort)0xC5;
+            coBin[15].FileID = 0xC5;
             coBin[16].FileName = "TestMini";
-            coBin[16].FileID = (ushort)0xDF;
+            coBin[16].FileID = 0xDF;
         }
 
         public static bool CheckNeedFileExists(bool Device)
