@@ -246,9 +246,8 @@ namespace NORVENOR
 
         public static void InitCobin()
         {
-            // Entries 4, 10, 14 and 15 reuse the IDs of TPICAL_FILEID, VDTHQ_FILEID, ARCO_BIN and
-            // ARCO_DATA. If an ID changes, the named constant and any hard-coded file name have to
-            // change with it.
+            // Entries 4, 10, 14 and 15 take their IDs from TPICAL_FILEID, VDTHQ_FILEID, ARCO_BIN and
+            // ARCO_DATA. If one of these changes, any hard-coded file name has to change with it.
             coBin = new coBinFile[17];
             coBin[0].FileName = "apb_file";
             coBin[0].FileID = 0x0A;
@@ -259,7 +258,7 @@ namespace NORVENOR
             coBin[3].FileName = "permovl";
             coBin[3].FileID = 0x11;
             coBin[4].FileName = "TpiCal";
-            coBin[4].FileID = 0xc3;
+            coBin[4].FileID = TPICAL_FILEID;
             coBin[5].FileName = "arco1";
             coBin[5].FileID = 0x2402;
             coBin[6].FileName = "dm";
@@ -271,7 +270,7 @@ namespace NORVENOR
             coBin[9].FileName = "vdt";
             coBin[9].FileID = 0x1F;
             coBin[10].FileName = "vdthq";
-            coBin[10].FileID = 0xC8;
+            coBin[10].FileID = VDTHQ_FILEID;
             coBin[11].FileName = "CoCode2";
             coBin[11].FileID = 0xA8;
             coBin[12].FileName = "pscal";
@@ -279,9 +278,9 @@ namespace NORVENOR
             coBin[13].FileName = "pswrro";
             coBin[13].FileID = 0xB2;
             coBin[14].FileName = "CoCode";
-            coBin[14].FileID = 0xC4;
+            coBin[14].FileID = ARCO_BIN;
             coBin[15].FileName = "CoData";
-            coBin[15].FileID = 0xC5;
+            coBin[15].FileID = ARCO_DATA;
             coBin[16].FileName = "TestMini";
             coBin[16].FileID = 0xDF;
         }
