@@ -1316,12 +1316,12 @@ namespace NORVENOR
             // in DataFileVersion chooses where the version text is read from.
             if (Data[0] <= 12)
             {
-                CodeFileHdrType = (int)1;
+                CodeFileHdrType = FILEHDR_ONE;
 
             }
             else
             {
-                CodeFileHdrType = (int)2;
+                CodeFileHdrType = FILEHDR_TWO;
             }
 
             Co_Data_Ver = "";
@@ -1341,14 +1341,14 @@ namespace NORVENOR
             {
                 startProudname = 5;
                 HDCNT = 24;
-                DataFileHdrType = (int)1;
+                DataFileHdrType = FILEHDR_ONE;
             }
             else
             {
                 startProudname = 16;
                 // HDCNT is assigned here but not read anywhere in this method.
                 HDCNT = Data[6];
-                DataFileHdrType = (int)2;
+                DataFileHdrType = FILEHDR_TWO;
 
             }
 
