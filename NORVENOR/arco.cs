@@ -348,8 +348,6 @@ namespace NORVENOR
             string ArcofileName = ArcoFilesDirector_ + @"\" + CodeFileName;
             bool ret = false;
 
-            string fileID = xfileKeySec.FileID.ToString("X");
-
             if (File.Exists(ArcofileName))
                 ret = true;
             
@@ -467,14 +465,13 @@ namespace NORVENOR
             {
                 ushort fileID = 0;
                 BASE.ReadFileToReadBuffer(permovlFile);
-                ret = ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_PERMOVL,
+                ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_PERMOVL,
                                              0, //No SCA Command Parameter.
                                              TaskFile.Base.ReadBuffer.Length / 512);
 
                 if (ret)
                 {
 
-                    fileID = 0; //clear old value
                         // Check File ID to know if PermOvl are valid.
                         fileID = TaskFile.Base.Register.SN.PortValue;
                     // The file ID is rebuilt from two 8-bit registers with SN as the high byte: SN
@@ -1303,8 +1300,8 @@ namespace NORVENOR
             // offset 64, followed by the bytes at offsets 68 and 69. Command and CurTest are not
             // used.
             Items[1] = BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, 64).ToString("X"); //TestStartCylH
-            Items[2] = TaskFile.Base.ReadBuffer[68].ToString(); ;
-            Items[3] = TaskFile.Base.ReadBuffer[69].ToString(); ;
+            Items[2] = TaskFile.Base.ReadBuffer[68].ToString();
+            Items[3] = TaskFile.Base.ReadBuffer[69].ToString();
             return Items;
         }
         #endregion
