@@ -398,16 +398,15 @@ namespace NORVENOR
             }
             else return false;
         }
-        public static bool LoadARCOData(bool AVALON_PLATFORM)
+        public static bool LoadARCOData(bool avalonPlatform)
         {
             bool ret = false;
             string dataFile = ArcoFilesDirector_ + "\\0xc5.bin";
             if (File.Exists(dataFile))
             {
                 BASE.ReadFileToReadBuffer(dataFile);
-                // The parameter shadows the AVALON_PLATFORM constant of the same name; here it is
-                // a bool that selects the direct write with parameter 0x10.
-                if (AVALON_PLATFORM)
+                // avalonPlatform is a bool that selects the direct write with parameter 0x10.
+                if (avalonPlatform)
                 {
                     ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.FC_BUFWTOSAREA,
                    0x10,         //DST Command parameter.
@@ -487,10 +486,10 @@ namespace NORVENOR
         private static bool loadDVTovl()
         {
             bool ret = false;
-            string doVTOvl = ArcoFilesDirector_ + "\\0x1b.bin";
-            if (File.Exists(doVTOvl))
+            string dvtOvlFile = ArcoFilesDirector_ + "\\0x1b.bin";
+            if (File.Exists(dvtOvlFile))
             {
-                BASE.ReadFileToReadBuffer(doVTOvl);
+                BASE.ReadFileToReadBuffer(dvtOvlFile);
                 ret = RDWRBUFEXT.Wbx_BufExt(RDWRBUFEXT.function.eWBX_TRANSOVL,
                                               0, //No SCA Command Parameter.
                                               TaskFile.Base.ReadBuffer.Length / 512);
@@ -1333,16 +1332,16 @@ namespace NORVENOR
         public static void DataFileVersion(byte[] Data)
         {
             ushort HDCNT = 0;            // Data file ID# for product identification.
-            int startProudname;
+            int versionStart;
             if (Data[0] <= 12)
             {
-                startProudname = 5;
+                versionStart = 5;
                 HDCNT = 24;
                 DataFileHdrType = FILEHDR_ONE;
             }
             else
             {
-                startProudname = 16;
+                versionStart = 16;
                 // HDCNT is assigned here but not read anywhere in this method.
                 HDCNT = Data[6];
                 DataFileHdrType = FILEHDR_TWO;
@@ -1362,7 +1361,7 @@ namespace NORVENOR
             {
                 // Header type 1 takes the five version characters from offset 5; type 2 takes them
                 // from offset 16.
-                Co_Data_Ver += (char)Data[startProudname + j];
+                Co_Data_Ver += (char)Data[versionStart + j];
             }
         }
         #endregion
@@ -1552,12 +1551,12 @@ namespace NORVENOR
                 // The code file name is built from the external file ID in lowercase hex, as
                 // CheckNeedFileExists names it: FileID 0xC4 gives "0xc4.bin".
                 CodeFileName = "0x" + xfileKeySec.FileID.ToString("x") + ".bin"; //External ID
-                bool Command = true;
+                bool permovlOk = true;
                 if (LoadPermovl_)
                 {
-                    Command = LoadPermovl();
+                    permovlOk = LoadPermovl();
                 }
-                if (Command) //Send DVT Code
+                if (permovlOk) //Send DVT Code
                 {
                     Thread.Sleep(500);
                     if (LoadARCOBIN()) //Send RCODVTBIN
@@ -1609,10 +1608,10 @@ namespace NORVENOR
                     // copy length is half the marshalled size because MyArray counts 16-bit words.
                     // With the default sequential layout this struct is 2+2+6*4 = 28 bytes, so 14
                     // shorts are filled and the rest stay zero.
-                    int MyArrayLen = Marshal.SizeOf(dvtKeySec);
-                    IntPtr p = Marshal.AllocHGlobal(MyArrayLen);
+                    int keySecSize = Marshal.SizeOf(dvtKeySec);
+                    IntPtr p = Marshal.AllocHGlobal(keySecSize);
                     Marshal.StructureToPtr(dvtKeySec, p, false);
-                    Marshal.Copy(p, MyArray, 0, MyArrayLen / 2);
+                    Marshal.Copy(p, MyArray, 0, keySecSize / 2);
                     Marshal.FreeHGlobal(p);
                 }
 
@@ -1624,14 +1623,14 @@ namespace NORVENOR
                 // Send first part of key section to find out if Write DMA is ready.
                 TaskFile.Base.WriteTaskFile(0xd6, 0x01, 0xbe, 0x4f, 0xc2, 0xa0, 0xb0);
 
-                byte gData = TaskFile.Base.ReadPort(TaskFile.Base.Register.RSTAT.PortAddr);
+                byte status = TaskFile.Base.ReadPort(TaskFile.Base.Register.RSTAT.PortAddr);
 
 
 
                 // The key section is sent only when the status register shows DRQ after the task
                 // file write; the result is true only when it was sent and taken.
                 ret = false;
-                if (TaskFile.Base.DRQ(gData))
+                if (TaskFile.Base.DRQ(status))
                 {
                     if (ret = TaskFile.Base.SCT_DATA(MyArray))
                     {
