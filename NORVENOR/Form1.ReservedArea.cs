@@ -202,7 +202,7 @@ namespace NORVENOR
         private void RunARCO(bool Host)
         {
             if (radGridView14.CurrentRow == null) return;
-            arco.LoadFormHost = Host;
+            arco.LoadFromHost = Host;
             arco.LoadPermovl_ = Host;
             if (!arco.CheckNeedFileExists(!Host))
             {

@@ -124,7 +124,7 @@ namespace NORVENOR
         private uint TestParm15_;
         private uint TestParm16_;
         public static string ArcoFilesDirector_ = "";
-        public static bool LoadFormHost = false;
+        public static bool LoadFromHost = false;
         public static bool LoadPermovl_ = false;
 
         public static string CodeFileName;
@@ -1543,10 +1543,10 @@ namespace NORVENOR
         {
             bool ret = false;
            
-            // With LoadFormHost set, files are sent from the host directory in this order:
+            // With LoadFromHost set, files are sent from the host directory in this order:
             // optional permovl, then the code file with its DVT overlay, then the data file.
             // Otherwise a single resident file is loaded by its internal ID.
-            if (LoadFormHost)
+            if (LoadFromHost)
             {
                 // The code file name is built from the external file ID in lowercase hex, as
                 // CheckNeedFileExists names it: FileID 0xC4 gives "0xc4.bin".
