@@ -187,7 +187,7 @@ namespace NORVENOR
             folderBrowserDialog1.SelectedPath = MainDir;
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                arco.ArcoFilesDirector_ = folderBrowserDialog1.SelectedPath;
+                arco.ArcoFilesDirectory_ = folderBrowserDialog1.SelectedPath;
                 RunARCO(true);
             }
         }

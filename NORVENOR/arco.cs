@@ -123,7 +123,7 @@ namespace NORVENOR
         private uint TestParm14_;
         private uint TestParm15_;
         private uint TestParm16_;
-        public static string ArcoFilesDirector_ = "";
+        public static string ArcoFilesDirectory_ = "";
         public static bool LoadFromHost = false;
         public static bool LoadPermovl_ = false;
 
@@ -141,9 +141,9 @@ namespace NORVENOR
         #endregion
 
         #region Properties
-        public string ArcoFilesDirector
+        public string ArcoFilesDirectory
         {
-            set { ArcoFilesDirector_ = value; }
+            set { ArcoFilesDirectory_ = value; }
         }
 
         public ushort ARCOExecFileID
@@ -299,7 +299,7 @@ namespace NORVENOR
                     // then ".bin", for example ID 0x2402 gives "0x2402.bin". Every entry is
                     // checked even after one is missing, so the Exists flag is filled in for all
                     // 17 entries.
-                    coBin[i].Exists = File.Exists(ArcoFilesDirector_+"\\0x"+coBin[i].FileID.ToString("x") + ".bin");
+                    coBin[i].Exists = File.Exists(ArcoFilesDirectory_+"\\0x"+coBin[i].FileID.ToString("x") + ".bin");
                     if (!coBin[i].Exists)
                         ret = false;
                 }
@@ -345,7 +345,7 @@ namespace NORVENOR
         {
 
             // Read the ARCO executable file.
-            string ArcofileName = ArcoFilesDirector_ + @"\" + CodeFileName;
+            string ArcofileName = ArcoFilesDirectory_ + @"\" + CodeFileName;
             bool ret = false;
 
             if (File.Exists(ArcofileName))
@@ -401,7 +401,7 @@ namespace NORVENOR
         public static bool LoadARCOData(bool avalonPlatform)
         {
             bool ret = false;
-            string dataFile = ArcoFilesDirector_ + "\\0xc5.bin";
+            string dataFile = ArcoFilesDirectory_ + "\\0xc5.bin";
             if (File.Exists(dataFile))
             {
                 BASE.ReadFileToReadBuffer(dataFile);
@@ -457,7 +457,7 @@ namespace NORVENOR
         public static bool LoadPermovl()
         {
             bool ret = false;
-            string permovlFile = ArcoFilesDirector_ + "\\0x11.bin";
+            string permovlFile = ArcoFilesDirectory_ + "\\0x11.bin";
             // Read and send permovl.bin File to the controller buffer.
 
             if (File.Exists(permovlFile))
@@ -486,7 +486,7 @@ namespace NORVENOR
         private static bool loadDVTovl()
         {
             bool ret = false;
-            string dvtOvlFile = ArcoFilesDirector_ + "\\0x1b.bin";
+            string dvtOvlFile = ArcoFilesDirectory_ + "\\0x1b.bin";
             if (File.Exists(dvtOvlFile))
             {
                 BASE.ReadFileToReadBuffer(dvtOvlFile);
