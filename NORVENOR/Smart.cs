@@ -60,15 +60,15 @@ namespace NORVENOR
             return buf;
         }
 
-        private static string[] FindIndex(string id, string[,] s)
+        private static string[] FindDescription(string id, string[,] s)
         {
             // Each description row holds four columns (id, name and two text fields), so Length /
             // 4 gives the row count.
-            int sth = s.Length/4;
+            int rows = s.Length/4;
             string[] out1 = new string[3];
 
 
-            for (int i = 0; i < sth; i++)
+            for (int i = 0; i < rows; i++)
             {
 
                 if (id == s[i, 0])
@@ -89,7 +89,7 @@ namespace NORVENOR
 
         public static System.ComponentModel.BindingList<smart_value> SmartAttribTable()
         {
-            byte[] b1 = new byte[512];
+            byte[] thresholds = new byte[512];
             int i;
             System.ComponentModel.BindingList<smart_value> smartlist = new System.ComponentModel.BindingList<smart_value>();
             string[] temp;
@@ -97,12 +97,12 @@ namespace NORVENOR
             TaskFile.Base.ReadBuffer = null;
 
             // Reads the 512-byte SMART threshold sector (feature 0xD1) first; its bytes are kept
-            // in b1 because the next command replaces ReadBuffer.
+            // in thresholds because the next command replaces ReadBuffer.
             TaskFile.Base.ATA(0xD1, 0x01, 0x0C, 0x4F, 0xC2, 0xA0, 0xB0, TaskFile.Base.DataTransfer.eDATAIN, 1);
 
             if (TaskFile.Base.ReadBuffer == null) return null;
 
-            Array.Copy(TaskFile.Base.ReadBuffer, b1, 512);
+            Array.Copy(TaskFile.Base.ReadBuffer, thresholds, 512);
             TaskFile.Base.ReadBuffer = null;
 
             // Feature 0xD0 reads the SMART data sector; the 0x4F/0xC2 pair is the fixed signature
@@ -120,12 +120,12 @@ namespace NORVENOR
                 // listed.
                 if (TaskFile.Base.ReadBuffer[i] != 0)
                 {
-                    temp = FindIndex(((TaskFile.Base.ReadBuffer[i]).ToString()), smartdesc.test1);
+                    temp = FindDescription(((TaskFile.Base.ReadBuffer[i]).ToString()), smartdesc.test1);
                     if (temp[0] == null) { temp[0] = "Unknow"; }
                     try
                     {
-                        // Threshold comes from b1 at entry offset 1.
-                        smartlist.Add(new smart_value(TaskFile.Base.ReadBuffer[i].ToString().Trim(), temp[0], TaskFile.Base.ReadBuffer[i + 3], b1[i + 1],
+                        // Threshold comes from the threshold sector at entry offset 1.
+                        smartlist.Add(new smart_value(TaskFile.Base.ReadBuffer[i].ToString().Trim(), temp[0], TaskFile.Base.ReadBuffer[i + 3], thresholds[i + 1],
                                                        TaskFile.Base.ReadBuffer[i + 4], BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, i + 5), temp[1], temp[2]));
                     }
                     catch

@@ -1,7 +1,7 @@
 namespace NORVENOR
 {
     /// <summary>
-    /// Known SMART attributes: id (decimal text, as Smart.FindIndex compares it), name,
+    /// Known SMART attributes: id (decimal text, as Smart.FindDescription compares it), name,
     /// description, and "1" when the attribute is critical.
     /// </summary>
     public class smartDescription
