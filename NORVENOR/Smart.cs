@@ -120,7 +120,7 @@ namespace NORVENOR
                 // listed.
                 if (TaskFile.Base.ReadBuffer[i] != 0)
                 {
-                    temp = FindDescription(((TaskFile.Base.ReadBuffer[i]).ToString()), smartdesc.test1);
+                    temp = FindDescription(((TaskFile.Base.ReadBuffer[i]).ToString()), smartdesc.Attributes);
                     if (temp[0] == null) { temp[0] = "Unknow"; }
                     try
                     {

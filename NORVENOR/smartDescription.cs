@@ -6,7 +6,7 @@ namespace NORVENOR
     /// </summary>
     public class smartDescription
     {
-        public string[,] test1 = {
+        public string[,] Attributes = {
             { "1", "Raw Read Error Rate", "Rate of hardware read errors that occurred when reading data from the disk surface.", "0" },
             { "3", "Spin Up Time", "Average time of spindle spin up, from zero RPM to fully operational.", "0" },
             { "4", "Start/Stop Count", "Count of spindle start/stop cycles.", "0" },
