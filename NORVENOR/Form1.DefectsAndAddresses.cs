@@ -547,7 +547,7 @@ namespace NORVENOR
                     ListViewDataItem dataItem = new ListViewDataItem(i.ToString(), new string[]{SmartValues[i].Id.ToString(),
                         SmartValues[i].AttribName,SmartValues[i].Value.ToString(),SmartValues[i].Threshold.ToString(),SmartValues[i].Worst.ToString(),
                         SmartValues[i].Raw.ToString(),SmartValues[i].Description});
-                    if (SmartValues[i].Circus == "1")
+                    if (SmartValues[i].Critical == "1")
                     {
                         dataItem.ForeColor = Color.Red;
                     }

@@ -5,7 +5,7 @@ namespace NORVENOR
     /// </summary>
     public class smart_value
     {
-        public smart_value(string id, string attribName, byte value, byte threshold, byte worst, uint raw, string description, string circus)
+        public smart_value(string id, string attribName, byte value, byte threshold, byte worst, uint raw, string description, string critical)
         {
             Id = id;
             AttribName = attribName;
@@ -14,7 +14,7 @@ namespace NORVENOR
             Worst = worst;
             Raw = raw;
             Description = description;
-            Circus = circus;
+            Critical = critical;
         }
 
         public string Id { get; private set; }
@@ -25,6 +25,6 @@ namespace NORVENOR
         public uint Raw { get; private set; }
         public string Description { get; private set; }
         /// <summary>"1" marks an attribute critical to the drive's health.</summary>
-        public string Circus { get; private set; }
+        public string Critical { get; private set; }
     }
 }
