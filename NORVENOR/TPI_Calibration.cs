@@ -106,7 +106,7 @@ namespace NORVENOR
         {
             // The display is refreshed only when the read returns true. Otherwise the previous
             // result stays on screen.
-            if (RDWRResFile.rdfl((ushort)0xC6))
+            if (RDWRResFile.rdfl(arco.ARCO_RESULT))
             {
                 ShowInformation(LANRANEX.ARCOLOG.TPICal_Result());
             }
