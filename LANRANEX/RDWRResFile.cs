@@ -1193,7 +1193,7 @@ namespace LANRANEX
         /// <summary>
         /// 扇区操作码
         /// </summary>
-        public enum funcutin_code
+        public enum function_code
         {
             /// <summary>
             /// eReloWithData 1
@@ -1338,7 +1338,7 @@ namespace LANRANEX
         /// <param name="EndLBA">扇区号</param>
         /// <param name="fc">操作</param>
         /// <returns>true/false</returns>
-        public static bool SectorCtr(Int64 StartLBA, Int64 EndLBA, funcutin_code fc)
+        public static bool SectorCtr(Int64 StartLBA, Int64 EndLBA, function_code fc)
         {
             UInt16[] StartLBA_2 = BASE.IntToUInt16(StartLBA);
             UInt16[] EndLBA_2 = BASE.IntToUInt16(EndLBA);

@@ -131,12 +131,12 @@ namespace NORVENOR
 
         private void radButton61_Click(object sender, EventArgs e)
         {
-            SectorCtr(SECTCTRL.funcutin_code.VERIFY);
+            SectorCtr(SECTCTRL.function_code.VERIFY);
         }
         #endregion
         #region sector Operator
         
-        private void SectorCtr(SECTCTRL.funcutin_code fc)
+        private void SectorCtr(SECTCTRL.function_code fc)
         {
             try
             {
