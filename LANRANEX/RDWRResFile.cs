@@ -277,7 +277,7 @@ namespace LANRANEX
         /// <returns>true/false</returns>
         public static bool rdfl(ushort fileID)
         {
-            BASE.Command(iRDWRResFile, (ushort)Function_Code.eRDRESFILE, fileID, 0, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)1);
+            BASE.Command(iRDWRResFile, (ushort)Function_Code.eRDRESFILE, fileID, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
             if (TaskFile.Base.ReadBuffer != null)
             {
                 // A buffer that starts with the signature dword keeps the module ID as a word at
@@ -306,7 +306,7 @@ namespace LANRANEX
         public static bool prdfl(ushort fileID, UInt16 Offset, ushort Count)
         {
             bool StusFlag = false;
-            StusFlag = BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadPartialFile, fileID, Offset, 0, 0, 0, Count, 0, 0, (TaskFile.Base.DataTransfer)1);
+            StusFlag = BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadPartialFile, fileID, Offset, 0, 0, 0, Count, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
             if (BASE.EncountError)
             {
                 BASE.tx.AppendText(" - 读取模块0x" + fileID.ToString("X") + "发生错误");
@@ -339,12 +339,12 @@ namespace LANRANEX
             {
                 tmpBLK = 256;
                 Array.Copy(buf, (i * 256 * 512), TaskFile.Base.ReadBuffer, 0, (Int32)(tmpBLK) * 512);
-                if (!BASE.Command(iRDWRResFile, (ushort)Function_Code.eWriteSinglePartialFile, fileID, (ushort)(i * 256), 0, 0, CopyNumber, tmpBLK, 0, 0, (TaskFile.Base.DataTransfer)2)) return false;
+                if (!BASE.Command(iRDWRResFile, (ushort)Function_Code.eWriteSinglePartialFile, fileID, (ushort)(i * 256), 0, 0, CopyNumber, tmpBLK, 0, 0, TaskFile.Base.DataTransfer.eDataOut)) return false;
             }
             // The remainder chunk's status is not checked here; only the error flag after it
             // decides the result. When BLK is a multiple of 256 a zero-sector write is still sent.
             Array.Copy(buf, (i * 256 * 512), TaskFile.Base.ReadBuffer, 0, rem * 512);
-            BASE.Command(iRDWRResFile, (ushort)Function_Code.eWriteSinglePartialFile, fileID, (ushort)(i * 256), 0, 0, CopyNumber, (UInt16)rem, 0, 0, (TaskFile.Base.DataTransfer)2);
+            BASE.Command(iRDWRResFile, (ushort)Function_Code.eWriteSinglePartialFile, fileID, (ushort)(i * 256), 0, 0, CopyNumber, (UInt16)rem, 0, 0, TaskFile.Base.DataTransfer.eDataOut);
             if (BASE.EncountError)
             {
                 BASE.tx.AppendText(" - 写模块0x" + fileID.ToString("X") + "出错");
@@ -387,7 +387,7 @@ namespace LANRANEX
                         // stored at its distance from the starting offset, so a 600-sector span
                         // fills bytes 0, 131072 and 262144 of the result.
                         if (Nor_xST2 > 256) res = 256; else res = (ushort)Nor_xST2;
-                        BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadSinglePartialFile, fileID, (Offset), 0, 0, CopyNumber, res, 0, 0, (TaskFile.Base.DataTransfer)1);
+                        BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadSinglePartialFile, fileID, (Offset), 0, 0, CopyNumber, res, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
                         // Copies the full length of whatever the command returned; a reply longer
                         // than the requested chunk would run past the end of buf and end in the
                         // catch returning false.
@@ -399,7 +399,7 @@ namespace LANRANEX
                     TaskFile.Base.ReadBuffer = new byte[buf.Length];
                     Array.Copy(buf, TaskFile.Base.ReadBuffer, buf.Length);
                 }
-                else return BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadSinglePartialFile, fileID, Offset, 0, 0, CopyNumber, Count, 0, 0, (TaskFile.Base.DataTransfer)1);
+                else return BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadSinglePartialFile, fileID, Offset, 0, 0, CopyNumber, Count, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
             }
             catch { return false; }
             return true;
@@ -416,7 +416,7 @@ namespace LANRANEX
         {
             // The 32-bit attribute word is split into a low and a high 16-bit word for the
             // command.
-            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eCreateFile, fileID, 0, (ushort)attrib, (ushort)(attrib >> 0x10), 0, SectorCount, 0, 0, (TaskFile.Base.DataTransfer)0);
+            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eCreateFile, fileID, 0, (ushort)attrib, (ushort)(attrib >> 0x10), 0, SectorCount, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }//End CreateFile
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace LANRANEX
         /// <returns>true/false</returns>
         public static bool DeleteFile(ushort fileID)
         {
-            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eDeleteRemoveFile, fileID, 0, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)0);
+            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eDeleteRemoveFile, fileID, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }//End DeleteFile
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace LANRANEX
         public static bool ReturnFileInfo_(ushort FileID)
         {
             // Sends function code 12, eReturnFileInfo, and reads back a data block.
-            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eReturnFileInfo, FileID, 0, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)1);
+            return BASE.Command(iRDWRResFile, (ushort)Function_Code.eReturnFileInfo, FileID, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
         }//End ReturnFileInfo
 
         /// <summary>
@@ -733,7 +733,7 @@ namespace LANRANEX
             bool StusFlag = false;
             // Writes the contents of the shared read buffer, so callers must place the whole
             // module there first.
-            StusFlag = BASE.Command(iRDWRResFile, (ushort)Function_Code.eWRRESFILE, fileID, 0, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)2);
+            StusFlag = BASE.Command(iRDWRResFile, (ushort)Function_Code.eWRRESFILE, fileID, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDataOut);
             if (BASE.EncountError) { BASE.tx.AppendText(" - 读取模块0x" + fileID.ToString("X") + "发生错误"); }
             return StusFlag;
         }//End wrfl
@@ -747,7 +747,7 @@ namespace LANRANEX
         {
             // 0xff in both slots is what comes back when the check command itself fails.
             Int32[] res = new Int32[] { 0xff, 0xff };
-            if (BASE.Command(CHKFILEID, FileID, 0, 0, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)0))
+            if (BASE.Command(CHKFILEID, FileID, 0, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer))
             {
                 // The result of the check is taken from the sector number and sector count
                 // registers.
@@ -1185,7 +1185,7 @@ namespace LANRANEX
             UInt16[] EndLBA_2 = BASE.IntToUInt16(EndLBA);
             // Sends the value of tierlevel (0x1b) as the command code and wedge (14) as the
             // function code, taking the LBA halves from BASE.IntToUInt16.
-            return BASE.Command(tierlevel, wedge, StartLBA_2[0], StartLBA_2[1], 0, EndLBA_2[0], EndLBA_2[1], 0, 0, 0, (TaskFile.Base.DataTransfer)0);
+            return BASE.Command(tierlevel, wedge, StartLBA_2[0], StartLBA_2[1], 0, EndLBA_2[0], EndLBA_2[1], 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         #endregion
 
@@ -1273,7 +1273,7 @@ namespace LANRANEX
                 UInt16 LBA_mid = (UInt16)(LBA);
                 LBA >>= 0x10;
                 UInt16 LBA_hif = (UInt16)(LBA);
-                if (BASE.Command(21, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)1))
+                if (BASE.Command(21, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN))
                 {
                     // The 512-byte reply is laid directly over the LBATOCHS layout; on failure the
                     // default empty struct is returned.
@@ -1297,7 +1297,7 @@ namespace LANRANEX
             UInt16 LBA_loW = (UInt16)(LBA); LBA >>= 0x10;
             UInt16 LBA_mid = (UInt16)(LBA); LBA >>= 0x10;
             UInt16 LBA_hif = (UInt16)(LBA);
-            BASE.Command(21, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)1);
+            BASE.Command(21, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
             LBA2CHS.PSN = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, PSN);
             LBA2CHS.wedge = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, wedge);
             LBA2CHS.wedge_skew = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, wedge_skew);
@@ -1323,13 +1323,13 @@ namespace LANRANEX
             // description.
             if (DMDisable) DM_INV = 0xff55;
             // Sends SSize (22) as the command code, the cylinder split into low and high words.
-            return BASE.Command(SSize, (UInt16)(VirCyl & 0xffff), (UInt16)(VirCyl >> 0x10), VirHead, VirSector, DM_INV, 0, 0, 0, 0, (TaskFile.Base.DataTransfer)1);
+            return BASE.Command(SSize, (UInt16)(VirCyl & 0xffff), (UInt16)(VirCyl >> 0x10), VirHead, VirSector, DM_INV, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
         }//End CHStoLBA
 
         public static bool WRALLWITHIDS(Int64 StartLBA, Int64 EndLBA)
         {
             // Function 2 of command 30 with both LBAs split into three 16-bit words, low first.
-            return BASE.Command(30, 2, (UInt16)StartLBA, (UInt16)(StartLBA >> 16), (UInt16)(StartLBA >> 32), (UInt16)EndLBA, (UInt16)(EndLBA >> 16), (UInt16)(EndLBA >> 32), 0, 0, (TaskFile.Base.DataTransfer)0);
+            return BASE.Command(30, 2, (UInt16)StartLBA, (UInt16)(StartLBA >> 16), (UInt16)(StartLBA >> 32), (UInt16)EndLBA, (UInt16)(EndLBA >> 16), (UInt16)(EndLBA >> 32), 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }//End WRALLWITHIDS
         /// <summary>
         /// 根据起始LBA和结束LBA控制扇区，包括数据的处理(包括空PSN)
@@ -1344,7 +1344,7 @@ namespace LANRANEX
             UInt16[] EndLBA_2 = BASE.IntToUInt16(EndLBA);
             // Sends command 0x1b with the chosen sector operation and both LBAs as three words
             // each.
-            return BASE.Command(tierlevel, (UInt16)fc, StartLBA_2[0], StartLBA_2[1], StartLBA_2[2], EndLBA_2[0], EndLBA_2[1], EndLBA_2[2], 0, 0, (TaskFile.Base.DataTransfer)0);
+            return BASE.Command(tierlevel, (UInt16)fc, StartLBA_2[0], StartLBA_2[1], StartLBA_2[2], EndLBA_2[0], EndLBA_2[1], EndLBA_2[2], 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         #endregion
     }//End SECTCTRL
