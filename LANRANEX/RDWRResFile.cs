@@ -1183,9 +1183,9 @@ namespace LANRANEX
         {
             UInt16[] StartLBA_2 = BASE.IntToUInt16(StartLBA);
             UInt16[] EndLBA_2 = BASE.IntToUInt16(EndLBA);
-            // Sends the value of tierlevel (0x1b) as the command code and wedge (14) as the
+            // Sends AC_SECTCTRL (0x1b) as the command code and eInsertGlist (14) as the
             // function code, taking the LBA halves from BASE.IntToUInt16.
-            return BASE.Command(tierlevel, wedge, StartLBA_2[0], StartLBA_2[1], 0, EndLBA_2[0], EndLBA_2[1], 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
+            return BASE.Command(AC_SECTCTRL, (UInt16)function_code.eInsertGlist, StartLBA_2[0], StartLBA_2[1], 0, EndLBA_2[0], EndLBA_2[1], 0, 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         #endregion
 
@@ -1273,7 +1273,7 @@ namespace LANRANEX
                 UInt16 LBA_mid = (UInt16)(LBA);
                 LBA >>= 0x10;
                 UInt16 LBA_hif = (UInt16)(LBA);
-                if (BASE.Command(21, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN))
+                if (BASE.Command(AC_LBATOCHS, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN))
                 {
                     // The 512-byte reply is laid directly over the LBATOCHS layout; on failure the
                     // default empty struct is returned.
@@ -1297,7 +1297,7 @@ namespace LANRANEX
             UInt16 LBA_loW = (UInt16)(LBA); LBA >>= 0x10;
             UInt16 LBA_mid = (UInt16)(LBA); LBA >>= 0x10;
             UInt16 LBA_hif = (UInt16)(LBA);
-            BASE.Command(21, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
+            BASE.Command(AC_LBATOCHS, LBA_loW, LBA_mid, LBA_hif, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
             LBA2CHS.PSN = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, PSN);
             LBA2CHS.wedge = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, wedge);
             LBA2CHS.wedge_skew = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, wedge_skew);
@@ -1322,14 +1322,14 @@ namespace LANRANEX
             // 0xff55 is passed to make sector 63 inaccessible, following the parameter
             // description.
             if (DMDisable) DM_INV = 0xff55;
-            // Sends SSize (22) as the command code, the cylinder split into low and high words.
-            return BASE.Command(SSize, (UInt16)(VirCyl & 0xffff), (UInt16)(VirCyl >> 0x10), VirHead, VirSector, DM_INV, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
+            // Sends AC_CHSTOLBA (22) as the command code, the cylinder split into low and high words.
+            return BASE.Command(AC_CHSTOLBA, (UInt16)(VirCyl & 0xffff), (UInt16)(VirCyl >> 0x10), VirHead, VirSector, DM_INV, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
         }//End CHStoLBA
 
         public static bool WRALLWITHIDS(Int64 StartLBA, Int64 EndLBA)
         {
             // Function 2 of command 30 with both LBAs split into three 16-bit words, low first.
-            return BASE.Command(30, 2, (UInt16)StartLBA, (UInt16)(StartLBA >> 16), (UInt16)(StartLBA >> 32), (UInt16)EndLBA, (UInt16)(EndLBA >> 16), (UInt16)(EndLBA >> 32), 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
+            return BASE.Command(AC_WRALLWITHIDS, 2, (UInt16)StartLBA, (UInt16)(StartLBA >> 16), (UInt16)(StartLBA >> 32), (UInt16)EndLBA, (UInt16)(EndLBA >> 16), (UInt16)(EndLBA >> 32), 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }//End WRALLWITHIDS
         /// <summary>
         /// 根据起始LBA和结束LBA控制扇区，包括数据的处理(包括空PSN)
@@ -1344,7 +1344,7 @@ namespace LANRANEX
             UInt16[] EndLBA_2 = BASE.IntToUInt16(EndLBA);
             // Sends command 0x1b with the chosen sector operation and both LBAs as three words
             // each.
-            return BASE.Command(tierlevel, (UInt16)fc, StartLBA_2[0], StartLBA_2[1], StartLBA_2[2], EndLBA_2[0], EndLBA_2[1], EndLBA_2[2], 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
+            return BASE.Command(AC_SECTCTRL, (UInt16)fc, StartLBA_2[0], StartLBA_2[1], StartLBA_2[2], EndLBA_2[0], EndLBA_2[1], EndLBA_2[2], 0, 0, TaskFile.Base.DataTransfer.eNoTransfer);
         }
         #endregion
     }//End SECTCTRL
