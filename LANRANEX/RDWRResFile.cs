@@ -476,7 +476,7 @@ namespace LANRANEX
         {
             // A header whose first dword is this signature marks the newer module header layout
             // used in rdfl.
-            if (0x4C594F52 == BitConverter.ToInt32(Data, 0 * 4)) { return true; }
+            if (BASE.File_Head_II == BitConverter.ToInt32(Data, 0 * 4)) { return true; }
             return false;
         }
 
