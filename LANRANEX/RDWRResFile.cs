@@ -338,7 +338,7 @@ namespace LANRANEX
             for (; i < quo; i++)
             {
                 tmpBLK = 256;
-                Array.Copy(buf, (i * 256 * 512), TaskFile.Base.ReadBuffer, 0, (Int32)(tmpBLK) * 512);
+                Array.Copy(buf, (i * 256 * 512), TaskFile.Base.ReadBuffer, 0, tmpBLK * 512);
                 if (!BASE.Command(iRDWRResFile, (ushort)Function_Code.eWriteSinglePartialFile, fileID, (ushort)(i * 256), 0, 0, CopyNumber, tmpBLK, 0, 0, TaskFile.Base.DataTransfer.eDataOut)) return false;
             }
             // The remainder chunk's status is not checked here; only the error flag after it
@@ -990,7 +990,7 @@ namespace LANRANEX
             RELOListHdr PDL = new RELOListHdr();
             IntPtr buffer = Marshal.AllocHGlobal(100);
             Marshal.Copy(ReListHead, 0, buffer, 100);
-            PDL = (RELOListHdr)(RELOListHdr)Marshal.PtrToStructure(buffer, typeof(RELOListHdr));
+            PDL = (RELOListHdr)Marshal.PtrToStructure(buffer, typeof(RELOListHdr));
             Marshal.FreeHGlobal(buffer);
             return PDL;
         }
@@ -1017,7 +1017,7 @@ namespace LANRANEX
             UInt32 Hash_Offst = BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, 48 + hash_offset);
             UInt32 Lin_Off = BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, 48 + lin_offset); //Lin的起始位置
             UInt32 nxt_Hash = 0x0, Have_Hash = 0x0;
-            nxt_Hash = (UInt32)TaskFile.Base.ReadBuffer[WedgeForLBA * HASH_INDEX_SIZE + HASH_SE_OFFSET + (Hash_Offst)];
+            nxt_Hash = TaskFile.Base.ReadBuffer[WedgeForLBA * HASH_INDEX_SIZE + HASH_SE_OFFSET + (Hash_Offst)];
             // When the spare flag is set, the entry holds a redirect to another hash index, which
             // replaces the computed one.
             if (((Byte)(nxt_Hash) & HASH_SE_MASK) == HASH_SE_MASK)
@@ -1026,10 +1026,10 @@ namespace LANRANEX
             }
             
             
-            nxt_Hash = (UInt32)TaskFile.Base.ReadBuffer[WedgeForLBA * HASH_INDEX_SIZE + HASH_SE_OFFSET + (Hash_Offst)];
+            nxt_Hash = TaskFile.Base.ReadBuffer[WedgeForLBA * HASH_INDEX_SIZE + HASH_SE_OFFSET + (Hash_Offst)];
             // A hash entry still flagged spare after the redirect means no adjustment: the LBA is
             // returned unchanged.
-            if ((nxt_Hash & (UInt64)HASH_SE_MASK) == HASH_SE_MASK) //判断是不是SPare
+            if ((nxt_Hash & HASH_SE_MASK) == HASH_SE_MASK) //判断是不是SPare
             {
                 UInt64 ABATST = LBA;
                 return (uint)(ABATST);
@@ -1057,7 +1057,7 @@ namespace LANRANEX
                     // header's scaling factor.
                     if ((DConvert_LINValue & 0x800000) == 0x800000)
                     {
-                        ABACurrent = (UInt32)DConvert_LINValue & 0x7fffff;
+                        ABACurrent = DConvert_LINValue & 0x7fffff;
                         Wedge_LIN++;
                         DConvert_LINValue = (BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, (int)Lin_Off + ((int)Wedge_LIN * LIN_ENTRY_SIZE))) & 0x3ffff;
                     }
@@ -1149,8 +1149,8 @@ namespace LANRANEX
             // The accumulated count is assembled from the high nibble of the flag byte, the 16
             // bits after it shifted up by 4, and a further byte shifted up by 20.
             nxt_Hash = (byte)((nxt_Hash & 240) >> HASH_PDC_SHIFT);
-            UInt32 ACC_PDC = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, (int)(HashTable + offset) + (HASH_SE_OFFSET) + 1); ;
-            ACC_PDC = (UInt32)(ACC_PDC << HASH_PDC_SHIFT);
+            UInt32 ACC_PDC = BitConverter.ToUInt16(TaskFile.Base.ReadBuffer, (int)(HashTable + offset) + (HASH_SE_OFFSET) + 1);
+            ACC_PDC = ACC_PDC << HASH_PDC_SHIFT;
             ACC_PDC += nxt_Hash;
             nxt_Hash = TaskFile.Base.ReadBuffer[HashTable + offset + HASH_SE_OFFSET + 3];
             ACC_PDC = (UInt32)((nxt_Hash << 20) + ACC_PDC);
