@@ -245,7 +245,7 @@ namespace LANRANEX
         /// </summary>
         public static void FmtSelect_Get_TPI()
         {
-            TPI_TBL = new FormatSelectionDTPITbl();;
+            TPI_TBL = new FormatSelectionDTPITbl();
 
             if (BASE.Command(AC_FmtSelect, 3, 0, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN))
             {
@@ -383,28 +383,28 @@ namespace LANRANEX
                 switch (Head)
                 {
                     case 0:
-                        Format_FList.HeadMapTbl.TPI_H0 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H0 = TPI_Value;
                         break;
                     case 1:
-                        Format_FList.HeadMapTbl.TPI_H1 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H1 = TPI_Value;
                         break;
                     case 2:
-                        Format_FList.HeadMapTbl.TPI_H2 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H2 = TPI_Value;
                         break;
                     case 3:
-                        Format_FList.HeadMapTbl.TPI_H3 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H3 = TPI_Value;
                         break;
                     case 4:
-                        Format_FList.HeadMapTbl.TPI_H4 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H4 = TPI_Value;
                         break;
                     case 5:
-                        Format_FList.HeadMapTbl.TPI_H5 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H5 = TPI_Value;
                         break;
                     case 6:
-                        Format_FList.HeadMapTbl.TPI_H6 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H6 = TPI_Value;
                         return false;
                     case 7:
-                        Format_FList.HeadMapTbl.TPI_H7 = (byte)TPI_Value;
+                        Format_FList.HeadMapTbl.TPI_H7 = TPI_Value;
                         return false;
                 }
                 // Only heads 0 to 5 are sent.
@@ -444,28 +444,28 @@ namespace LANRANEX
                 switch (Head)
                 {
                     case 0:
-                        Format_FList.HeadMapTbl.KFCI_H0 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H0 = CAP_Value;
                         break;
                     case 1:
-                        Format_FList.HeadMapTbl.KFCI_H1 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H1 = CAP_Value;
                         break;
                     case 2:
-                        Format_FList.HeadMapTbl.KFCI_H2 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H2 = CAP_Value;
                         break;
                     case 3:
-                        Format_FList.HeadMapTbl.KFCI_H3 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H3 = CAP_Value;
                         break;
                     case 4:
-                        Format_FList.HeadMapTbl.KFCI_H4 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H4 = CAP_Value;
                         break;
                     case 5:
-                        Format_FList.HeadMapTbl.KFCI_H5 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H5 = CAP_Value;
                         break;
                     case 6:
-                        Format_FList.HeadMapTbl.KFCI_H6 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H6 = CAP_Value;
                         return false;
                     case 7:
-                        Format_FList.HeadMapTbl.KFCI_H7 = (byte)CAP_Value;
+                        Format_FList.HeadMapTbl.KFCI_H7 = CAP_Value;
                         return false;
                 }
 
@@ -583,11 +583,11 @@ namespace LANRANEX
 
                 offset = offset + 4;
 
-                Fmt_List.heads = (byte)TaskFile.Base.ReadBuffer[offset];
+                Fmt_List.heads = TaskFile.Base.ReadBuffer[offset];
 
                 offset = offset + 1;
 
-                Fmt_List.sectors = (byte)TaskFile.Base.ReadBuffer[offset];
+                Fmt_List.sectors = TaskFile.Base.ReadBuffer[offset];
 
                 offset = offset + 1;
 
