@@ -960,7 +960,7 @@ namespace LANRANEX
         private const UInt16 AC_WRALLWITHIDS = 30;
         public static PDListHdr PDListHead(byte[] PDListHead)
         {
-            PDListHdr PDL = new PDListHdr();
+            PDListHdr PDL;
             // 100 bytes are marshalled; the source array must be at least that long or the copy
             // throws and the unmanaged block is never freed.
             IntPtr buffer = Marshal.AllocHGlobal(100);
@@ -987,7 +987,7 @@ namespace LANRANEX
 
         public static RELOListHdr RELOListHead(byte[] ReListHead)
         {
-            RELOListHdr PDL = new RELOListHdr();
+            RELOListHdr PDL;
             IntPtr buffer = Marshal.AllocHGlobal(100);
             Marshal.Copy(ReListHead, 0, buffer, 100);
             PDL = (RELOListHdr)Marshal.PtrToStructure(buffer, typeof(RELOListHdr));
@@ -1031,8 +1031,7 @@ namespace LANRANEX
             // returned unchanged.
             if ((nxt_Hash & HASH_SE_MASK) == HASH_SE_MASK) //判断是不是SPare
             {
-                UInt64 ABATST = LBA;
-                return (uint)(ABATST);
+                return (uint)LBA;
             }
             else
             {
