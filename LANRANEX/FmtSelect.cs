@@ -489,7 +489,6 @@ namespace LANRANEX
                 // The reply is copied to unmanaged memory so fixed-layout structs can be read with
                 // PtrToStructure at a byte offset; the buffer is freed below only on this path.
                 IntPtr buffer = Marshal.AllocHGlobal(TaskFile.Base.ReadBuffer.Length);
-                IntPtr p = buffer;
                 Marshal.Copy(TaskFile.Base.ReadBuffer, 0, buffer, TaskFile.Base.ReadBuffer.Length);
 
                 // The offset starts at the struct's marshalled size, which includes padding after
@@ -535,16 +534,16 @@ namespace LANRANEX
 
                 offset = offset + 4;
 
-                // Offsets here are added to p, the copy of the reply; reading past
+                // Offsets here are added to buffer, the copy of the reply; reading past
                 // ReadBuffer.Length would read outside the allocation.
-                Fmt_List.cur_tpi = (cur_TPI)Marshal.PtrToStructure(p + offset, typeof(cur_TPI));
+                Fmt_List.cur_tpi = (cur_TPI)Marshal.PtrToStructure(buffer + offset, typeof(cur_TPI));
 
                 offset = offset + Marshal.SizeOf(Fmt_List.cur_tpi);
 
-                Fmt_List.cur_kfci = (Cur_KFCI)Marshal.PtrToStructure(p + offset, typeof(Cur_KFCI));
+                Fmt_List.cur_kfci = (Cur_KFCI)Marshal.PtrToStructure(buffer + offset, typeof(Cur_KFCI));
 
                 offset = offset + Marshal.SizeOf(Fmt_List.cur_kfci);
-                Fmt_List.max_lba = (Max_LBA)Marshal.PtrToStructure(p + offset, typeof(Max_LBA));
+                Fmt_List.max_lba = (Max_LBA)Marshal.PtrToStructure(buffer + offset, typeof(Max_LBA));
 
                 offset = offset + Marshal.SizeOf(Fmt_List.max_lba);
 
@@ -564,14 +563,14 @@ namespace LANRANEX
 
                 offset = offset + 4;
 
-                Fmt_List.trks_per_clstr = (Trks_Per_Clstr)Marshal.PtrToStructure(p + offset, typeof(Trks_Per_Clstr));
+                Fmt_List.trks_per_clstr = (Trks_Per_Clstr)Marshal.PtrToStructure(buffer + offset, typeof(Trks_Per_Clstr));
 
                 offset = offset + Marshal.SizeOf(Fmt_List.trks_per_clstr);
 
                 // 20 reply bytes after trks_per_clstr are skipped before the HQ KFCI values.
                 offset = offset + 20;
 
-                Fmt_List.flist_hq_KFCI = (FList2_hq_KFCI)Marshal.PtrToStructure(p + offset, typeof(FList2_hq_KFCI));
+                Fmt_List.flist_hq_KFCI = (FList2_hq_KFCI)Marshal.PtrToStructure(buffer + offset, typeof(FList2_hq_KFCI));
 
 				offset = offset + Marshal.SizeOf(Fmt_List.flist_hq_KFCI);
 
@@ -595,7 +594,7 @@ namespace LANRANEX
 
                 // The head map is read at a fixed byte position of 322, not at the running offset,
                 // so it is independent of the walk above.
-                Fmt_List.HeadMapTbl = (FList2_HeadMapTbl)Marshal.PtrToStructure(p + 322, typeof(FList2_HeadMapTbl));
+                Fmt_List.HeadMapTbl = (FList2_HeadMapTbl)Marshal.PtrToStructure(buffer + 322, typeof(FList2_HeadMapTbl));
                 
                 Marshal.FreeHGlobal(buffer);
             }
