@@ -375,24 +375,24 @@ namespace LANRANEX
                     else return false;
                 }
                 // Count is the end sector, not a length: the span read is Count minus Offset.
-                int Nor_xST2 = Count - Offset;
-                UInt16 res = 0;
-                if (Nor_xST2 > 256)
+                int SectorsLeft = Count - Offset;
+                UInt16 Chunk = 0;
+                if (SectorsLeft > 256)
                 {
                     ushort StartOffset = Offset;
-                    byte[] buf = new byte[Nor_xST2 * 512];
-                    while (Nor_xST2 > 0)
+                    byte[] buf = new byte[SectorsLeft * 512];
+                    while (SectorsLeft > 0)
                     {
                         // Chunks are 256 sectors; the last one takes what is left. Each chunk is
                         // stored at its distance from the starting offset, so a 600-sector span
                         // fills bytes 0, 131072 and 262144 of the result.
-                        if (Nor_xST2 > 256) res = 256; else res = (ushort)Nor_xST2;
-                        BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadSinglePartialFile, fileID, (Offset), 0, 0, CopyNumber, res, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
+                        if (SectorsLeft > 256) Chunk = 256; else Chunk = (ushort)SectorsLeft;
+                        BASE.Command(iRDWRResFile, (ushort)Function_Code.eReadSinglePartialFile, fileID, (Offset), 0, 0, CopyNumber, Chunk, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
                         // Copies the full length of whatever the command returned; a reply longer
                         // than the requested chunk would run past the end of buf and end in the
                         // catch returning false.
                         Array.Copy(TaskFile.Base.ReadBuffer, 0, buf, (Offset - StartOffset) * 512, TaskFile.Base.ReadBuffer.LongLength);
-                        Offset += res; Nor_xST2 -= 256;
+                        Offset += Chunk; SectorsLeft -= 256;
                     }
                     // After the loop the shared read buffer holds the whole span, so callers see
                     // it in the same place as a single read.
@@ -1002,7 +1002,7 @@ namespace LANRANEX
         /// <returns>值</returns>
         public static UInt32 LBA2ABA(UInt64 LBA)
         {
-            UInt32 ABADeftas = 0; //ABA 跟 LBA 的差偏影
+            UInt32 ABADelta = 0; //ABA 跟 LBA 的差偏影
             UInt32 ABACurrent = 0;
             // The low 18 bits are dropped and the rest shifted right by 18 (cluster is 9 × 2),
             // giving the hash index for this LBA. For example, LBA 0x50000 gives index 1.
@@ -1049,7 +1049,7 @@ namespace LANRANEX
                 // from the previous entry to the total offset.
                 while (((WedgeForLBA << cluster) + DConvert_LINValue) <= LBA && !(Wedge_LIN > nxt_LIN))
                 {
-                    ABADeftas += ABACurrent;
+                    ABADelta += ABACurrent;
                     DConvert_LINValue = BitConverter.ToUInt32(TaskFile.Base.ReadBuffer, (int)Lin_Off + ((int)Wedge_LIN * LIN_ENTRY_SIZE));
                     // An entry with bit 23 set carries its own skip count in the low 23 bits and
                     // takes its position from the following entry; otherwise the skip is the
@@ -1070,7 +1070,7 @@ namespace LANRANEX
             }
             UInt32 LBA_32 = (UInt32)LBA;
             // The absolute block is the LBA plus the accumulated skips, truncated to 32 bits.
-            return (LBA_32 + ABADeftas);
+            return (LBA_32 + ABADelta);
         }
         /// <summary>
         /// 扇区标志分析
