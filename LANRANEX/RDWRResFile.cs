@@ -1038,7 +1038,7 @@ namespace LANRANEX
                 UInt32 Acc_PDC = GetAccPDC((uint)(WedgeForLBA * HASH_INDEX_SIZE), Hash_Offst);
                 UInt32 Wedge_LIN = GetLinInx((UInt32)(WedgeForLBA * HASH_INDEX_SIZE), Hash_Offst);
 
-                nxt_Hash = (UInt32)(WedgeForLBA + (UInt64)(1));
+                nxt_Hash = (UInt32)(WedgeForLBA + 1);
                 nxt_Hash = GetHashInx((UInt32)(nxt_Hash * HASH_INDEX_SIZE), Hash_Offst) / HASH_INDEX_SIZE; //取的下一个Hash
                 uint nxt_LIN = GetLinInx((UInt32)(nxt_Hash * HASH_INDEX_SIZE), Hash_Offst); //取的下一个扇区的LBA
 
@@ -1065,7 +1065,7 @@ namespace LANRANEX
                         DConvert_LINValue &= 0x3ffff;
                         ABACurrent = HD.scalingfactor;
                     }
-                    Wedge_LIN = (UInt32)(Wedge_LIN + (UInt64)(1));
+                    Wedge_LIN = Wedge_LIN + 1;
                 }
             }
             UInt32 LBA_32 = (UInt32)LBA;
