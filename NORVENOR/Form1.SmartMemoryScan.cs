@@ -264,7 +264,7 @@ namespace NORVENOR
                 // a file header. The header-size field, counted in 512-byte sectors, then sets the
                 // real length, and the block is read again with that length. Example: a HeadSize
                 // of 3 gives 3 * 0x200 = 0x600 bytes.
-                if ((Convert.ToInt32(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.File_Head), 16)) == 0x4C594F52)
+                if ((Convert.ToInt32(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.File_Head), 16)) == BASE.File_Head_II)
                 {
                     // HeadSize and Tag come back as hexadecimal text, so they are parsed with base
                     // 16.
@@ -376,7 +376,7 @@ namespace NORVENOR
                     // header. If it does, the 16-bit sector count at byte 10 replaces the count of
                     // 1 and the whole object is read again. Without a header, only the single
                     // sector is shown.
-                    if ((BitConverter.ToInt32(Base.ReadBuffer, 0) == 0x4C594F52))
+                    if ((BitConverter.ToInt32(Base.ReadBuffer, 0) == BASE.File_Head_II))
                     {
                         reads = BitConverter.ToUInt16(Base.ReadBuffer, 10);
                         RDWRBUFEXT.Rbx_BufExt(function, 0, reads);
