@@ -69,7 +69,7 @@ namespace NORVENOR
 		private void radMenuButtonItem17_Click(object sender, EventArgs e)
 		{
 			radSplitButton3.HideDropDown();
-			if (LANRANEX.RDWRResFile.rdfl(230))
+			if (LANRANEX.RDWRResFile.rdfl((ushort)LANRANEX.RDWRResFile.BasicFlag.CommLog))
 			{
 				new CommLogView();
 			}
