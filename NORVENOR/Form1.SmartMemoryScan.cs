@@ -388,7 +388,7 @@ namespace NORVENOR
 
         private void radButton88_Click(object sender, EventArgs e)
         {
-            ushort datatyte = Convert.ToUInt16(((GridViewSelectedRowsCollection)radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows)[0].Cells[1].Value);
+            ushort datatyte = Convert.ToUInt16(radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows[0].Cells[1].Value);
             Base.ReadBuffer = null;
             RDWRMTBL.RdRdmtbl(datatyte, 0, 0);
             if (Base.ReadBuffer != null)
@@ -417,7 +417,7 @@ namespace NORVENOR
 
         private void radButton89_Click(object sender, EventArgs e)
         {
-            ushort datatyte = Convert.ToUInt16(((GridViewSelectedRowsCollection)radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows)[0].Cells[1].Value);
+            ushort datatyte = Convert.ToUInt16(radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows[0].Cells[1].Value);
             Base.ReadBuffer = hexEdit3.CopyToArray();
             RDWRMTBL.Wrmtbl(datatyte, 0, (ushort)hexEdit3.Length);
         }
