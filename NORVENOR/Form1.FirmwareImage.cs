@@ -105,7 +105,7 @@ namespace NORVENOR
 					index = 1074 + i * 22;
                     // Entry layout: +1 type byte, +2 module ID, +4 length in sectors, +6 32-bit
                     // size, +10 32-bit offset in sectors, +14 eight version bytes.
-                    Offset = Convert.ToInt32(TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24));
+                    Offset = TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24);
                     ID = Convert.ToUInt16(TaskFile.Base.ReadBuffer[index + 2] + (TaskFile.Base.ReadBuffer[index + 3]<<8)).ToString("X");
                     Length = BitConverter.ToInt16(TaskFile.Base.ReadBuffer, index + 4);
 					radListView11.Items.Add
@@ -250,8 +250,8 @@ namespace NORVENOR
 					{
 						id = xmlNode.ChildNodes[i].Attributes["ID"].Value.Trim();
 						i1 = Convert.ToUInt16(id, 16);
-						Le = xmlNode.ChildNodes[i].Attributes["Length"].Value == "1" ? true : false;
-						Zero = xmlNode.ChildNodes[i].Attributes["Zero"].Value == "1" ? true : false;
+						Le = xmlNode.ChildNodes[i].Attributes["Length"].Value == "1";
+						Zero = xmlNode.ChildNodes[i].Attributes["Zero"].Value == "1";
 						file = Path + "\\" + id + ".bin";
 
 					}
@@ -380,7 +380,7 @@ namespace NORVENOR
 				}
 				int i2 = lengthlessCount + n10;
 				// Byte 48 holds the entry count as a single byte, so counts above 255 wrap.
-				n0[48] = (byte)(i2 + 0);
+				n0[48] = (byte)i2;
 				int j = 0;
 				
 				if(((i2 * 22 + 50) %512) > 0)
@@ -390,7 +390,7 @@ namespace NORVENOR
 				// Header size is rounded up to whole sectors. For example, 30 entries give 30 * 22
 				// + 50 = 710 bytes, which is 2 sectors.
 				i2 = ((i2 * 22 + 50) / 512) + j;
-				n0[10] = (byte)(i2 + 0);
+				n0[10] = (byte)i2;
 				LANRANEX.RDWRResFile.Chksum32(ref n0);
 				if (Type == "CF" | Type == "CE")
 				{
@@ -614,20 +614,20 @@ namespace NORVENOR
 					newrow[5] = xn.Name;
 					if (xn.ChildNodes[j].Attributes["Zero"].Value.ToString() == "1")
 					{
-						newrow[6] = (bool)(true);
+						newrow[6] = true;
 					}
 					else
 					{
-						newrow[6] = (bool)(false);
+						newrow[6] = false;
 					}
 
 					if (xn.ChildNodes[j].Attributes["Length"].Value.ToString() == "1")
 					{
-						newrow[7] = (bool)(true);
+						newrow[7] = true;
 					}
 					else
 					{
-						newrow[7] = (bool)(false);
+						newrow[7] = false;
 					}
 					rowIndex++;
 					dataSet1.Tables[8].Rows.Add(newrow);
@@ -681,9 +681,9 @@ namespace NORVENOR
 				{
 					DataRow row = dataSet1.Tables[8].NewRow();
 					index = 1074 + i * 22;
-                    id = Convert.ToInt32(TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24));
+                    id = TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24);
 					// An entry with sector offset zero sets column 7.
-					if (id == 0) row[7] = (bool)(true);
+					if (id == 0) row[7] = true;
 					row[1] = "0x" + Convert.ToUInt16(TaskFile.Base.ReadBuffer[index + 2] + (TaskFile.Base.ReadBuffer[index + 3] << 8)).ToString("X");
 					row[2] = "0x" + BitConverter.ToInt16(TaskFile.Base.ReadBuffer, index + 4).ToString("X");
 					Ver = "";
@@ -725,7 +725,7 @@ namespace NORVENOR
 				for (int i = 0; i < q; i++)
 				{
 					index = 1074 + i * 22;
-                    Offset = Convert.ToInt32(TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24));
+                    Offset = TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24);
                     ID = Convert.ToUInt16(TaskFile.Base.ReadBuffer[index + 2] + (TaskFile.Base.ReadBuffer[index + 3]<<8)).ToString("X");
                     Length = BitConverter.ToInt16(TaskFile.Base.ReadBuffer, index + 4);
                     if (IDOne & Offset == 0)
