@@ -607,12 +607,12 @@ namespace NORVENOR
 				{
 					DataRow newrow = dataSet1.Tables[8].NewRow();
 					newrow[0] = rowIndex;
-					newrow[1] = xn.ChildNodes[j].Attributes["ID"].Value.ToString();
-					newrow[2] = xn.ChildNodes[j].Attributes["Size"].Value.ToString();
-					newrow[3] = xn.ChildNodes[j].Attributes["Version"].Value.ToString();
-					newrow[4] = xn.ChildNodes[j].Attributes["Attrib"].Value.ToString();
+					newrow[1] = xn.ChildNodes[j].Attributes["ID"].Value;
+					newrow[2] = xn.ChildNodes[j].Attributes["Size"].Value;
+					newrow[3] = xn.ChildNodes[j].Attributes["Version"].Value;
+					newrow[4] = xn.ChildNodes[j].Attributes["Attrib"].Value;
 					newrow[5] = xn.Name;
-					if (xn.ChildNodes[j].Attributes["Zero"].Value.ToString() == "1")
+					if (xn.ChildNodes[j].Attributes["Zero"].Value == "1")
 					{
 						newrow[6] = true;
 					}
@@ -621,7 +621,7 @@ namespace NORVENOR
 						newrow[6] = false;
 					}
 
-					if (xn.ChildNodes[j].Attributes["Length"].Value.ToString() == "1")
+					if (xn.ChildNodes[j].Attributes["Length"].Value == "1")
 					{
 						newrow[7] = true;
 					}
