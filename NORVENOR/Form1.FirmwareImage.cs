@@ -197,7 +197,7 @@ namespace NORVENOR
 		}
 		private void GenFirmWare(string Type, string Path, string tempateFile, byte fID)
 		{
-			byte[] b_1 = new byte[512];
+			byte[] b_1;
 			try
 			{
 				XmlDocument xd = new XmlDocument();
@@ -667,7 +667,6 @@ namespace NORVENOR
 			{
                 LANRANEX.BASE.ReadFileToReadBuffer(openFileDialog1.FileName);
                 radGridView3.Tag = openFileDialog1.FileName;
-                DirectoryInfo p = Directory.GetParent(openFileDialog1.FileName);
 				int index;
 
 				index = 1072;
