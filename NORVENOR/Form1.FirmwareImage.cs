@@ -195,7 +195,7 @@ namespace NORVENOR
 			Bad = 1,
 			TimeOut = 2,
 		}
-		private void GenFirmWare(string Type, string Path, string tempateFile, byte fID)
+		private void GenFirmWare(string Type, string Path, string templateFile, byte fID)
 		{
 			byte[] b_1;
 			try
@@ -203,7 +203,7 @@ namespace NORVENOR
 				XmlDocument xd = new XmlDocument();
 				// With no resolver, external entities and DTDs in the template are not fetched.
 				xd.XmlResolver = null;
-				xd.Load(tempateFile);
+				xd.Load(templateFile);
 				string file = "";
 				byte[] n0 = new byte[512 * 4];
 				LANRANEX.BASE.ReadFileToReadBuffer( MainDir + "\\" + "0x100.bin");
