@@ -674,15 +674,15 @@ namespace NORVENOR
                 int q = Convert.ToUInt16(TaskFile.Base.ReadBuffer[index] + (TaskFile.Base.ReadBuffer[index + 1] << 8));
                 index += 2;
 					
-				int id = 0;
+				int Offset = 0;
 				string Ver = "";
 				for (int i = 0; i < q; i++)
 				{
 					DataRow row = dataSet1.Tables[8].NewRow();
 					index = 1074 + i * 22;
-                    id = TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24);
+                    Offset = TaskFile.Base.ReadBuffer[index + 10] + (TaskFile.Base.ReadBuffer[index + 11] << 8) + (TaskFile.Base.ReadBuffer[index + 12] << 16) + (TaskFile.Base.ReadBuffer[index + 13] << 24);
 					// An entry with sector offset zero sets column 7.
-					if (id == 0) row[7] = true;
+					if (Offset == 0) row[7] = true;
 					row[1] = "0x" + Convert.ToUInt16(TaskFile.Base.ReadBuffer[index + 2] + (TaskFile.Base.ReadBuffer[index + 3] << 8)).ToString("X");
 					row[2] = "0x" + BitConverter.ToInt16(TaskFile.Base.ReadBuffer, index + 4).ToString("X");
 					Ver = "";
