@@ -149,7 +149,7 @@ namespace NORVENOR
 		{
 			public ushort Head;
 			public ushort[] TrackID;
-			public ushort Strat;
+			public ushort Start;
 			public ushort Length;
 			public string path;
 			public bool Zero;

@@ -525,7 +525,7 @@ namespace NORVENOR
                 // The sectors per track for head 0 in the first zone are used as the read length
                 // for every track and both heads.
                 param.Length = Zone[0].SPTHd0_Zn;
-                param.Strat = 1;
+                param.Start = 1;
                 param.path = folderBrowserDialog1.SelectedPath;
                 BackgroundWorker Backup_Track = new BackgroundWorker();
                 Backup_Track.WorkerReportsProgress = true;
@@ -612,7 +612,7 @@ namespace NORVENOR
                     }
                 }
                 Param.Length = Zone[0].SPTHd0_Zn;
-                Param.Strat = 1;
+                Param.Start = 1;
             }
             return Param;
         }
