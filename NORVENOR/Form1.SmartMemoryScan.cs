@@ -215,17 +215,17 @@ namespace NORVENOR
 
         private void radButton85_Click(object sender, EventArgs e)
         {
-            int Sadr = 0;
-            int lenth = 0;
+            int length = 0;
+            int address = 0;
             try
             {
-                Sadr = (int)(BASE.ConvertText(radTextBox16.Text));
-                lenth = (int)(BASE.ConvertText(radTextBox15.Text));
-                if (!((Sadr == -1) || (lenth == -1)))
+                length = (int)(BASE.ConvertText(radTextBox16.Text));
+                address = (int)(BASE.ConvertText(radTextBox15.Text));
+                if (!((length == -1) || (address == -1)))
                 {
-                    if (RDWRMEM.Rdmem(lenth, Sadr))
+                    if (RDWRMEM.Rdmem(address, length))
                     {
-                        hexEdit3.LoadFromByte(Base.ReadBuffer, Sadr);
+                        hexEdit3.LoadFromByte(Base.ReadBuffer, length);
                     }
                 }
             }
@@ -278,16 +278,16 @@ namespace NORVENOR
 
         private void radButton84_Click(object sender, EventArgs e)
         {
-            int Sadr = 0;
-            int lenth = 0;
+            int length = 0;
+            int address = 0;
             try
             {
-                Sadr = (int)(BASE.ConvertText(radTextBox16.Text));
-                lenth = (int)(BASE.ConvertText(radTextBox15.Text));
-                if (!((Sadr == -1) || (lenth == -1)))
+                length = (int)(BASE.ConvertText(radTextBox16.Text));
+                address = (int)(BASE.ConvertText(radTextBox15.Text));
+                if (!((length == -1) || (address == -1)))
                 {
                     Base.ReadBuffer = hexEdit3.CopyToArray();
-                    if (RDWRMEM.Wrmem(lenth, Sadr))
+                    if (RDWRMEM.Wrmem(address, length))
                     {
                         return;
                     }
