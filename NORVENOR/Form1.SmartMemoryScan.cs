@@ -257,8 +257,8 @@ namespace NORVENOR
         {
             radTextBox15.Text = "0x" + radListView10.CurrentItem.SubItems[1];
             int sadr = (int)(BASE.ConvertText(radTextBox15.Text));
-            int adrand = 0x200;
-            if (RDWRMEM.Rdmem(sadr, adrand))
+            int length = 0x200;
+            if (RDWRMEM.Rdmem(sadr, length))
             {
                 // When the block read at this address starts with the tag value, it is treated as
                 // a file header. The header-size field, counted in 512-byte sectors, then sets the
@@ -268,12 +268,12 @@ namespace NORVENOR
                 {
                     // HeadSize and Tag come back as hexadecimal text, so they are parsed with base
                     // 16.
-                    adrand = Convert.ToInt16(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.File_Size), 16) * 0x200;
-                    RDWRMEM.Rdmem(sadr, adrand);
+                    length = Convert.ToInt16(RDWRResFile.GetFileInfo(Base.ReadBuffer, RDWRResFile.FileInfo.File_Size), 16) * 0x200;
+                    RDWRMEM.Rdmem(sadr, length);
                 }
             }
-            radTextBox16.Text = "0x" + adrand.ToString("X");
-            hexEdit3.LoadFromByte(Base.ReadBuffer, adrand);
+            radTextBox16.Text = "0x" + length.ToString("X");
+            hexEdit3.LoadFromByte(Base.ReadBuffer, length);
         }
 
         private void radButton84_Click(object sender, EventArgs e)
