@@ -388,9 +388,9 @@ namespace NORVENOR
 
         private void radButton88_Click(object sender, EventArgs e)
         {
-            ushort datatyte = Convert.ToUInt16(radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows[0].Cells[1].Value);
+            ushort dataType = Convert.ToUInt16(radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows[0].Cells[1].Value);
             Base.ReadBuffer = null;
-            RDWRMTBL.RdRdmtbl(datatyte, 0, 0);
+            RDWRMTBL.RdRdmtbl(dataType, 0, 0);
             if (Base.ReadBuffer != null)
             {
                 hexEdit3.LoadFromByte(Base.ReadBuffer, Base.ReadBuffer.Length);
@@ -404,9 +404,9 @@ namespace NORVENOR
                     rev = BitConverter.ToInt16(Base.ReadBuffer, 30);
                     // Only ids 101 to 132 index that list, so the Memory table id 250 keeps the
                     // full buffer length.
-                    if ((datatyte - 101) < 32)
+                    if ((dataType - 101) < 32)
                     {
-                        rev += ((datatyte - 101) * 4) + 2;
+                        rev += ((dataType - 101) * 4) + 2;
                         rev = BitConverter.ToInt16(Base.ReadBuffer, rev);
                         hexEdit3.Length = rev;
                     }
@@ -417,9 +417,9 @@ namespace NORVENOR
 
         private void radButton89_Click(object sender, EventArgs e)
         {
-            ushort datatyte = Convert.ToUInt16(radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows[0].Cells[1].Value);
+            ushort dataType = Convert.ToUInt16(radMultiColumnComboBox2.EditorControl.MasterTemplate.SelectedRows[0].Cells[1].Value);
             Base.ReadBuffer = hexEdit3.CopyToArray();
-            RDWRMTBL.Wrmtbl(datatyte, 0, (ushort)hexEdit3.Length);
+            RDWRMTBL.Wrmtbl(dataType, 0, (ushort)hexEdit3.Length);
         }
 
         private void radButton156_Click(object sender, EventArgs e)
