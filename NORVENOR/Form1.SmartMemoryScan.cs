@@ -525,7 +525,7 @@ namespace NORVENOR
             int icCNT = 0;
             int abrtCNT = 0;
             int idnfCNT = 0;
-            int bbkCNT = 0;
+            int amnfCNT = 0;
             int ccCNT = 0;
             bool stop = false;
             while (!stop)
@@ -553,8 +553,8 @@ namespace NORVENOR
                             radTextBox227.Text = ccCNT.ToString();
                             break;
                         case (byte)ATA_Error.ANNF:
-                            bbkCNT++;
-                            radTextBox225.Text = bbkCNT.ToString();
+                            amnfCNT++;
+                            radTextBox225.Text = amnfCNT.ToString();
                             break;
                         case (byte)ATA_Error.ABRT: //ABRT
                             abrtCNT++;
