@@ -500,7 +500,7 @@ namespace NORVENOR
             VerifySec.autoResetEvent_1 = new AutoResetEvent(false);
             BackgroundWorker SetErrorGridBKW = new BackgroundWorker();
             SetErrorGridBKW.WorkerReportsProgress = true;
-            SetErrorGridBKW.DoWork += VerifySecotrSetErrorGrid;
+            SetErrorGridBKW.DoWork += VerifySectorSetErrorGrid;
             SetErrorGridBKW.WorkerSupportsCancellation = true;
             // The Stop flag is cleared just before the workers run, because the two consumer loops
             // exit as soon as they see it set.
@@ -518,7 +518,7 @@ namespace NORVENOR
         /// Rows.Find looks up the table's primary key, so a repeated LBA is skipped. Error bits not
         /// listed are still added to the grid but are not counted.
         /// </summary>
-        private void VerifySecotrSetErrorGrid(object sender, DoWorkEventArgs e)
+        private void VerifySectorSetErrorGrid(object sender, DoWorkEventArgs e)
         {
             int Index = 0;
             int UNCNT = 0;
