@@ -489,12 +489,12 @@ namespace NORVENOR
             VerifySectorsBKW.WorkerSupportsCancellation = true;
             VerifySec.Continue = true;
 
-            BackgroundWorker SetInformatBKW = new BackgroundWorker();
-            SetInformatBKW.WorkerReportsProgress = true;
-            SetInformatBKW.DoWork += SetInformat;
-            SetInformatBKW.WorkerSupportsCancellation = true;
+            BackgroundWorker SetInformationBKW = new BackgroundWorker();
+            SetInformationBKW.WorkerReportsProgress = true;
+            SetInformationBKW.DoWork += SetInformation;
+            SetInformationBKW.WorkerSupportsCancellation = true;
             // Both events must exist before any worker starts. The verify loop signals
-            // autoResetEvent for each result, and SetInformat forwards error results to the grid
+            // autoResetEvent for each result, and SetInformation forwards error results to the grid
             // worker through autoResetEvent_1.
             VerifySec.autoResetEvent = new AutoResetEvent(false);
             VerifySec.autoResetEvent_1 = new AutoResetEvent(false);
@@ -506,7 +506,7 @@ namespace NORVENOR
             // exit as soon as they see it set.
             timer2.Enabled = true;
             VerifySec.Stop = false;
-            SetInformatBKW.RunWorkerAsync();
+            SetInformationBKW.RunWorkerAsync();
             VerifySectorsBKW.RunWorkerAsync();
             SetErrorGridBKW.RunWorkerAsync();
             radButton66.Text = "暂停";
@@ -530,7 +530,7 @@ namespace NORVENOR
             bool stop = false;
             while (!stop)
             {
-                // This waits for SetInformat to pass on an error result or a stop, then takes every
+                // This waits for SetInformation to pass on an error result or a stop, then takes every
                 // slot still marked Error, each once. The pass that follows the stop takes the last ones.
                 VerifySec.autoResetEvent_1.WaitOne();
                 stop = VerifySec.Stop;
@@ -597,7 +597,7 @@ namespace NORVENOR
             finally
             {
                 // Cleanup runs even if the scan throws. After the 500 ms pause Stop is set before
-                // the final Set on autoResetEvent, so SetInformat wakes to see Stop and releases the
+                // the final Set on autoResetEvent, so SetInformation wakes to see Stop and releases the
                 // grid worker in turn.
                 timer2.Enabled = false;
                 System.Threading.Thread.Sleep(500);
@@ -614,7 +614,7 @@ namespace NORVENOR
         /// six buckets bounded by TimeLine[0..4]: a time below TimeLine[0] goes to the first
         /// bucket, and anything at or above TimeLine[4] goes to the last.
         /// </summary>
-        private void SetInformat(object sender, DoWorkEventArgs e)
+        private void SetInformation(object sender, DoWorkEventArgs e)
         {
             int Index = 0;
             long progresslab = 0;
@@ -751,7 +751,7 @@ namespace NORVENOR
         }
 
         /// <summary>
-        /// Thresholds can be changed during a scan, and SetInformat reads them for each result.
+        /// Thresholds can be changed during a scan, and SetInformation reads them for each result.
         /// </summary>
         private void radSpinEditor2_ValueChanged(object sender, EventArgs e)
         {
