@@ -91,12 +91,12 @@ namespace NORVENOR
             ExeTime = BitConverter.ToUInt16(Base.ReadBuffer, 364);//Execute time
 
             radProgressBar3.Maximum = 100;
-            BackgroundWorker SMartShortTestBW = new BackgroundWorker();
-            SMartShortTestBW.WorkerReportsProgress = true;
-            SMartShortTestBW.WorkerSupportsCancellation = true;
-            SMartShortTestBW.DoWork += new DoWorkEventHandler(SMartShortTestBW_DoWork);
-            SMartShortTestBW.ProgressChanged += new ProgressChangedEventHandler(SMartShortTestBW_ProgressChanged);
-            SMartShortTestBW.RunWorkerAsync();
+            BackgroundWorker SmartShortTestBW = new BackgroundWorker();
+            SmartShortTestBW.WorkerReportsProgress = true;
+            SmartShortTestBW.WorkerSupportsCancellation = true;
+            SmartShortTestBW.DoWork += new DoWorkEventHandler(SmartShortTestBW_DoWork);
+            SmartShortTestBW.ProgressChanged += new ProgressChangedEventHandler(SmartShortTestBW_ProgressChanged);
+            SmartShortTestBW.RunWorkerAsync();
 
             #endregion
         }
@@ -106,7 +106,7 @@ namespace NORVENOR
         /// progress. Each poll reports a 3-byte snapshot: the collection status, the execution
         /// status, and the remaining tenths.
         /// </summary>
-        private void SMartShortTestBW_DoWork(object sender, DoWorkEventArgs e)
+        private void SmartShortTestBW_DoWork(object sender, DoWorkEventArgs e)
         {
             Byte[] bw0Status = new Byte[3];
             while (true)
@@ -141,7 +141,7 @@ namespace NORVENOR
             }
         }
 
-        private void SMartShortTestBW_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void SmartShortTestBW_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             radLabel131.Text = "Data collection status - " + Smart.SmartDataColl(((byte[])e.UserState)[0]);
             radLabel130.Text = "Exec Status - " + Smart.SmartStatus(((byte[])e.UserState)[1]);
