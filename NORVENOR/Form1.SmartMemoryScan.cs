@@ -708,27 +708,27 @@ namespace NORVENOR
         {
             long startLBA = VerifySec.scanOption.StartLBA;
             long LBA = (long)timer2.Tag;
-            long sd = startLBA - LBA;
+            long doneLBA = startLBA - LBA;
             timer2.Tag = startLBA;
             // The arithmetic is integer, with 512-byte sectors divided by 1,024,000. Example:
             // 2,000,000 sectors in one tick gives 1,024,000,000 / 1,024,000 = 1000.
-            float ss = ((sd) * 512 / 1024000);
+            float speed = ((doneLBA) * 512 / 1024000);
             radProgressBar4.Value1 = (int)(startLBA / (VerifySec.scanOption.EndLBA / int.MaxValue + 1));
-            long ginStLBA = VerifySec.scanOption.EndLBA - startLBA;
+            long remainingLBA = VerifySec.scanOption.EndLBA - startLBA;
             System.DateTime pointTime = System.DateTime.Now;
             System.DateTime dt = System.DateTime.Now;
             try
             {
                 // Remaining LBAs divided by LBAs per tick gives the number of ticks left, shown as
-                // seconds. When no progress was made, sd is 0, the integer division throws, and
+                // seconds. When no progress was made, doneLBA is 0, the integer division throws, and
                 // the label shows dashes.
-                label5.Text = dt.AddSeconds(ginStLBA / sd).Subtract(dt).ToString("d\\.hh\\:mm\\:ss\\.f");
+                label5.Text = dt.AddSeconds(remainingLBA / doneLBA).Subtract(dt).ToString("d\\.hh\\:mm\\:ss\\.f");
             }
             catch
             {
                 label5.Text = "------";
             }
-            chart1.Series[0].Points.AddXY(pointTime.ToOADate(), ss);
+            chart1.Series[0].Points.AddXY(pointTime.ToOADate(), speed);
             double d = pointTime.AddSeconds(-29).ToOADate();
             // Points older than 29 seconds are dropped. The point just added is never older, so
             // Points[0] always exists.
