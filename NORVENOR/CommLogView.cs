@@ -145,12 +145,12 @@ namespace NORVENOR
                 // The abort code is written only when rdfl returns true for the CommLog flag.
                 if (LANRANEX.RDWRResFile.rdfl((ushort)LANRANEX.RDWRResFile.BasicFlag.CommLog))
                 {
-                    byte ab = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox200.Text));
-                    byte ts = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox201.Text));
-                    short td = (short)checked((ushort)LANRANEX.BASE.ConvertText(this.radTextBox202.Text));
+                    byte abortCode = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox200.Text));
+                    byte testID = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox201.Text));
+                    short testStatus = (short)checked((ushort)LANRANEX.BASE.ConvertText(this.radTextBox202.Text));
                     // If any of the three fields fails to parse (-1) or does not fit, the cast
                     // throws, SetAbortCode is never reached and the user is told.
-                    LANRANEX.Adv.SetAbortCode(ab, ts, td);
+                    LANRANEX.Adv.SetAbortCode(abortCode, testID, testStatus);
                 }
             }
             catch
