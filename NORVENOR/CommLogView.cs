@@ -175,12 +175,12 @@ namespace NORVENOR
                 // The fields are narrowed to byte, byte, UInt16, UInt32 and UInt32 before the
                 // write. A field that fails to parse (-1) or does not fit skips SetPWRecovery and
                 // the user is told.
-                byte tst = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox29.Text));
-                byte hed = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox196.Text));
-                UInt16 cst = checked((UInt16)LANRANEX.BASE.ConvertText(this.radTextBox197.Text));
-                UInt32 ch = checked((UInt32)LANRANEX.BASE.ConvertText(this.radTextBox198.Text));
-                UInt32 ll = checked((UInt32)LANRANEX.BASE.ConvertText(this.radTextBox199.Text));
-                LANRANEX.Adv.SetPWRecovery(tst, hed, cst, ch, ll);
+                byte testID = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox29.Text));
+                byte head = checked((byte)LANRANEX.BASE.ConvertText(this.radTextBox196.Text));
+                UInt16 clusterID = checked((UInt16)LANRANEX.BASE.ConvertText(this.radTextBox197.Text));
+                UInt32 cylID = checked((UInt32)LANRANEX.BASE.ConvertText(this.radTextBox198.Text));
+                UInt32 lastLBA = checked((UInt32)LANRANEX.BASE.ConvertText(this.radTextBox199.Text));
+                LANRANEX.Adv.SetPWRecovery(testID, head, clusterID, cylID, lastLBA);
             }
             catch
             {
