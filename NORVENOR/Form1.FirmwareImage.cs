@@ -213,7 +213,7 @@ namespace NORVENOR
 				LANRANEX.BASE.ReadFileToReadBuffer( Path + "\\" + "0x1.bin",out b_1);
 				LANRANEX.DMPTM.Director m0 = default(LANRANEX.DMPTM.Director);
 				string id;
-				ushort i1;
+				ushort fileID;
 				bool Zero;
 				bool Le;
 				bool b1 = false;
@@ -242,14 +242,14 @@ namespace NORVENOR
 					if(b2 == true)
 					{
 						id = "0x108";
-						i1 =  264;
+						fileID =  264;
 						Le = true;
 						Zero = false;
 					}
 					else
 					{
 						id = xmlNode.ChildNodes[i].Attributes["ID"].Value.Trim();
-						i1 = Convert.ToUInt16(id, 16);
+						fileID = Convert.ToUInt16(id, 16);
 						Le = xmlNode.ChildNodes[i].Attributes["Length"].Value == "1";
 						Zero = xmlNode.ChildNodes[i].Attributes["Zero"].Value == "1";
 						file = Path + "\\" + id + ".bin";
@@ -277,10 +277,10 @@ namespace NORVENOR
 							{
 								// Clearing changes the module contents, so the checksum is
 								// recomputed before the data is inserted.
-								LANRANEX.RDWRResFile.ClrFile(ref TaskFile.Base.ReadBuffer, i1, false);
+								LANRANEX.RDWRResFile.ClrFile(ref TaskFile.Base.ReadBuffer, fileID, false);
 								LANRANEX.RDWRResFile.Chksum32(ref TaskFile.Base.ReadBuffer);
 							}
-							if (i1 == 12)
+							if (fileID == 12)
 							{
 								// For module 12 a byte range is zeroed. Its start and end come
 								// from the table that the word at 0x30 indexes. The checksum is
@@ -295,7 +295,7 @@ namespace NORVENOR
 								}
 								LANRANEX.RDWRResFile.Chksum32(ref TaskFile.Base.ReadBuffer);
 							}
-							if (i1 == 2)
+							if (fileID == 2)
 							{
 								// Module 2 gets a fixed serial string at the offset stored at 50,
 								// plus 2. The regions described by the words at 118/120 and 54/56
@@ -348,10 +348,10 @@ namespace NORVENOR
 						entryPos = entryCount * 22 + 50;
 						// Attribute and size are taken from the 0x1 directory read into b_1, using
 						// the first match for this ID.
-						LANRANEX.RDWRResFile.FileInformation[] fi = LANRANEX.RDWRResFile.FindFile(i1, b_1);
+						LANRANEX.RDWRResFile.FileInformation[] fi = LANRANEX.RDWRResFile.FindFile(fileID, b_1);
 						m0.Attrib = fi[0].FileAttrib;
 						m0.CopyNum = 2;
-						m0.FileID = i1;
+						m0.FileID = fileID;
 						m0.FileSize = fi[0].FileSize;
 						m0.Length = 22;
 						if (Le & b1) m0.Offset = (ushort)sectorOffset;
