@@ -218,7 +218,7 @@ namespace NORVENOR
 				bool Le;
 				bool b1 = false;
 				bool b2;	
-				byte n10 = 0;
+				byte dataModuleCount = 0;
 				byte lengthlessCount = 0;
 				byte[] temp = new byte[8];
 				int clearEnd;
@@ -272,7 +272,7 @@ namespace NORVENOR
 
 								b2 = false;
 							}
-							n10++;
+							dataModuleCount++;
 							if (Zero)
 							{
 								// Clearing changes the module contents, so the checksum is
@@ -378,7 +378,7 @@ namespace NORVENOR
 						entryCount++;
 					}
 				}
-				int i2 = lengthlessCount + n10;
+				int i2 = lengthlessCount + dataModuleCount;
 				// Byte 48 holds the entry count as a single byte, so counts above 255 wrap.
 				n0[48] = (byte)i2;
 				int j = 0;
@@ -407,7 +407,7 @@ namespace NORVENOR
 					LANRANEX.BASE.ReadFileToReadBuffer(MainDir + "\\" + "0x101_.bin", out b_1);
 				}
 				// Byte 54 is the count of modules with data, plus one.
-				b_1[54] = (byte)(n10 + 1);
+				b_1[54] = (byte)(dataModuleCount + 1);
 				// Image layout: the b_1 header, then i2 directory sectors, then the concatenated
 				// module data.
 				TaskFile.Base.ReadBuffer = new byte[512 * i2 + b_1.Length + hexEdit1.Length];
