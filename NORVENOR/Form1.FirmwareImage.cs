@@ -220,7 +220,7 @@ namespace NORVENOR
 				bool b2;	
 				byte dataModuleCount = 0;
 				byte lengthlessCount = 0;
-				byte[] temp = new byte[8];
+				byte[] version108 = new byte[8];
 				int clearEnd;
 
 				int entryPos = 50;
@@ -267,7 +267,7 @@ namespace NORVENOR
 								// into the 0x101 header at 34..41 later.
 								for (int m = 0; m < 8; m++)
 								{
-									temp[m] = TaskFile.Base.ReadBuffer[16 + m];
+									version108[m] = TaskFile.Base.ReadBuffer[16 + m];
 								}
 
 								b2 = false;
@@ -399,7 +399,7 @@ namespace NORVENOR
 					LANRANEX.BASE.ReadFileToReadBuffer(MainDir + "\\" + "0x101.bin", out b_1);
 					for (int m = 0; m < 8; m++)
 					{
-						b_1[34 + m] = temp[m];
+						b_1[34 + m] = version108[m];
 					}
 				}
 				else
