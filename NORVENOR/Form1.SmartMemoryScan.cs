@@ -544,7 +544,7 @@ namespace NORVENOR
                             UNCNT++;
                             radTextBox230.Text = UNCNT.ToString();
                             break;
-                        case (byte)ATA_Error.INDF: //IDNF
+                        case (byte)ATA_Error.IDNF: //IDNF
                             idnfCNT++;
                             radTextBox229.Text = idnfCNT.ToString();
                             break;
@@ -552,7 +552,7 @@ namespace NORVENOR
                             ccCNT++;
                             radTextBox227.Text = ccCNT.ToString();
                             break;
-                        case (byte)ATA_Error.ANNF:
+                        case (byte)ATA_Error.AMNF:
                             amnfCNT++;
                             radTextBox225.Text = amnfCNT.ToString();
                             break;
