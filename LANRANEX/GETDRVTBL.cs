@@ -8,7 +8,7 @@ namespace LANRANEX
 
     public class GETDRVTBL
     {
-        public const ushort ETDRVTBL = 0x000D;
+        public const ushort AC_GETDRVTBL = 0x000D;
         
 
         enum Function_Code
@@ -60,7 +60,7 @@ namespace LANRANEX
         public const int LogicalSectorSPTOffset = 96;
         public static bool SectorZoneTBL()
         {
-            return BASE.Command(ETDRVTBL, (ushort)Function_Code.eZoneTbl, 1, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
+            return BASE.Command(AC_GETDRVTBL, (ushort)Function_Code.eZoneTbl, 1, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace LANRANEX
         /// </summary>
         public static string[] idp()
         {
-            if (BASE.Command(ETDRVTBL, (ushort)Function_Code.eDrvTbl, 0, 0, 0, 0, 0, 0, 0, 0, Base.DataTransfer.eDATAIN))
+            if (BASE.Command(AC_GETDRVTBL, (ushort)Function_Code.eDrvTbl, 0, 0, 0, 0, 0, 0, 0, 0, Base.DataTransfer.eDATAIN))
             {
                 string[] value = new string[42];
 
@@ -242,7 +242,7 @@ namespace LANRANEX
         /// </summary>
         public static SectPhysZoneTblHdr PhyzoneHeader()
         {
-            BASE.Command(ETDRVTBL, (ushort)Function_Code.ePhysZoneTbl, 0, 0, 0, 0, 0, 0, 0, 0, Base.DataTransfer.eDATAIN);
+            BASE.Command(AC_GETDRVTBL, (ushort)Function_Code.ePhysZoneTbl, 0, 0, 0, 0, 0, 0, 0, 0, Base.DataTransfer.eDATAIN);
             return new SectPhysZoneTblHdr()
             {
                 ver = BitConverter.ToUInt16(Base.ReadBuffer, 0),
@@ -258,7 +258,7 @@ namespace LANRANEX
         {
             SectPhysZoneTblHdr hdr;
             SectPhysZoneTbl[] dataList = null;
-            if (BASE.Command(ETDRVTBL, (ushort)Function_Code.ePhysZoneTbl, HeadOpt, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN))
+            if (BASE.Command(AC_GETDRVTBL, (ushort)Function_Code.ePhysZoneTbl, HeadOpt, 0, 0, 0, 0, 0, 0, 0, TaskFile.Base.DataTransfer.eDATAIN))
             {
                 hdr = new SectPhysZoneTblHdr();
                 int HDRSIZE = Marshal.SizeOf(hdr);
@@ -291,7 +291,7 @@ namespace LANRANEX
         /// </summary>
         public static void GetSeamTBL()
         {
-            BASE.Command(ETDRVTBL, (ushort)Function_Code.eSeamCylTbl, 0, 0, 0, 0, 0, 0, 0, 0, Base.DataTransfer.eDATAIN);
+            BASE.Command(AC_GETDRVTBL, (ushort)Function_Code.eSeamCylTbl, 0, 0, 0, 0, 0, 0, 0, 0, Base.DataTransfer.eDATAIN);
             byte g_Version = Base.ReadBuffer[0];            
         }
 
