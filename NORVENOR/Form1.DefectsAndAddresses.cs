@@ -16,7 +16,7 @@ namespace NORVENOR
             FMTUNIT.FmtUnit(Convert.ToUInt16(this.radLabel375.Text, 16));
         }
 
-        #region defect_Mangemanet
+        #region defect_Management
 
         private void radCheckBox27_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
